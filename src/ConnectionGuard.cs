@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+
+public static partial class ConnectionGuard
+{
+    private static SynchronizationContext syncContext = null;
+    private static int pendingChecks = 0;
+    private static int failedChecks = 0;
+    private static int maxRetries = 1;
+
+    /// <summary>
+    /// Returns true without checking when SessionStore.hfe() is false, so showWarning has no effect
+    /// in that case.
+    /// </summary>
+    public static async Task<bool> CheckConnectionAsync(bool showWarning)
+    {
+        if (!SessionStore.hfe())
+        {
+            return true;
+        }
+        bool connected = false;
+        try
+        {
+            // The worker body only returns true, so connected is false only if the task itself
+            // throws.
+            connected = await Task.Run(delegate
+            {
+                try
+                {
+                    return true;
+                }
+                catch
+                {
+                    return false;
+                }
+            }).ConfigureAwait(continueOnCapturedContext: true);
+        }
+        catch
+        {
+            connected = false;
+        }
+        if (connected)
+        {
+            return true;
+        }
+        // bbb runs on every failure before the warning, whether or not showWarning is set.
+        bbb();
+        if (showWarning)
+        {
+            MessageBox.Show(Translator.bby(StringDecoder.bcq(-1572216107)), Translator.bbz(StringDecoder.bcq(-1572216085)), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        }
+        return false;
+    }
+}
+
+public static class Translator
+{
+    private static readonly object syncRoot = new object();
+
+    private static Dictionary<string, string> translations = new Dictionary<string, string>(StringComparer.Ordinal);
+
+    private static Dictionary<string, string> reverseTranslations = new Dictionary<string, string>(StringComparer.Ordinal);
+
+    private static Dictionary<string, string> pendingTranslations = new Dictionary<string, string>(StringComparer.Ordinal);
+
+    /// <summary>
+    /// The starting language comes from a decoded constant before any language is selected.
+    /// </summary>
+    private static string currentLanguage = StringDecoder.bcq(-1572108027);
+
+    /// <summary>
+    /// A weak table lets closed controls be collected without being removed from this tracking
+    /// first.
+    /// </summary>
+    private static readonly ConditionalWeakTable<Control, object> translatedControls = new ConditionalWeakTable<Control, object>();
+
+    private static readonly ConditionalWeakTable<Control, object> hookedControls = new ConditionalWeakTable<Control, object>();
+}

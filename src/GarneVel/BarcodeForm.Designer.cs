@@ -1,0 +1,65 @@
+#pragma warning disable CA1416
+
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+#nullable disable
+namespace GarneVel
+{
+public sealed partial class BarcodeForm : BaseForm
+{
+  private System.Windows.Forms.Button cwr;
+  private System.Windows.Forms.Button cws;
+  private System.Windows.Forms.Label cwt;
+  private System.Windows.Forms.Label cwu;
+  private System.Windows.Forms.DataGridView cwv;
+  private System.Windows.Forms.DataGridView cww;
+  private System.Windows.Forms.DataGridView cwx;
+  private System.Windows.Forms.Button cwy;
+  private System.Windows.Forms.Button cwz;
+  private System.Windows.Forms.Button cxa;
+  private System.Windows.Forms.Button cxb;
+  private System.Windows.Forms.Button cxc;
+  private System.Windows.Forms.DataGridViewCheckBoxColumn cxd;
+  private System.Windows.Forms.DataGridViewTextBoxColumn cxe;
+  private System.Windows.Forms.DataGridViewTextBoxColumn cxf;
+  private System.Windows.Forms.DataGridViewTextBoxColumn cxg;
+  private System.Windows.Forms.DataGridViewCheckBoxColumn cxh;
+  private System.Windows.Forms.DataGridViewTextBoxColumn cxi;
+  private System.Windows.Forms.DataGridViewCheckBoxColumn cxj;
+  private System.Windows.Forms.DataGridViewTextBoxColumn cxk;
+  [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+  private List<Clss_Barkodlar> cwj = new List<Clss_Barkodlar>();
+  private List<Clss_Urunler> cwk = new List<Clss_Urunler>();
+  private List<GroupInfo> cwl = new List<GroupInfo>();
+  private System.ComponentModel.IContainer cwq = (System.ComponentModel.IContainer) null;
+  private ReportViewer cwm = new ReportViewer();
+  private IDataService cwn = SessionStore.acu();
+
+  public BarcodeForm(string title, List<Clss_Barkodlar> barcodes)
+  {
+    this.cxo();
+    this.cxm(title.ToUpper(ReportViewer.dfr()));
+    using (List<Clss_Barkodlar>.Enumerator enumerator = barcodes.GetEnumerator())
+    {
+      while (enumerator.MoveNext())
+      {
+        Clss_Barkodlar current = enumerator.Current;
+        int index = this.cwv.Rows.Add((object) false, (object) current.beden, (object) current.renk, (object) current.barkodNo);
+        if (string.IsNullOrEmpty(current.beden) || string.IsNullOrEmpty(current.renk))
+          this.cwv.Rows[index].Visible = false;
+      }
+    }
+  }
+
+  protected override void Dispose(bool disposing)
+  {
+    if (disposing && this.cwq != null)
+      this.cwq.Dispose();
+    base.Dispose(disposing);
+  }
+}
+}

@@ -1,0 +1,21 @@
+using System.Windows.Forms;
+using DocumentFormat.OpenXml.Spreadsheet;
+using Microsoft.VisualBasic;
+
+
+namespace GarneVel
+{
+    public static partial class SessionStore
+    {
+        /// <summary>
+        /// This holds a single shared IDataService for the session.
+        /// </summary>
+        private static IDataService _instance;
+        private static string yap;
+        /// <summary>
+        /// This lock object guards shared access to the static fields.
+        /// </summary>
+        private static readonly object _lock = new object();       
+        
+    }
+}

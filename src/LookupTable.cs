@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+public static partial class LookupTable
+{
+	/// <summary>
+	/// Built once, the first time the type is used; an exception in BuildTable surfaces as a
+	/// TypeInitializationException.
+	/// </summary>
+	private static readonly Dictionary<string, string> table = BuildTable();
+}

@@ -1,0 +1,419 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+
+public sealed partial class MainForm2 : BaseForm
+{
+    public static bool IsBusy = false;
+    public static bool IsShuttingDown = false;
+
+    private string statusText;
+    private string detailText;
+    private string infoText;
+    private string noteText;
+    private double firstTotal;
+    private double secondTotal;
+    private double thirdTotal;
+    private double fourthTotal;
+    private string extraText;
+    private int? selectedId;
+    private System.Windows.Forms.Timer reminderTimer;
+    private System.Windows.Forms.Timer checkTimer;
+    private CartForm cartForm;
+    private bool stateFlag;
+    private int counter;
+
+    private ColorDialog colorDialog;
+    private ToolStrip mainToolStrip;
+    private ToolStripButton toolButton1;
+    private ToolStripButton toolButton2;
+    private ToolStripButton toolButton3;
+    private ToolStripButton toolButton4;
+    private ToolStripButton toolButton5;
+    private PictureBox pictureBox1;
+    private ToolStripButton toolButton6;
+    private ToolStripButton toolButton7;
+    private ToolStripButton toolButton8;
+    private ToolStripButton toolButton9;
+    private PictureBox pictureBox2;
+    private ToolStripButton toolButton10;
+    private ToolStripButton toolButton11;
+    private ToolStripButton toolButton12;
+    private ToolStripButton toolButton13;
+    private Button button1;
+    private TextBox resultTextBox;
+    private TextBox firstInputTextBox;
+    private TextBox secondInputTextBox;
+    private ToolStripDropDownButton adminDropDownButton;
+    private ToolStripMenuItem menuItem1;
+    private ToolStripMenuItem menuItem2;
+    private ToolStripButton toolButton14;
+    private ToolStripDropDownButton dropDownButton2;
+    private ToolStripMenuItem menuItem3;
+    private ToolStripMenuItem menuItem4;
+    private ToolStripMenuItem menuItem5;
+    private ToolStripMenuItem menuItem6;
+    private ToolStripMenuItem menuItem7;
+    private ToolStripMenuItem menuItem8;
+    private ToolStripMenuItem menuItem9;
+    private ToolStripMenuItem menuItem10;
+    private ToolStripMenuItem menuItem11;
+    private ToolStripMenuItem menuItem12;
+    private ToolStripButton toolButton15;
+    private TextBox textBox4;
+    private Button button2;
+    private Button button3;
+    private TextBox textBox5;
+    private ToolStripMenuItem menuItem13;
+
+    private IDataService dataService = SessionStore.acu();
+    private ReportViewer reportViewer = new ReportViewer();
+    private bool reminderRunning = false;
+    private bool checkRunning = false;
+    private readonly TaskCompletionSource<bool> readySource = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
+    private IContainer components = null;
+
+    private static readonly string[] knownEntries = new string[]
+    {
+        StringDecoder.bcq(-1572165990),
+        StringDecoder.bcq(-1572165966),
+        StringDecoder.bcq(-1572165944),
+    };
+
+    public MainForm2()
+    {
+        ckw();
+
+        int w = 1689, h = 950;
+        if (!string.Equals(UpdateChecker2.elr(), StringDecoder.bcq(-1572107996), StringComparison.OrdinalIgnoreCase))
+        {
+            menuItem7.Visible = false;
+            menuItem11.Visible = false;
+        }
+
+        reportViewer.dfr(this, w, h);
+        hlr();
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && components != null)
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
+    private async Task RunStartupAsync()
+    {
+        if (IsDisposed || Disposing)
+            return;
+
+        try
+        {
+            IDataService client = SessionStore.acu();
+            await Task.Run(() => client.__n18ed59b64755d5c6ecd30023());
+        }
+        catch (Exception ex)
+        {
+            MessageBox.Show(ex.Message, Translator.bby(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+        finally
+        {
+            // The tool strip is re-enabled even if the first load fails, so the user is never left
+            // with a dead toolbar.
+            mainToolStrip.Enabled = true;
+        }
+
+        ckq();
+        cko();
+        ckp();
+        await Task.Delay(100);
+        await Task.Run(clc);
+        ckr();
+
+        try
+        {
+            // The yearly and daily prompt runs only when hls reports true.
+            bool canStart = await Task.Run(hls);
+            if (canStart)
+            {
+                PromptState settings = AppConfig.bdk();
+                var today = DateTime.Today;
+
+                // A saved date from an earlier year starts a fresh year: the opt-out is cleared
+                // and the count restarts at zero, so "don't show again" lasts only until the year
+                // changes.
+                if (settings.LastShownDate.Year != today.Year)
+                {
+                    settings.Disabled = false;
+                    settings.ShownCount = 0;
+                    settings.LastShownDate = DateTime.MinValue;
+                    AppConfig.bdk(settings);
+                }
+
+                // Shown at most once per calendar day. LastShownDate is DateTime.MinValue after a
+                // reset, so it never equals today and the first run of a year always qualifies.
+                if (!settings.Disabled && settings.LastShownDate.Date != today)
+                {
+                    // Count and date are saved before the dialog opens, so a crash or a closed
+                    // window still uses up today's showing.
+                    settings.ShownCount++;
+                    settings.LastShownDate = today;
+                    AppConfig.bdk(settings);
+
+                    // From the seventh showing of the year onward (ShownCount 7, 8, ...) the form
+                    // is built with showResend set; the first six showings pass false.
+                    bool showResend = settings.ShownCount >= 7;
+
+                    // Continuations after the awaits above can resume off the UI thread, so the
+                    // dialog is posted back to it; both branches must stay identical.
+                    if (this.InvokeRequired)
+                    {
+                        this.BeginInvoke((Action)(() =>
+                        {
+                            using (var nag = new ConfirmationForm(showResend))
+                            {
+                                var result = nag.ShowDialog(this);
+
+                                // The opt-out is checked whatever button closed the dialog, so it
+                                // is saved even when the user answers No.
+                                if (nag.gay())
+                                {
+                                    settings.Disabled = true;
+                                    AppConfig.bdk(settings);
+                                }
+
+                                if (result == DialogResult.Yes)
+                                {
+                                    try
+                                    {
+                                        // Only a Yes answer runs the archive; a failure is
+                                        // reported to the user and does not stop startup.
+                                        dataService.ArchiveByDate(DateTime.Now);
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        MessageBox.Show(Translator.bbx(StringDecoder.bcq(-1572166161), new object[] { ex.Message }), Translator.bbz(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    }
+                                }
+                            }
+                        }));
+                    }
+                    else
+                    {
+                        using (var nag = new ConfirmationForm(showResend))
+                        {
+                            var result = nag.ShowDialog(this);
+                            if (nag.gay())
+                            {
+                                settings.Disabled = true;
+                                AppConfig.bdk(settings);
+                            }
+
+                            if (result == DialogResult.Yes)
+                            {
+                                try
+                                {
+                                    dataService.ArchiveByDate(DateTime.Now);
+                                }
+                                catch (Exception ex)
+                                {
+                                    MessageBox.Show(Translator.bbx(StringDecoder.bcq(-1572166161), new object[] { ex.Message }), Translator.bbz(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+        catch
+        {
+        }
+    }
+
+    private async void CheckTimer_Tick(object sender, EventArgs e)
+    {
+        if (checkRunning || IsShuttingDown || IsDisposed || Disposing)
+            return;
+
+        // The timer is stopped while the check runs and restarted only in finally, so a slow check
+        // never overlaps the next tick; checkRunning guards ticks already queued.
+        checkTimer?.Stop();
+        checkRunning = true;
+
+        try
+        {
+            bool focused = await Task.Run(hlp);
+            if (!focused)
+            {
+                ckk();
+            }
+        }
+        catch (Exception)
+        {
+        }
+        finally
+        {
+            checkRunning = false;
+            // Restart is skipped once shutdown or disposal has begun, so no tick runs against a
+            // closing form.
+            if (checkTimer != null && !IsShuttingDown && !IsDisposed && !Disposing)
+                checkTimer.Start();
+        }
+    }
+
+    private async void ReminderTimer_Tick(object sender, EventArgs e)
+    {
+        if (reminderRunning || IsShuttingDown || IsDisposed || Disposing)
+            return;
+
+        reminderTimer?.Stop();
+        reminderRunning = true;
+
+        try
+        {
+            bool focused = await Task.Run(hll);
+            if (!focused)
+            {
+                hlj();
+            }
+        }
+        catch (Exception ex)
+        {
+            // Reminder failures go to a file next to the executable instead of a dialog, because
+            // this runs unattended every hour.
+            File.AppendAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, StringDecoder.bcq(-1572166076)),
+                DateTime.Now.ToString() + StringDecoder.bcq(-1572091254) + ex.Message + Environment.NewLine);
+        }
+        finally
+        {
+            reminderRunning = false;
+            if (reminderTimer != null && !IsShuttingDown && !IsDisposed && !Disposing)
+            {
+                // Whatever the first interval was, after the first tick the reminder repeats every
+                // 3,600,000 ms, which is one hour.
+                reminderTimer.Interval = 3600000;
+                reminderTimer.Start();
+            }
+        }
+    }
+
+    private async void WaitForReady(object sender, EventArgs e)
+    {
+        // readySource is completed by the Load handler: true on success, false on every early exit
+        // or error, so this waits for the end of loading either way.
+        bool finished = await readySource.Task.ConfigureAwait(false);
+        if (!finished || IsDisposed || Disposing)
+            return;
+
+        // ConfigureAwait(false) may resume on a pool thread, so UI work is marshalled back when
+        // the handle exists.
+        if (IsHandleCreated && InvokeRequired)
+        {
+            BeginInvoke((Action)clb);
+            return;
+        }
+
+        await hle();
+    }
+
+    private async void CheckSessionAsync()
+    {
+        await UpdateChecker.rm(StringDecoder.bcq(-1572166004), UpdateChecker.rn(), false);
+
+        // The checks run when hdu() returns false or when the time now is past hdv(); after ckz
+        // runs, a second rm call follows with an empty string.
+        if (!UpdateChecker.hdu() || DateTime.Now > UpdateChecker.hdv())
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke((Action)ckz);
+            }
+            else
+            {
+                ckz();
+            }
+
+            await UpdateChecker.rm(StringDecoder.bcq(-1572165998), string.Empty, false);
+        }
+    }
+
+    private async void InputTextBox_TextChanged(object sender, EventArgs e)
+    {
+        // The result is recomputed on every keystroke in either input box, so partial or empty
+        // text reaches hnr.
+        resultTextBox.Text = ReportViewer.hnr(firstInputTextBox.Text, secondInputTextBox.Text);
+    }
+
+    private async void MainForm2_Load(object sender, EventArgs e)
+    {
+        // The UI synchronization context is captured first, before any await, while the code still
+        // runs on the UI thread.
+        ConnectionGuard.bba(SynchronizationContext.Current);
+        ckg();
+        // ckg runs once now and again after the message queue drains, when the form's layout is
+        // complete.
+        BeginInvoke((Action)ckg);
+        mainToolStrip.Enabled = false;
+
+        try
+        {
+            hlo();
+            Cursor = Cursors.WaitCursor;
+            try
+            {
+                dataService.ResetView();
+            }
+            finally
+            {
+                Cursor = Cursors.Default;
+            }
+
+            await Task.Yield();
+
+            if (ControlNames.hmi())
+            {
+                // Only when hmi() is true, the NetworkTimeHelper check runs, and a failed result
+                // closes the form after warning the user.
+                DocumentState state = await NetworkTimeHelper.hxc(dataService, this, 2, 5, 30);
+                if (!state.elj())
+                {
+                    MessageBox.Show(this, state.hql(), Translator.bbz(StringDecoder.bcq(-1572166055)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    readySource.TrySetResult(false);
+                    Close();
+                    return;
+                }
+            }
+
+            // The tool strip is enabled only while hlt runs and disabled again until startup
+            // finishes.
+            mainToolStrip.Enabled = true;
+            hlt();
+            mainToolStrip.Enabled = false;
+
+            // No session or a form already disposed means no logged-in user; waiters are released
+            // with false.
+            if (SessionHolder.chj() == null || IsDisposed)
+            {
+                readySource.TrySetResult(false);
+                return;
+            }
+
+            // The admin menu is enabled when hfe() is false or when acv() is true.
+            adminDropDownButton.Enabled = !SessionStore.hfe() || SessionStore.acv();
+            cjy(true);
+            hlb();
+            Scheduler.qb();
+            readySource.TrySetResult(true);
+        }
+        catch (Exception ex)
+        {
+            readySource.TrySetResult(false);
+            cjy(ex);
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System.Windows.Forms;
+
+public sealed partial class MessageDialog2 : BaseForm
+{
+    /// <summary>
+    /// Starts false until a button sets it.
+    /// </summary>
+    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+    private bool result;
+    private Button yesButton;
+    private Button noButton;
+    private System.ComponentModel.IContainer components = null;
+    public MessageDialog2()
+    {
+        this.InitializeComponent();
+    }
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && this.components != null)
+        {
+            this.components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+}

@@ -1,0 +1,36 @@
+using System.Windows.Forms; // Windows Forms bileşenleri için
+
+// Başlık ve mesaj gösterip kullanıcıdan değer alan form
+public sealed partial class MessageForm2 : BaseForm
+{
+    private Label lblMesaj;
+    private TextBox txtDeger;
+    private Button btnTamam;
+    private Button btnIptal;
+
+    private ReportViewer F = new ReportViewer();
+    private System.ComponentModel.IContainer components = null;
+
+    // Kullanıcının girdiği değer
+    public decimal Deger { get; private set; }
+
+    /// <summary>
+    /// Both the title and the message pass through the translator before display, so callers should
+    /// pass untranslated text.
+    /// </summary>
+    public MessageForm2(string baslik, string mesaj)
+    {
+        InitializeComponent();
+        Text = Translator.Translate(baslik);
+        lblMesaj.Text = Translator.Translate(mesaj);
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && components != null)
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+}

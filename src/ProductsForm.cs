@@ -1,0 +1,46 @@
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Windows.Forms;
+
+public sealed partial class ProductsForm : BaseForm
+{
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    GarneVel.Clss_Urunler? currentProduct = new GarneVel.Clss_Urunler();
+    /// <summary>
+    /// The product and the viewer are made when the form is created, even if they are never used.
+    /// </summary>
+    ReportViewer? reportViewer = new ReportViewer();
+
+    private Button button1;
+    private Button button2;
+
+    private Label label1;
+    private TextBox? textBox1;
+
+    private Label label2;
+    private TextBox? textBox2;
+
+    private Label label3;
+    private TextBox? textBox3;
+    private Panel panel1;
+    private Label label4;
+
+    private System.ComponentModel.IContainer components = null;
+
+    // ===================== CTOR =====================
+    public ProductsForm()
+    {
+        // hoa runs before any other code in this form, so every field is set before it is used.
+        hoa();
+    }
+
+
+    /// <summary>
+    /// components is disposed only when it was actually created.
+    /// </summary>
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && components != null) components.Dispose();
+        base.Dispose(disposing);
+    }
+}

@@ -1,0 +1,142 @@
+using System.ComponentModel;
+using GarneVel;
+
+public sealed partial class ReportListForm : BaseForm
+{
+    #region Kontroller
+
+    private Button button1;
+    private DataGridView dataGridView1;
+    private DateTimePicker endDatePicker;
+    private DateTimePicker startDatePicker;
+    private Button button2;
+    private ComboBox typeComboBox;
+    private Label label1;
+    private ComboBox groupComboBox;
+    private Label label2;
+    private ComboBox userComboBox;
+    private Label label3;
+    private TextBox reportNoTextBox;
+    private Label label4;
+    private ComboBox startTimeComboBox;
+    private ComboBox endTimeComboBox;
+    private Label label5;
+    private Label label6;
+    private Label label7;
+
+    #endregion
+
+    #region Değişkenler
+
+    private List<Clss_Raporlar> reports = new List<Clss_Raporlar>();
+    private List<GroupInfo> groups = new List<GroupInfo>();
+    private List<Clss_Kullanicilar> users = new List<Clss_Kullanicilar>();
+    private IDataService dataService = SessionStore.acu();
+    private Clss_Raporlar selectedReport = new Clss_Raporlar();
+    private BindingList<Clss_Raporlar> reportBinding = new BindingList<Clss_Raporlar>();
+    private ReportViewer reportViewer = new ReportViewer();
+    private int loadVersion = 0;
+    private System.Windows.Forms.Timer refreshTimer = new System.Windows.Forms.Timer();
+    private IContainer components = null;
+
+    #endregion
+
+    /// <summary>
+    /// Builds the filtered report list; the filter controls are seeded from the caller's pickers
+    /// and values, and the list is reloaded on a timer tick.
+    /// </summary>
+    public ReportListForm(DateTimePicker startPicker, DateTimePicker endPicker, List<Clss_Kullanicilar> userList, List<GroupInfo> groupList,
+       string userValue, string groupValue, string typeValue, string reportNoValue, List<Clss_Raporlar> reportList)
+    {
+        hpv();
+
+        dataGridView1.DataSource = reportBinding;
+        dataGridView1.AllowUserToAddRows = false;
+        hps();
+
+        refreshTimer.Interval = 400;
+        // The handler exits early while hpo() is false or the form has no live handle, so a tick
+        // never touches a closed form.
+        refreshTimer.Tick += async (sender, e) =>
+        {
+            if (!hpo() || !this.IsHandleCreated || this.IsDisposed)
+                return;
+
+            // The time combo text must parse as a TimeSpan (for example "08:30"), or Parse throws
+            // inside the tick.
+            TimeSpan starttime = TimeSpan.Parse(startTimeComboBox.Text);
+            TimeSpan endtimess = TimeSpan.Parse(endTimeComboBox.Text);
+
+            // The date plus time becomes an OLE Automation double: the whole part is the day and
+            // 08:30 adds 8.5 / 24 = 0.354166.
+            dzj(startDatePicker.Value.Date.Add(starttime).ToOADate());
+            dzk(endDatePicker.Value.Date.Add(endtimess).ToOADate());
+            dzm(groupComboBox.Text == Translator.bby("-1") ? string.Empty : groupComboBox.Text);
+            // If hky() is true the user combo is used ("-1" text means no filter); otherwise the
+            // user is always the one from hkz().
+            dzq(SessionHolder.hky() ? userComboBox.Text == Translator.bby("-1") ? string.Empty : userComboBox.SelectedValue?.ToString() ?? string.Empty : SessionHolder.hkz());
+            dzn(typeComboBox.Text == Translator.bby("-1") ? string.Empty : typeComboBox.Text);
+            dzp(ReportViewer.dfr(reportNoTextBox.Text));
+
+            string userName = dzl();
+            string groupName = dzm();
+            string typeName = dzn();
+            string status = dzq();
+            string reportNo = dzp();
+            double startDate = dzj();
+            double endDate = dzk();
+
+            // Each load takes a new version number, so a slower earlier query cannot overwrite a
+            // newer result.
+            int localCopyno = loadVersion += 1;
+
+            List<Clss_Raporlar> tasklist;
+
+            try
+            {
+                tasklist = await Task.Run(() => dataService.dgp(startDate, endDate, userName, groupName, typeName, status, reportNo));
+            }
+            catch { return; }
+
+            // The result is applied only if no newer load started meanwhile and the form is still
+            // open.
+            if (localCopyno != loadVersion || this.IsDisposed) return;
+
+            dzj(tasklist);
+        };
+
+        // Called with false before the picker values are copied and with true after, so this order
+        // must be kept.
+        dzj(false);
+
+        reportViewer.dfr(this, 1655, 950);
+
+        startDatePicker.Value = startPicker.Value;
+        endDatePicker.Value = endPicker.Value;
+
+        dzj(true);
+
+        users = userList;
+        groups = groupList;
+
+        dzq(userValue);
+        dzm(groupValue);
+        dzn(typeValue);
+        dzp(reportNoValue);
+
+        reports = reportList;
+    }
+
+    #region Form
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && components != null)
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
+    #endregion
+}

@@ -1,0 +1,307 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Drawing;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using GarneVel;
+
+/// <summary>
+/// Stok kartı barkod tanımlama formu
+/// </summary>
+public sealed partial class StockCardForm : BaseForm
+{
+    // ─── Liste/state alanları ───
+    private List<Clss_Barkodlar> barcodes;
+    private List<Clss_Barkodlar> pendingBarcodes;
+    private List<Clss_Barkodlar> deletedBarcodes;
+    private IDataService dataService;
+    private List<Clss_Urunler> products;
+    private List<GroupInfo> groups; // birim/gruplar/markalar tablosu cache
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private Clss_Urunler selectedProduct;
+    private ReportViewer reportViewer;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private string pendingText;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private KeyEventArgs pendingKey;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private TextBox activeBox;
+    private decimal initialStock, averageCost;
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    private bool isModified;
+
+    private Image productImage;
+    private readonly string originalBarcode;
+    private IContainer components;
+
+    private Label label1;
+    private TextBox txtSalePrice2;
+    private ComboBox cmbBrand;
+    private TextBox txtStockCode;
+    private TextBox txtSalePrice1;
+    private Label label2;
+    private Label lblTemplateNo;
+    private ComboBox cmbGroup;
+    private Label label3;
+    private GroupBox groupBox1;
+    private Label label4;
+    private TextBox txtSalePrice3;
+    private ComboBox cmbUnit;
+    private TextBox txtProductName;
+    private PictureBox picProduct;
+    private TextBox txtPurchasePrice;
+    private Label label5;
+    private TextBox txtAverageCost;
+    private Label label6;
+    private Label label7;
+    private Label label8;
+    private Button button1;
+    private Label label9;
+    private TextBox inputBarcode;
+    private Label label10;
+    private TextBox txtMinStock;
+    private TextBox txtVat;
+    private Label label11;
+    private Label label12;
+    private Button button2;
+    private Button button3;
+    private ContextMenuStrip contextMenu;
+    private ToolStripMenuItem menuItem1;
+    private Label label13;
+    private Label label14;
+    private Label label15;
+    private Button btnAction2;
+    private Button btnAction1;
+    private Panel panel1;
+    private Label lblProductName;
+    private Label lblCurrentStock;
+    private TextBox txtCurrentStock;
+    private Button btn_BarkodSil;
+    private TextBox txtSectionNo;
+    private TextBox txtShelfNo;
+
+    // ─── Yapıcı ───
+    public StockCardForm(Clss_Urunler urunBilgileri, string barkodNo, KeyEventArgs e, string urunAdi, Image renksiz, bool durum)
+    {
+        // Liste/context alanlarını ilklendir (null olmasını önlemek için)
+        barcodes = new List<Clss_Barkodlar>();
+        pendingBarcodes = new List<Clss_Barkodlar>();
+        deletedBarcodes = new List<Clss_Barkodlar>();
+        dataService = SessionStore.acu();
+        products = new List<Clss_Urunler>();
+        groups = new List<GroupInfo>();
+        selectedProduct = new Clss_Urunler();
+        reportViewer = new ReportViewer();
+        initialStock = 0m; averageCost = 0m; isModified = false;
+        components = null;
+
+        InitializeComponent();
+        reportViewer.dfr(this, 734, 678);
+
+        // The barcode box is editable only when the product has no barcode yet or already has a
+        // stock id; otherwise it keeps its designer setting.
+        bool varsayilanStok = string.IsNullOrWhiteSpace(urunBilgileri.barkodNo) || urunBilgileri.stokId > 0;
+        if (varsayilanStok)
+            inputBarcode.ReadOnly = false;
+
+        // The product passed in is kept as given; BarcodeSearch and RefreshView read every field
+        // from it.
+        hcy = urunBilgileri;
+        // Kept readonly so the barcode the card opened with stays available after the user edits
+        // the barcode box.
+        originalBarcode = urunBilgileri.barkodNo;
+        hcz = barkodNo;
+        hda = e;
+        Text = Translator.bbz(urunAdi);
+        productImage = renksiz;
+        lblProductName.Text = Translator.bbz(urunAdi);
+        lblTemplateNo.Text = ControlNames.cqz();
+        btn_BarkodSil.Visible = durum;
+    }
+
+    private async void BarcodeSearch()
+    {
+        // The typed barcode is queued in upper case before the box is overwritten with the stored
+        // product barcode below.
+        barcodes.Add(new Clss_Barkodlar
+        {
+            beden = string.Empty,
+            renk = string.Empty,
+            barkodNo = inputBarcode.Text.ToUpper(ReportViewer.dfr()),
+            stokId = string.Empty
+        });
+
+        inputBarcode.Text = hcy.barkodNo;
+        txtProductName.Text = hcy.urunAdi;
+        txtStockCode.Text = hcy.stokKodu;
+        txtShelfNo.Text = hcy.rafNo;
+        txtSectionNo.Text = hcy.kisimNo;
+        txtCurrentStock.Text = ReportViewer.dfr(hcy.mevcutStok);
+        // Zero quantities and prices show as an empty box rather than "0", so a blank field and
+        // zero look the same to the user.
+        txtMinStock.Text = hcy.asgariStok != 0m ? hcy.asgariStok.ToString() : string.Empty;
+        EventHolder.ub(cmbUnit, hcy.olcuBirimi);
+        txtPurchasePrice.Text = hcy.alisFiyati != 0m ? hcy.alisFiyati.ToString(StringDecoder.bcq(-1572185438)) : string.Empty;
+        // The shown average cost comes from GridHelper.hsb using both current stock and the stored
+        // average, not from the stored average alone.
+        averageCost = GridHelper.hsb(hcy.mevcutStok, hcy.ortalamaMaliyet);
+        txtAverageCost.Text = averageCost != 0m ? averageCost.ToString(StringDecoder.bcq(-1572185438)) : string.Empty;
+        txtSalePrice1.Text = hcy.satisFiyati1 != 0m ? hcy.satisFiyati1.ToString(StringDecoder.bcq(-1572185438)) : string.Empty;
+        txtSalePrice2.Text = hcy.satisFiyati2 != 0m ? hcy.satisFiyati2.ToString(StringDecoder.bcq(-1572185438)) : string.Empty;
+        txtSalePrice3.Text = hcy.satisFiyati3 != 0m ? hcy.satisFiyati3.ToString(StringDecoder.bcq(-1572185438)) : string.Empty;
+        txtVat.Text = hcy.kdv > 0 ? hcy.kdv.ToString() : string.Empty;
+
+        // An empty brand or group shows a localized placeholder text instead of a blank combo.
+        if (!string.IsNullOrEmpty(hcy.marka))
+            cmbBrand.Text = hcy.marka;
+        else
+            cmbBrand.Text = Localization.emq(StringDecoder.bcq(-1572100204));
+
+        if (!string.IsNullOrEmpty(hcy.urunGrubu))
+            cmbGroup.Text = hcy.urunGrubu;
+        else
+            cmbGroup.Text = Localization.emq(StringDecoder.bcq(-1572100204));
+
+        picProduct.Image = productImage;
+
+        // Only an existing stock record moves focus to the requested field; a new card keeps the
+        // default focus.
+        if (hcy.stokId > 0)
+            await FocusFieldAsync();
+    }
+
+    private async void RefreshView(object sender, EventArgs e)
+    {
+        // The button choice is made here and again after loading, with a different comparison
+        // value; the second check decides what stays visible.
+        if (ControlNames.cqy() == StringDecoder.bcq(-1572178584))
+        {
+            btnAction1.Visible = true;
+            btnAction2.Visible = false;
+        }
+        else
+        {
+            btnAction1.Visible = false;
+            btnAction2.Visible = true;
+        }
+
+        eyl();
+        eyk();
+        eyj();
+        // Lists are filled before focus is set so that focusing a combo finds its items present.
+        await LoadGroupsAsync();
+
+        // Focus goes to the first missing key field: the barcode first, then the name.
+        if (string.IsNullOrEmpty(hcy.barkodNo))
+            inputBarcode.Focus();
+        else if (string.IsNullOrEmpty(hcy.urunAdi))
+            txtProductName.Focus();
+
+        if (ControlNames.cqy() == StringDecoder.bcq(-1572106699))
+        {
+            btnAction1.Visible = true;
+            btnAction2.Visible = false;
+        }
+        else
+        {
+            btnAction1.Visible = false;
+            btnAction2.Visible = true;
+        }
+
+        if (hcy.stokId > 0)
+        {
+            txtCurrentStock.Visible = true;
+            lblCurrentStock.Visible = true;
+            // The stock at open time is remembered only for existing records; new cards hide the
+            // stock fields and leave it at zero.
+            initialStock = hcy.mevcutStok;
+        }
+        else
+        {
+            txtCurrentStock.Visible = false;
+            lblCurrentStock.Visible = false;
+        }
+    }
+
+    private async Task FocusFieldAsync()
+    {
+        // The short delay lets the form finish showing before focus moves, so the focus and the
+        // replayed key are not lost.
+        await Task.Delay(100);
+
+        // Text fields also receive the stored key through eyi; combos only get focus.
+        string field = hcz;
+        if (field == StringDecoder.bcq(-1572154095))
+            eyi(inputBarcode, hda);
+        else if (field == StringDecoder.bcq(-1572153883))
+            eyi(txtProductName, hda);
+        else if (field == StringDecoder.bcq(-1572178566))
+            eyi(txtStockCode, hda);
+        else if (field == StringDecoder.bcq(-1572178537))
+            eyi(txtMinStock, hda);
+        else if (field == StringDecoder.bcq(-1572178526))
+            eyi(txtPurchasePrice, hda);
+        else if (field == StringDecoder.bcq(-1572178491))
+            eyi(txtSalePrice1, hda);
+        else if (field == StringDecoder.bcq(-1572146989))
+            eyi(txtSalePrice2, hda);
+        else if (field == StringDecoder.bcq(-1572146921))
+            eyi(txtSalePrice3, hda);
+        else if (field == StringDecoder.bcq(-1572178465))
+            eyi(txtVat, hda);
+        else if (field == StringDecoder.bcq(-1572178452))
+            cmbUnit.Focus();
+        else if (field == StringDecoder.bcq(-1572178425))
+            cmbBrand.Focus();
+        else if (field == StringDecoder.bcq(-1572178409))
+            cmbGroup.Focus();
+        else
+        {
+            // With no matching field, the caret is put at the end of the name without selecting
+            // it.
+            txtProductName.Focus();
+            txtProductName.SelectionStart = txtProductName.Text.Length;
+            txtProductName.SelectionLength = 0;
+        }
+    }
+
+    private async Task LoadGroupsAsync()
+    {
+        // The list is cleared and then replaced by a fresh one loaded off the UI thread, so old
+        // entries never mix with the new ones.
+        groups.Clear();
+        groups = await Task.Run(() => hrw());
+        groups = groups.Where(ezn).ToList();
+
+        // Rows are sorted before adding so each combo lists its items in the same order.
+        foreach (GroupInfo group in groups.OrderBy(hsa))
+        {
+            string groupType = group.grupTuru;
+            if (groupType == StringDecoder.bcq(-1572100225))
+            {
+                cmbGroup.Items.Add(group.grupAdi);
+            }
+            else if (groupType == StringDecoder.bcq(-1572100190))
+            {
+                cmbBrand.Items.Add(group.grupAdi);
+            }
+            else if (groupType == StringDecoder.bcq(-1572100170))
+            {
+                // Units are checked for duplicates before adding; groups and brands are added as
+                // they come.
+                if (!cmbUnit.Items.Contains(group.grupAdi))
+                    cmbUnit.Items.Add(group.grupAdi);
+            }
+        }
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && (components != null))
+            components.Dispose();
+        base.Dispose(disposing);
+    }
+}
