@@ -1,6 +1,6 @@
 using System.IO;
 
-public static class AppConfig
+public static partial class AppConfig
 {
     /// <summary>
     /// The path is built once when the type is first used; a later change to the folder from gyq is

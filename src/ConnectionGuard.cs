@@ -57,7 +57,7 @@ public static partial class ConnectionGuard
     }
 }
 
-public static class Translator
+public static partial class Translator
 {
     private static readonly object syncRoot = new object();
 

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-public static class GridHelper
+public static partial class GridHelper
 {
     /// <summary>
     /// A set, so the same grid is tracked at most once however many times it is registered.

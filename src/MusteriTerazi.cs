@@ -194,7 +194,7 @@ public static partial class ApiClient
 /// Owns the cached fonts and images listed below and releases them in Dispose. Forms using this
 /// must call Dispose, since no finalizer is shown.
 /// </summary>
-public sealed class ReportViewer : IDisposable
+public sealed partial class ReportViewer : IDisposable
 {
     private string statusText;
 

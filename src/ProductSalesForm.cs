@@ -104,7 +104,7 @@ public sealed partial class ProductSalesForm : BaseForm
     /// </summary>
     private async void baq(object sender, EventArgs e)
     {
-        ControlCollection controls = base.Controls;
+        Control.ControlCollection controls = base.Controls;
         // Only top-level controls and buttons directly inside group boxes get the hover handlers;
         // deeper nesting is not walked.
         foreach (Control item in controls)
@@ -114,7 +114,7 @@ public sealed partial class ProductSalesForm : BaseForm
             GroupBox groupBox = item as GroupBox;
             if (groupBox != null)
             {
-                ControlCollection controls2 = groupBox.Controls;
+                Control.ControlCollection controls2 = groupBox.Controls;
                 foreach (object item2 in controls2)
                 {
                     Button button = item2 as Button;

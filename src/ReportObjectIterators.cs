@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using FastReport;
 
-public static class ReportObjectIterators
+public static partial class ReportObjectIterators
 {
 	public static IEnumerable<Base> AllObjects(this Base btn)
 	{

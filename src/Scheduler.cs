@@ -7,7 +7,7 @@ using System.Threading;
 /// Holds shared timer state as static fields, so every caller sees one timer and one pair of
 /// counters.
 /// </summary>
-public static class Scheduler
+public static partial class Scheduler
 {
     private static System.Threading.Timer timer;
     private static int tickCount, intervalMinutes;

@@ -2,7 +2,7 @@ using System.Text.Json;
 using System.Net.Http;
 using System.Net.Http.Json;
 
-public sealed class SessionData
+public sealed partial class SessionData
 {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     private bool isValid;

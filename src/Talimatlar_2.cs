@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-public static class ReportObjectIterators
+public static partial class ReportObjectIterators
 {
     /// <summary>
     /// Lookup is built once on first use of the class and compared by ordinal, so keys match only
