@@ -54,4 +54,46 @@ public static class AppPaths
         StringDecoder.Decode(-1572106501),
         StringDecoder.Decode(-1572106485)
     };
+
+    /// <summary>
+    /// Reads the settings file, or its backup when the main file is missing or unreadable; with
+    /// neither, the defaults stay.
+    /// </summary>
+    public static Clss_UygulamaAyarlari Oku()
+    {
+        lock (kilit)
+        {
+            foreach (string dosya in new[] { ayarDosyasi, yedekAyarDosyasi })
+            {
+                try
+                {
+                    if (File.Exists(dosya))
+                    {
+                        Ayarlar = JsonSerializer.Deserialize<Clss_UygulamaAyarlari>(File.ReadAllText(dosya), okumaSecenekleri) ?? new Clss_UygulamaAyarlari();
+                        break;
+                    }
+                }
+                catch (JsonException)
+                {
+                }
+            }
+            return Ayarlar;
+        }
+    }
+
+    /// <summary>
+    /// Writes the settings; the file it replaces is kept as the backup.
+    /// </summary>
+    public static void Kaydet(Clss_UygulamaAyarlari ayarlar)
+    {
+        lock (kilit)
+        {
+            if (File.Exists(ayarDosyasi))
+            {
+                File.Copy(ayarDosyasi, yedekAyarDosyasi, true);
+            }
+            File.WriteAllText(ayarDosyasi, JsonSerializer.Serialize(ayarlar, yazmaSecenekleri));
+            Ayarlar = ayarlar;
+        }
+    }
 }

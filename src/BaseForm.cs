@@ -30,4 +30,8 @@ public partial class BaseForm : Form
             ApplyLocalization();
         }
     }
+
+    private bool IsLocalized() => Translator.IsApplied(this);
+
+    private void ApplyLocalization() => Translator.Apply(this);
 }

@@ -416,4 +416,71 @@ public sealed partial class MainForm2 : BaseForm
             cjy(ex);
         }
     }
+
+    /// <summary>
+    /// Marks the shutdown as soon as the window starts closing, so that no timer tick runs on.
+    /// </summary>
+    private void hlr()
+    {
+        FormClosing += (sender, e) => IsShuttingDown = true;
+    }
+
+    /// <summary>
+    /// Centres the picture in the space under the tool strip.
+    /// </summary>
+    private void ckg()
+    {
+        int top = mainToolStrip.Bottom;
+        pictureBox1.Location = new System.Drawing.Point(
+            Math.Max(0, (ClientSize.Width - pictureBox1.Width) / 2),
+            top + Math.Max(0, (ClientSize.Height - top - pictureBox1.Height) / 2));
+    }
+
+    /// <summary>
+    /// Shows the program's version in the title.
+    /// </summary>
+    private void hlo()
+    {
+        Text = string.Concat(Text, " ", Application.ProductVersion);
+        titleText = Text;
+    }
+
+    private string titleText;
+
+    /// <summary>
+    /// Shows the login dialog; a successful login leaves the user in SessionHolder.
+    /// </summary>
+    private void hlt()
+    {
+        using (var login = new MainForm())
+        {
+            login.ShowDialog(this);
+        }
+    }
+
+    /// <summary>
+    /// Shows the logged-in user in the title once the start has succeeded.
+    /// </summary>
+    private void cjy(bool started)
+    {
+        Clss_Kullanicilar user = SessionHolder.GetUser();
+        if (started && user != null)
+            Text = string.Concat(titleText, " - ", user.adSoyad);
+    }
+
+    /// <summary>
+    /// Reports an error of the start.
+    /// </summary>
+    private void cjy(Exception ex)
+    {
+        MessageBox.Show(this, ex.Message, Translator.bby(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
+    }
+
+    /// <summary>
+    /// The administration menu is only for administrators.
+    /// </summary>
+    private void hlb()
+    {
+        adminDropDownButton.Visible = SessionHolder.IsAdmin();
+    }
 }

@@ -11,42 +11,30 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using GarneVel;
 
-public static class ActivationState
+public static partial class ActivationState
 {
     public static void Check() => throw new NotImplementedException();
     public static void eob() => throw new NotImplementedException();
 }
 
-public sealed class AmountDialog : Form
+public sealed partial class AmountDialog : Form
 {
     public AmountDialog(string a, string b, string c, string d) => throw new NotImplementedException();
     public decimal eqq() => throw new NotImplementedException();
 }
 
-public static class AppPaths2
+public static partial class AppPaths2
 {
     public static string gyq() => throw new NotImplementedException();
 }
 
-public static class bw
+public static partial class bw
 {
     public static string bcu() => throw new NotImplementedException();
     public static string bcv() => throw new NotImplementedException();
 }
 
-public static class ControlNames
-{
-    public static string GetInfoText() => throw new NotImplementedException();
-    public static string cqy() => throw new NotImplementedException();
-    public static string cqz() => throw new NotImplementedException();
-    public static bool hlv() => throw new NotImplementedException();
-    public static bool hlz() => throw new NotImplementedException();
-    public static bool hmd() => throw new NotImplementedException();
-    public static bool hmi() => throw new NotImplementedException();
-    public static bool hmo() => throw new NotImplementedException();
-}
-
-public static class CounterState
+public static partial class CounterState
 {
     public static int GetCount() => throw new NotImplementedException();
     public static int GetErrorCode() => throw new NotImplementedException();
@@ -55,59 +43,48 @@ public static class CounterState
     public static double hqd() => throw new NotImplementedException();
 }
 
-public sealed class DiscountRule
+public sealed partial class DiscountRule
 {
 }
 
-public sealed class DocumentState
+public sealed partial class DocumentState
 {
     public bool elj() => throw new NotImplementedException();
     public string hql() => throw new NotImplementedException();
 }
 
-public static class ErrorFormatter
+public static partial class ErrorFormatter
 {
     public static string Format(Exception ex) => throw new NotImplementedException();
 }
 
-public static class EventHolder
+public static partial class EventHolder
 {
     public static void ub(ComboBox combo, string text) => throw new NotImplementedException();
 }
 
-public interface IDataService
-{
-    void ApplyBasketToSale(List<Clss_Sepet> basket, PaymentRecord payment, string paymentType);
-    void ArchiveByDate(DateTime date);
-    void ResetView();
-    void ShowError(string a, string b, string c);
-    void __n18ed59b64755d5c6ecd30023();
-    (int, string) __n9999b02608d965d4d1fdfb64();
-    List<Clss_Raporlar> dgp(double startDate, double endDate, string userName, string groupName, string typeName, string status, string reportNo);
-}
-
-public static class jr
+public static partial class jr
 {
     public static void fam(TextBox box, Color back, Color? fore) => throw new NotImplementedException();
 }
 
-public static class jt
+public static partial class jt
 {
     public static string faq(string text, byte[] salt) => throw new NotImplementedException();
 }
 
-public static class LicenseChecker
+public static partial class LicenseChecker
 {
     public static bool AddRule() => throw new NotImplementedException();
 }
 
-public static class Localization
+public static partial class Localization
 {
     public static string GetValue(string key) => throw new NotImplementedException();
     public static string emq(string key) => throw new NotImplementedException();
 }
 
-public sealed class PaymentRecord
+public sealed partial class PaymentRecord
 {
     public void SetAciklama(string v) => throw new NotImplementedException();
     public void SetBaslik(string v) => throw new NotImplementedException();
@@ -124,35 +101,19 @@ public sealed class PaymentRecord
     public void gxs(string v) => throw new NotImplementedException();
 }
 
-public sealed class PromptState
+public sealed partial class PromptState
 {
     public bool Disabled { get; set; }
     public DateTime LastShownDate { get; set; }
     public int ShownCount { get; set; }
 }
 
-public static class SessionHolder
-{
-    public static Clss_Kullanicilar GetCurrentUser() => throw new NotImplementedException();
-    public static Clss_Kullanicilar GetUser() => throw new NotImplementedException();
-    public static bool IsAdmin() => throw new NotImplementedException();
-    public static object chj() => throw new NotImplementedException();
-    public static bool hky() => throw new NotImplementedException();
-    public static string hkz() => throw new NotImplementedException();
-}
-
-public static class StateHolder
+public static partial class StateHolder
 {
     public static SerialScale fbr() => throw new NotImplementedException();
 }
 
-public static class StringDecoder
-{
-    public static string Decode(int id) => throw new NotImplementedException();
-    public static string bcq(int id) => throw new NotImplementedException();
-}
-
-public sealed class StringSettings
+public sealed partial class StringSettings
 {
     public static StringSettings CreateDefault() => throw new NotImplementedException();
     public string GetCancelledText() => throw new NotImplementedException();
@@ -166,7 +127,7 @@ public sealed class StringSettings
     public string GetTitle() => throw new NotImplementedException();
 }
 
-public static class TableNames
+public static partial class TableNames
 {
     public static string AccessDenied;
     public static string Error;
@@ -188,13 +149,12 @@ public static class TableNames
     public static string welcomeText;
 }
 
-public static class UpdateChecker2
+public static partial class UpdateChecker2
 {
-    public static string elr() => throw new NotImplementedException();
     public static Task hqo(string key) => throw new NotImplementedException();
 }
 
-public static class Yardimcilar
+public static partial class Yardimcilar
 {
     public static void MusteriCarpierOgren(object sender, ListControlConvertEventArgs e) => throw new NotImplementedException();
 }
@@ -229,12 +189,6 @@ partial class BarcodeListForm
     public void Populate(string name) => throw new NotImplementedException();
 }
 
-partial class BaseForm
-{
-    public void ApplyLocalization() => throw new NotImplementedException();
-    public bool IsLocalized() => throw new NotImplementedException();
-}
-
 partial class CartForm
 {
     public void ConfigureColumns() => throw new NotImplementedException();
@@ -255,7 +209,6 @@ partial class ConfirmationForm
 
 static partial class ConnectionGuard
 {
-    public static void bba(SynchronizationContext context) => throw new NotImplementedException();
     public static void bbb() => throw new NotImplementedException();
     public static Task<bool> hhy(bool showWarning) => throw new NotImplementedException();
 }
@@ -358,34 +311,21 @@ static partial class LookupTable
     public static Dictionary<string, string> BuildTable() => throw new NotImplementedException();
 }
 
-partial class MainForm
-{
-    public void pr() => throw new NotImplementedException();
-}
-
 partial class MainForm2
 {
-    public void cjy(bool value) => throw new NotImplementedException();
-    public void cjy(Exception ex) => throw new NotImplementedException();
-    public void ckg() => throw new NotImplementedException();
     public void ckk() => throw new NotImplementedException();
     public void cko() => throw new NotImplementedException();
     public void ckp() => throw new NotImplementedException();
     public void ckq() => throw new NotImplementedException();
     public void ckr() => throw new NotImplementedException();
-    public void ckw() => throw new NotImplementedException();
     public void ckz() => throw new NotImplementedException();
     public void clb() => throw new NotImplementedException();
     public void clc() => throw new NotImplementedException();
-    public void hlb() => throw new NotImplementedException();
     public Task hle() => throw new NotImplementedException();
     public void hlj() => throw new NotImplementedException();
     public bool hll() => throw new NotImplementedException();
-    public void hlo() => throw new NotImplementedException();
     public bool hlp() => throw new NotImplementedException();
-    public void hlr() => throw new NotImplementedException();
     public bool hls() => throw new NotImplementedException();
-    public void hlt() => throw new NotImplementedException();
 }
 
 partial class MessageDialog
@@ -599,27 +539,12 @@ partial class ReportOptionsForm2
 
 partial class ReportViewer
 {
-    public void ApplyLayout(Form form, int width, int height) => throw new NotImplementedException();
-    public void Attach(Form form, int width, int height) => throw new NotImplementedException();
-    public void BoyutlariBelirle(Form form, int width, int height) => throw new NotImplementedException();
-    public static void Configure(MaskedTextBox[] boxes) => throw new NotImplementedException();
-    public void Configure(Form form, double width, double height) => throw new NotImplementedException();
-    public void Control_MouseEnter(object sender, EventArgs e) => throw new NotImplementedException();
-    public void Control_MouseLeave(object sender, EventArgs e) => throw new NotImplementedException();
     public static string GetCaption(string key) => throw new NotImplementedException();
-    public static void MaskeleriAyarla(MaskedTextBox[] boxes) => throw new NotImplementedException();
     public static string Normalize(string text) => throw new NotImplementedException();
-    public void ResizeForm(Form form, int width, int height) => throw new NotImplementedException();
-    public void SetupFormToScreen(Form form, int width, int height) => throw new NotImplementedException();
     public Task TabloyuDoldurAsync(DataGridView grid) => throw new NotImplementedException();
-    public static CultureInfo dfr() => throw new NotImplementedException();
     public static Image dfr(Image image) => throw new NotImplementedException();
     public static string dfr(decimal value) => throw new NotImplementedException();
     public static string dfr(string text) => throw new NotImplementedException();
-    public static void dfr(MaskedTextBox[] boxes) => throw new NotImplementedException();
-    public void dfr(Form form, double width, double height) => throw new NotImplementedException();
-    public void dfr(object sender, EventArgs e) => throw new NotImplementedException();
-    public void dfs(object sender, EventArgs e) => throw new NotImplementedException();
     public static string hnq(string a, string b) => throw new NotImplementedException();
     public static string hnr(string a, string b) => throw new NotImplementedException();
     public static byte[] hnu(Image image) => throw new NotImplementedException();
@@ -659,11 +584,6 @@ partial class SalesForm
     public void hkb() => throw new NotImplementedException();
     public void hkc() => throw new NotImplementedException();
     public bool hkd() => throw new NotImplementedException();
-}
-
-static partial class Scheduler
-{
-    public static void qb() => throw new NotImplementedException();
 }
 
 partial class SalesForm
@@ -744,17 +664,9 @@ partial class TaskProgressForm
 
 static partial class Translator
 {
-    public static string Diller(string text) => throw new NotImplementedException();
-    public static string Format(string format, object[] args) => throw new NotImplementedException();
     public static bool IsLimitedMode() => throw new NotImplementedException();
     public static bool IsTranslated() => throw new NotImplementedException();
-    public static string Translate(string text) => throw new NotImplementedException();
-    public static string TranslateMessage(string text) => throw new NotImplementedException();
-    public static string bbx(string format, object[] args) => throw new NotImplementedException();
-    public static void bbx(Control control, string text) => throw new NotImplementedException();
     public static bool bby() => throw new NotImplementedException();
-    public static string bby(string text) => throw new NotImplementedException();
-    public static string bbz(string text) => throw new NotImplementedException();
 }
 
 partial class UpdateChecker
@@ -791,7 +703,6 @@ partial class DatabaseService
 {
     public void ApplyBasketToSale(List<Clss_Sepet> basket, PaymentRecord payment, string paymentType) => throw new NotImplementedException();
     public void ArchiveByDate(DateTime date) => throw new NotImplementedException();
-    public void ResetView() => throw new NotImplementedException();
     public void ShowError(string a, string b, string c) => throw new NotImplementedException();
     public void __n18ed59b64755d5c6ecd30023() => throw new NotImplementedException();
     public (int, string) __n9999b02608d965d4d1fdfb64() => throw new NotImplementedException();
@@ -800,75 +711,12 @@ partial class DatabaseService
 
 namespace GarneVel
 {
-public sealed class Clss_Barkodlar
-{
-    public string barkodNo { get; set; }
-    public string beden { get; set; }
-    public string renk { get; set; }
-    public string stokId { get; set; }
-}
-
-public sealed class Clss_FaturaliUrunGirisi
-{
-}
-
-public sealed class Clss_Kullanicilar
-{
-    public int admin { get; set; }
-    public string kullaniciAdi { get; set; }
-    public int pageID { get; set; }
-    public int satisIslemi { get; set; }
-    public int statu { get; set; }
-    public int urunGirisi { get; set; }
-}
-
-public sealed class Clss_Musteriler
-{
-    public int idNo { get; set; }
-    public string limit { get; set; }
-    public decimal toplamBorcu { get; set; }
-}
-
-public sealed class Clss_Raporlar
-{
-}
-
-public sealed class Clss_Sepet
-{
-    public decimal adet { get; set; }
-}
-
-public sealed class Clss_Urunler
-{
-    public decimal alisFiyati { get; set; }
-    public decimal asgariStok { get; set; }
-    public string barkodNo { get; set; }
-    public int kdv { get; set; }
-    public string kisimNo { get; set; }
-    public string marka { get; set; }
-    public decimal mevcutStok { get; set; }
-    public string olcuBirimi { get; set; }
-    public decimal ortalamaMaliyet { get; set; }
-    public string rafNo { get; set; }
-    public decimal satisFiyati1 { get; set; }
-    public decimal satisFiyati2 { get; set; }
-    public decimal satisFiyati3 { get; set; }
-    public int stokId { get; set; }
-    public string stokKodu { get; set; }
-    public string urunAdi { get; set; }
-    public string urunGrubu { get; set; }
-}
-
-public sealed class Clss_UygulamaAyarlari
-{
-}
-
-public sealed class LicenseKey<T0>
+public sealed partial class LicenseKey<T0>
 {
     public LicenseKey(T0 licenseId) => throw new NotImplementedException();
 }
 
-public sealed class LicenseRecord<T0, T1, T2>
+public sealed partial class LicenseRecord<T0, T1, T2>
 {
     public LicenseRecord(T0 a, T1 b, T2 c) => throw new NotImplementedException();
 }
@@ -914,15 +762,6 @@ partial class SalesForm2
     public void ResetSaleFields() => throw new NotImplementedException();
     public void SetInputEnabled(bool enabled) => throw new NotImplementedException();
     public void SetSelectedProduct(object selection) => throw new NotImplementedException();
-}
-
-static partial class SessionStore
-{
-    public static IDataService GetDataService() => throw new NotImplementedException();
-    public static IDataService acu() => throw new NotImplementedException();
-    public static bool acv() => throw new NotImplementedException();
-    public static IDataService data() => throw new NotImplementedException();
-    public static bool hfe() => throw new NotImplementedException();
 }
 
 partial class UserEditForm

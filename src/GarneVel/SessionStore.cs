@@ -17,5 +17,20 @@ namespace GarneVel
         /// </summary>
         private static readonly object _lock = new object();       
         
+    
+        /// <summary>
+        /// The shared data service, created on first use.
+        /// </summary>
+        public static IDataService acu()
+        {
+            lock (_lock)
+            {
+                return _instance ?? (_instance = new DatabaseService());
+            }
+        }
+
+        public static IDataService GetDataService() => acu();
+
+        public static IDataService data() => acu();
     }
 }

@@ -1,0 +1,23 @@
+/// <summary>
+/// Reads single settings from the settings file.
+/// </summary>
+public static class ControlNames
+{
+    /// <summary>The chosen language.</summary>
+    public static string cqy() => AppPaths.Oku().Dil;
+
+    public static string cqz() => AppPaths.Oku().KullaniciTipi;
+
+    public static string GetInfoText() => AppPaths.Oku().BilgiMetni;
+
+    public static bool hlv() => AppPaths.Oku().BirinciSecenek;
+
+    public static bool hlz() => AppPaths.Oku().IkinciSecenek;
+
+    public static bool hmd() => AppPaths.Oku().GostergeGoster;
+
+    /// <summary>Whether the network time is checked at startup.</summary>
+    public static bool hmi() => AppPaths.Oku().AgSaatiKontrol;
+
+    public static bool hmo() => AppPaths.Oku().SepetKolonuGoster;
+}

@@ -1,0 +1,118 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+
+/// <summary>
+/// The SQLite file behind the data service and the users table.
+/// </summary>
+public sealed partial class DatabaseService
+{
+    /// <summary>Names the folder of the database file; it takes the place of the setting.</summary>
+    public const string FolderVariable = "POS_VERI_KLASORU";
+    private const string FileName = "veriler.db";
+
+    private static string databasePath;
+
+    /// <summary>
+    /// The database file: in the folder the environment variable or the setting names, else next
+    /// to the executable.
+    /// </summary>
+    public static string DatabasePath
+    {
+        get
+        {
+            string folder = Environment.GetEnvironmentVariable(FolderVariable);
+            if (string.IsNullOrEmpty(folder))
+                folder = AppPaths.Oku().VeriKlasoru;
+            if (string.IsNullOrEmpty(folder))
+                folder = AppContext.BaseDirectory;
+            return Path.Combine(folder, FileName);
+        }
+    }
+
+    /// <summary>
+    /// Opens the database, creating its tables the first time in this run.
+    /// </summary>
+    private static SQLiteConnection Baglan()
+    {
+        string path = DatabasePath;
+        if (!initialized || path != databasePath)
+        {
+            lock (initLock)
+            {
+                if (!initialized || path != databasePath)
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(path));
+                    using (var connection = Ac(path))
+                        TablolariOlustur(connection);
+                    databasePath = path;
+                    initialized = true;
+                }
+            }
+        }
+        return Ac(path);
+    }
+
+    private static SQLiteConnection Ac(string path)
+    {
+        var connection = new SQLiteConnection("Data Source=" + path);
+        connection.Open();
+        return connection;
+    }
+
+    private static void Calistir(SQLiteConnection connection, string sql, params (string, object)[] values)
+    {
+        using (var command = Komut(connection, sql, values))
+            command.ExecuteNonQuery();
+    }
+
+    private static SQLiteCommand Komut(SQLiteConnection connection, string sql, params (string, object)[] values)
+    {
+        var command = new SQLiteCommand(sql, connection);
+        foreach (var (name, value) in values)
+            command.Parameters.AddWithValue(name, value ?? DBNull.Value);
+        return command;
+    }
+
+    private static void TablolariOlustur(SQLiteConnection connection)
+    {
+        Calistir(connection, @"CREATE TABLE IF NOT EXISTS Kullanicilar (
+            pageID INTEGER PRIMARY KEY AUTOINCREMENT, kullaniciAdi TEXT NOT NULL UNIQUE, sifre TEXT NOT NULL,
+            adSoyad TEXT, telefon TEXT, rol TEXT, admin INTEGER NOT NULL DEFAULT 0, statu INTEGER NOT NULL DEFAULT 1,
+            urunGirisi INTEGER NOT NULL DEFAULT 0, satisIslemi INTEGER NOT NULL DEFAULT 0)");
+        // The first run gets one administrator, the README's login.
+        Calistir(connection, @"INSERT INTO Kullanicilar (kullaniciAdi, sifre, adSoyad, rol, admin, statu, urunGirisi, satisIslemi)
+            SELECT @ad, @sifre, @adSoyad, @rol, 1, 1, 1, 1 WHERE NOT EXISTS (SELECT 1 FROM Kullanicilar)",
+            ("@ad", "admin"), ("@sifre", "admin"), ("@adSoyad", "Yönetici"), ("@rol", "Yönetici"));
+    }
+
+    public void ResetView()
+    {
+        using (Baglan())
+        {
+        }
+    }
+
+    public Clss_Kullanicilar Login(string kullaniciAdi, string sifre)
+    {
+        using (var connection = Baglan())
+        using (var command = Komut(connection, "SELECT * FROM Kullanicilar WHERE kullaniciAdi = @ad AND sifre = @sifre AND statu = 1",
+            ("@ad", kullaniciAdi), ("@sifre", sifre)))
+        using (var reader = command.ExecuteReader())
+            return reader.Read() ? KullaniciOku(reader) : null;
+    }
+
+    private static Clss_Kullanicilar KullaniciOku(SQLiteDataReader reader) => new Clss_Kullanicilar
+    {
+        pageID = Convert.ToInt32(reader["pageID"]),
+        kullaniciAdi = reader["kullaniciAdi"].ToString(),
+        sifre = reader["sifre"].ToString(),
+        adSoyad = reader["adSoyad"].ToString(),
+        telefon = reader["telefon"].ToString(),
+        rol = reader["rol"].ToString(),
+        admin = Convert.ToInt32(reader["admin"]),
+        statu = Convert.ToInt32(reader["statu"]),
+        urunGirisi = Convert.ToInt32(reader["urunGirisi"]),
+        satisIslemi = Convert.ToInt32(reader["satisIslemi"]),
+    };
+}

@@ -1,0 +1,10 @@
+namespace GarneVel
+{
+    /// <summary>
+    /// One line of the till's basket.
+    /// </summary>
+    public sealed class Clss_Sepet
+    {
+        public decimal adet { get; set; }
+    }
+}

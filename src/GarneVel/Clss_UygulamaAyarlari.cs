@@ -1,0 +1,21 @@
+namespace GarneVel
+{
+    /// <summary>
+    /// The application settings kept in the JSON settings file next to the executable.
+    /// </summary>
+    public sealed class Clss_UygulamaAyarlari
+    {
+        /// <summary>The chosen language: the name of its option in the language form.</summary>
+        public string Dil { get; set; } = string.Empty;
+        public string KullaniciTipi { get; set; } = string.Empty;
+        public string BilgiMetni { get; set; } = string.Empty;
+        public bool BirinciSecenek { get; set; }
+        public bool IkinciSecenek { get; set; }
+        public bool GostergeGoster { get; set; }
+        /// <summary>When set, the network time is checked at startup.</summary>
+        public bool AgSaatiKontrol { get; set; }
+        public bool SepetKolonuGoster { get; set; }
+        /// <summary>The folder of the database file; empty means the program's folder.</summary>
+        public string VeriKlasoru { get; set; } = string.Empty;
+    }
+}

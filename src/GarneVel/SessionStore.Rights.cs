@@ -1,0 +1,14 @@
+namespace GarneVel
+{
+    public static partial class SessionStore
+    {
+        /// <summary>
+        /// Whether the data lies on a database server that can be lost. The SQLite file is local,
+        /// so it cannot.
+        /// </summary>
+        public static bool hfe() => false;
+
+        /// <summary>Whether the session user is an administrator.</summary>
+        public static bool acv() => SessionHolder.IsAdmin();
+    }
+}

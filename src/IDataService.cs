@@ -1,0 +1,19 @@
+using System;
+using System.Collections.Generic;
+
+/// <summary>
+/// The program's data: one shared instance comes from SessionStore.
+/// </summary>
+public interface IDataService
+{
+    /// <summary>Prepares the database: creates what is missing, with the first administrator.</summary>
+    void ResetView();
+    /// <summary>The active user with this name and password, or null.</summary>
+    Clss_Kullanicilar Login(string kullaniciAdi, string sifre);
+    void ApplyBasketToSale(List<Clss_Sepet> basket, PaymentRecord payment, string paymentType);
+    void ArchiveByDate(DateTime date);
+    void ShowError(string a, string b, string c);
+    void __n18ed59b64755d5c6ecd30023();
+    (int, string) __n9999b02608d965d4d1fdfb64();
+    List<Clss_Raporlar> dgp(double startDate, double endDate, string userName, string groupName, string typeName, string status, string reportNo);
+}

@@ -1,0 +1,57 @@
+using System.Windows.Forms;
+
+/// <summary>
+/// Texts in the current language: a text with an entry is replaced by it, any other stays as it is.
+/// </summary>
+public static partial class Translator
+{
+    public static string Translate(string text)
+    {
+        if (string.IsNullOrEmpty(text))
+            return text;
+        lock (syncRoot)
+        {
+            return translations.TryGetValue(text, out string translated) ? translated : text;
+        }
+    }
+
+    public static string bby(string text) => Translate(text);
+
+    public static string bbz(string text) => Translate(text);
+
+    public static string TranslateMessage(string text) => Translate(text);
+
+    public static string Diller(string text) => Translate(text);
+
+    public static string Format(string format, object[] args) => string.Format(Translate(format), args);
+
+    public static string bbx(string format, object[] args) => Format(format, args);
+
+    /// <summary>Shows the text, translated, on the control.</summary>
+    public static void bbx(Control control, string text)
+    {
+        control.Text = Translate(text);
+        lock (syncRoot)
+        {
+            translatedControls.Remove(control);
+            translatedControls.Add(control, currentLanguage);
+        }
+    }
+
+    /// <summary>Whether the control's texts are in the current language.</summary>
+    internal static bool IsApplied(Control control)
+    {
+        lock (syncRoot)
+        {
+            return translatedControls.TryGetValue(control, out object language) && Equals(language, currentLanguage);
+        }
+    }
+
+    /// <summary>Translates the texts of the control and of every control inside it.</summary>
+    internal static void Apply(Control control)
+    {
+        bbx(control, control.Text);
+        foreach (Control child in control.Controls)
+            Apply(child);
+    }
+}

@@ -1,0 +1,36 @@
+using GarneVel;
+using Xunit;
+
+public class LoginTests
+{
+    public LoginTests()
+    {
+        TestDatabase.Use();
+        SessionHolder.SetUser(null);
+    }
+
+    [Fact]
+    public void FirstRunAdministratorLogsIn()
+    {
+        using (var login = new MainForm())
+        {
+            Assert.True(login.GirisYap("admin", "admin"));
+        }
+        Clss_Kullanicilar user = SessionHolder.GetUser();
+        Assert.Equal("admin", user.kullaniciAdi);
+        Assert.True(SessionHolder.IsAdmin());
+        Assert.True(SessionStore.acv());
+    }
+
+    [Fact]
+    public void WrongPasswordIsRefusedAndLeavesNoUser()
+    {
+        using (var login = new MainForm())
+        {
+            Assert.False(login.GirisYap("admin", "yanlis"));
+            Assert.False(login.GirisYap("kimse", "admin"));
+        }
+        Assert.Null(SessionHolder.chj());
+        Assert.False(SessionHolder.IsAdmin());
+    }
+}
