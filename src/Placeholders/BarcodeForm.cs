@@ -1,0 +1,20 @@
+// Placeholders for members that an open issue still owns; that issue replaces them.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.Net.Http;
+using System.Text.Json;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using GarneVel;
+
+namespace GarneVel
+{
+partial class BarcodeForm
+{
+    public void cxm(string title) => throw new NotImplementedException();
+    public void cxo() => throw new NotImplementedException();
+}
+}

@@ -1,0 +1,17 @@
+// Placeholders for members that an open issue still owns; that issue replaces them.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.Net.Http;
+using System.Text.Json;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using GarneVel;
+
+static partial class ConnectionGuard
+{
+    public static void bbb() => throw new NotImplementedException();
+    public static Task<bool> hhy(bool showWarning) => throw new NotImplementedException();
+}

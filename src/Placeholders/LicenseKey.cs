@@ -1,0 +1,19 @@
+// Placeholders for members that an open issue still owns; that issue replaces them.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.Net.Http;
+using System.Text.Json;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using GarneVel;
+
+namespace GarneVel
+{
+public sealed partial class LicenseKey<T0>
+{
+    public LicenseKey(T0 licenseId) => throw new NotImplementedException();
+}
+}

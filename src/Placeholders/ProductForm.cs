@@ -1,0 +1,20 @@
+// Placeholders for members that an open issue still owns; that issue replaces them.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.Net.Http;
+using System.Text.Json;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using GarneVel;
+
+partial class ProductForm
+{
+    public void InitializeComponent() => throw new NotImplementedException();
+    public void anasayfayapisi() => throw new NotImplementedException();
+    public void grup_SelectedIndexChanged(object sender, EventArgs e) => throw new NotImplementedException();
+    public List<GroupInfo> gruplarigetir() => throw new NotImplementedException();
+    public Task guncelurunlistesiozelliklerininsetler() => throw new NotImplementedException();
+}

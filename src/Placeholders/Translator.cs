@@ -1,0 +1,18 @@
+// Placeholders for members that an open issue still owns; that issue replaces them.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.Net.Http;
+using System.Text.Json;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using GarneVel;
+
+static partial class Translator
+{
+    public static bool IsLimitedMode() => throw new NotImplementedException();
+    public static bool IsTranslated() => throw new NotImplementedException();
+    public static bool bby() => throw new NotImplementedException();
+}
