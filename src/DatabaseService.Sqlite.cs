@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 
@@ -80,6 +81,8 @@ public sealed partial class DatabaseService
             pageID INTEGER PRIMARY KEY AUTOINCREMENT, kullaniciAdi TEXT NOT NULL UNIQUE, sifre TEXT NOT NULL,
             adSoyad TEXT, telefon TEXT, rol TEXT, admin INTEGER NOT NULL DEFAULT 0, statu INTEGER NOT NULL DEFAULT 1,
             urunGirisi INTEGER NOT NULL DEFAULT 0, satisIslemi INTEGER NOT NULL DEFAULT 0)");
+        Calistir(connection, @"CREATE TABLE IF NOT EXISTS Gruplar (
+            grupIdNo INTEGER PRIMARY KEY AUTOINCREMENT, grupTuru TEXT NOT NULL, grupAdi TEXT NOT NULL, KeyNo INTEGER NOT NULL DEFAULT 0)");
         // The first run gets one administrator, the README's login.
         Calistir(connection, @"INSERT INTO Kullanicilar (kullaniciAdi, sifre, adSoyad, rol, admin, statu, urunGirisi, satisIslemi)
             SELECT @ad, @sifre, @adSoyad, @rol, 1, 1, 1, 1 WHERE NOT EXISTS (SELECT 1 FROM Kullanicilar)",
@@ -100,6 +103,19 @@ public sealed partial class DatabaseService
             ("@ad", kullaniciAdi), ("@sifre", sifre)))
         using (var reader = command.ExecuteReader())
             return reader.Read() ? KullaniciOku(reader) : null;
+    }
+
+    public List<GroupInfo> GetGroups()
+    {
+        var groups = new List<GroupInfo>();
+        using (var connection = Baglan())
+        using (var command = Komut(connection, "SELECT grupIdNo, grupTuru, grupAdi, KeyNo FROM Gruplar"))
+        using (var reader = command.ExecuteReader())
+        {
+            while (reader.Read())
+                groups.Add(new GroupInfo { grupIdNo = reader.GetInt32(0), grupTuru = reader.GetString(1), grupAdi = reader.GetString(2), KeyNo = reader.GetInt32(3) });
+        }
+        return groups;
     }
 
     private static Clss_Kullanicilar KullaniciOku(SQLiteDataReader reader) => new Clss_Kullanicilar

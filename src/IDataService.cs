@@ -10,6 +10,8 @@ public interface IDataService
     void ResetView();
     /// <summary>The active user with this name and password, or null.</summary>
     Clss_Kullanicilar Login(string kullaniciAdi, string sifre);
+    /// <summary>Every product group, unit and brand, told apart by grupTuru.</summary>
+    List<GroupInfo> GetGroups();
     void ApplyBasketToSale(List<Clss_Sepet> basket, PaymentRecord payment, string paymentType);
     void ArchiveByDate(DateTime date);
     void ShowError(string a, string b, string c);
