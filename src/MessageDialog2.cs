@@ -14,6 +14,14 @@ public sealed partial class MessageDialog2 : BaseForm
     {
         this.InitializeComponent();
     }
+    private void yesButton_Click(object sender, System.EventArgs e)
+    {
+        this.result = true;
+    }
+    private void noButton_Click(object sender, System.EventArgs e)
+    {
+        this.result = false;
+    }
     protected override void Dispose(bool disposing)
     {
         if (disposing && this.components != null)

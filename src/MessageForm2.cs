@@ -25,6 +25,21 @@ public sealed partial class MessageForm2 : BaseForm
         lblMesaj.Text = Translator.Translate(mesaj);
     }
 
+    // Yazılan tutar Deger olur; sayı değilse form açık kalır
+    private void btnTamam_Click(object sender, System.EventArgs e)
+    {
+        if (decimal.TryParse(txtDeger.Text, out decimal deger))
+        {
+            Deger = deger;
+        }
+        else
+        {
+            DialogResult = DialogResult.None;
+            txtDeger.SelectAll();
+            txtDeger.Focus();
+        }
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing && components != null)

@@ -19,6 +19,33 @@ public sealed partial class SelectionForm : BaseForm
         this.InitializeComponent();
         this.LoadOptions(source);
     }
+    /// <summary>
+    /// The options are the parts of source separated by ';' or line breaks, trimmed, empty ones
+    /// left out.
+    /// </summary>
+    internal void LoadOptions(string source)
+    {
+        this.optionsListBox.Items.Clear();
+        foreach (string option in (source ?? string.Empty).Split(new[] { ';', '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries))
+        {
+            if (option.Trim().Length > 0)
+            {
+                this.optionsListBox.Items.Add(option.Trim());
+            }
+        }
+        if (this.optionsListBox.Items.Count > 0)
+        {
+            this.optionsListBox.SelectedIndex = 0;
+        }
+    }
+    private void okButton_Click(object sender, System.EventArgs e)
+    {
+        this.selectedValue = this.optionsListBox.SelectedItem as string;
+        if (this.selectedValue == null)
+        {
+            this.DialogResult = DialogResult.None;
+        }
+    }
     protected override void Dispose(bool disposing)
     {
         if (disposing && this.components != null)
