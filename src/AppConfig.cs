@@ -1,4 +1,5 @@
 using System.IO;
+using System.Text.Json;
 
 public static partial class AppConfig
 {
@@ -9,4 +10,31 @@ public static partial class AppConfig
     private static readonly string configFilePath = Path.Combine(AppPaths2.gyq(), StringDecoder.bcq(-1572211753));
 
     private static readonly object syncRoot = new object();
+
+    /// <summary>
+    /// The stored prompt state; a new one when none is stored or the file cannot be read.
+    /// </summary>
+    public static PromptState bdk()
+    {
+        lock (syncRoot)
+        {
+            try
+            {
+                if (File.Exists(configFilePath))
+                    return JsonSerializer.Deserialize<PromptState>(File.ReadAllText(configFilePath)) ?? new PromptState();
+            }
+            catch (JsonException)
+            {
+            }
+            return new PromptState();
+        }
+    }
+
+    public static void bdk(PromptState state)
+    {
+        lock (syncRoot)
+        {
+            File.WriteAllText(configFilePath, JsonSerializer.Serialize(state));
+        }
+    }
 }

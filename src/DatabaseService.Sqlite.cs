@@ -14,22 +14,8 @@ public sealed partial class DatabaseService
 
     private static string databasePath;
 
-    /// <summary>
-    /// The database file: in the folder the environment variable or the setting names, else next
-    /// to the executable.
-    /// </summary>
-    public static string DatabasePath
-    {
-        get
-        {
-            string folder = Environment.GetEnvironmentVariable(FolderVariable);
-            if (string.IsNullOrEmpty(folder))
-                folder = AppPaths.Oku().VeriKlasoru;
-            if (string.IsNullOrEmpty(folder))
-                folder = AppContext.BaseDirectory;
-            return Path.Combine(folder, FileName);
-        }
-    }
+    /// <summary>The database file, in the data folder.</summary>
+    public static string DatabasePath => Path.Combine(AppPaths2.gyq(), FileName);
 
     /// <summary>
     /// Opens the database, creating its tables the first time in this run.

@@ -66,4 +66,23 @@ public sealed partial class LanguageSelectForm : BaseForm
         }
         base.Dispose(disposing);
     }
+
+    /// <summary>
+    /// Saves the chosen language and makes it current; forms shown afterwards use it.
+    /// </summary>
+    private void button1_Click(object sender, EventArgs e)
+    {
+        foreach (Control control in Controls)
+        {
+            if (control is RadioButton rb && rb.Checked)
+            {
+                Clss_UygulamaAyarlari settings = AppPaths.Oku();
+                settings.Dil = rb.Name;
+                AppPaths.Kaydet(settings);
+                Translator.SetLanguage(rb.Name);
+            }
+        }
+        DialogResult = DialogResult.OK;
+        Close();
+    }
 }

@@ -437,15 +437,12 @@ public sealed partial class MainForm2 : BaseForm
     }
 
     /// <summary>
-    /// Shows the program's version in the title.
+    /// Makes the saved language current before anything is shown.
     /// </summary>
     private void hlo()
     {
-        Text = string.Concat(Text, " ", Application.ProductVersion);
-        titleText = Text;
+        Translator.SetLanguage(ControlNames.cqy());
     }
-
-    private string titleText;
 
     /// <summary>
     /// Shows the login dialog; a successful login leaves the user in SessionHolder.
@@ -465,7 +462,7 @@ public sealed partial class MainForm2 : BaseForm
     {
         Clss_Kullanicilar user = SessionHolder.GetUser();
         if (started && user != null)
-            Text = string.Concat(titleText, " - ", user.adSoyad);
+            Text = string.Concat(Text, " - ", user.adSoyad);
     }
 
     /// <summary>
@@ -482,5 +479,104 @@ public sealed partial class MainForm2 : BaseForm
     private void hlb()
     {
         adminDropDownButton.Visible = SessionHolder.IsAdmin();
+    }
+
+    private Task hle() => RunStartupAsync();
+
+    private async void clb() => await hle();
+
+    /// <summary>
+    /// The sale and product entry buttons follow the user's rights.
+    /// </summary>
+    private void ckq()
+    {
+        Clss_Kullanicilar user = SessionHolder.GetUser();
+        bool admin = SessionHolder.IsAdmin();
+        toolButton1.Enabled = toolButton2.Enabled = admin || user.satisIslemi != 0;
+        toolButton3.Enabled = toolButton4.Enabled = toolButton5.Enabled = admin || user.urunGirisi != 0;
+    }
+
+    /// <summary>
+    /// The administrator's menu entries are shown to the administrator only.
+    /// </summary>
+    private void cko()
+    {
+        menuItem7.Visible = menuItem11.Visible = SessionHolder.IsAdmin();
+    }
+
+    /// <summary>
+    /// Starts the reminder and the check timers.
+    /// </summary>
+    private void ckp()
+    {
+        reminderTimer.Start();
+        checkTimer.Start();
+    }
+
+    /// <summary>
+    /// Checks the connection in the background after the first load.
+    /// </summary>
+    private void clc()
+    {
+        ConnectionGuard.hhy(false).GetAwaiter().GetResult();
+    }
+
+    private void ckr()
+    {
+        firstInputTextBox.Focus();
+    }
+
+    /// <summary>
+    /// The archive prompt is for the administrator.
+    /// </summary>
+    private bool hls() => SessionHolder.IsAdmin();
+
+    /// <summary>
+    /// Whether the user is busy in another screen, so that the reminder waits.
+    /// </summary>
+    private bool hll() => IsBusy || Application.OpenForms.Count > 1;
+
+    /// <summary>
+    /// Whether the user is busy in another screen, so that the check waits.
+    /// </summary>
+    private bool hlp() => hll();
+
+    /// <summary>
+    /// The hourly reminder brings the main window forward.
+    /// </summary>
+    private void hlj()
+    {
+        Activate();
+    }
+
+    /// <summary>
+    /// Checks the licence.
+    /// </summary>
+    private void ckk()
+    {
+        CheckSessionAsync();
+    }
+
+    /// <summary>
+    /// Without a valid licence, the licence screen opens.
+    /// </summary>
+    private void ckz()
+    {
+        Ac(() => new ActivationForm());
+    }
+
+    /// <summary>
+    /// Opens a screen; an error in opening it is shown and the main window goes on.
+    /// </summary>
+    private void Ac(Func<Form> create)
+    {
+        try
+        {
+            create().Show(this);
+        }
+        catch (Exception ex)
+        {
+            cjy(ex);
+        }
     }
 }

@@ -54,4 +54,21 @@ public static partial class Translator
         foreach (Control child in control.Controls)
             Apply(child);
     }
+
+    /// <summary>
+    /// Makes the language current; the entries of the one before are dropped, and forms shown
+    /// afterwards are translated again.
+    /// </summary>
+    public static void SetLanguage(string language)
+    {
+        lock (syncRoot)
+        {
+            if (language == currentLanguage)
+                return;
+            currentLanguage = language;
+            translations.Clear();
+            reverseTranslations.Clear();
+            pendingTranslations.Clear();
+        }
+    }
 }

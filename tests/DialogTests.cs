@@ -2,27 +2,10 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static FormAccess;
 
 public class DialogTests
 {
-    private static T Field<T>(object form, string name)
-    {
-        return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-    }
-
-    // PerformClick clicks only a button that can be selected, so the form is shown (not modal).
-    private static void Click(Form form, string button)
-    {
-        if (!form.Visible)
-            form.Show();
-        Find<Button>(form, button).PerformClick();
-    }
-
-    private static T Find<T>(Form form, string name) where T : Control
-    {
-        return (T)form.Controls.Find(name, true)[0];
-    }
-
     [Fact]
     public void MessageDialogInfoOnlyLeavesOkAsTheOnlyAnswer()
     {

@@ -6,7 +6,7 @@ namespace GarneVel
     public sealed class Clss_UygulamaAyarlari
     {
         /// <summary>The chosen language: the name of its option in the language form.</summary>
-        public string Dil { get; set; } = string.Empty;
+        public string Dil { get; set; } = "radioButton7";
         public string KullaniciTipi { get; set; } = string.Empty;
         public string BilgiMetni { get; set; } = string.Empty;
         public bool BirinciSecenek { get; set; }

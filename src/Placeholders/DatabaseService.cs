@@ -13,9 +13,7 @@ using GarneVel;
 partial class DatabaseService
 {
     public void ApplyBasketToSale(List<Clss_Sepet> basket, PaymentRecord payment, string paymentType) => throw new NotImplementedException();
-    public void ArchiveByDate(DateTime date) => throw new NotImplementedException();
     public void ShowError(string a, string b, string c) => throw new NotImplementedException();
-    public void __n18ed59b64755d5c6ecd30023() => throw new NotImplementedException();
     public (int, string) __n9999b02608d965d4d1fdfb64() => throw new NotImplementedException();
     public List<Clss_Raporlar> dgp(double startDate, double endDate, string userName, string groupName, string typeName, string status, string reportNo) => throw new NotImplementedException();
 }

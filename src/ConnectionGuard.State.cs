@@ -1,4 +1,5 @@
 using System.Threading;
+using System.Threading.Tasks;
 
 public static partial class ConnectionGuard
 {
@@ -9,4 +10,12 @@ public static partial class ConnectionGuard
     {
         syncContext = context;
     }
+
+    /// <summary>Counts a failed connection check.</summary>
+    public static void bbb()
+    {
+        Interlocked.Increment(ref failedChecks);
+    }
+
+    public static Task<bool> hhy(bool showWarning) => CheckConnectionAsync(showWarning);
 }
