@@ -78,7 +78,7 @@ public sealed partial class DatabaseService
     {
         Calistir(connection, @"CREATE TABLE IF NOT EXISTS Kullanicilar (
             pageID INTEGER PRIMARY KEY AUTOINCREMENT, kullaniciAdi TEXT NOT NULL UNIQUE, sifre TEXT NOT NULL,
-            adSoyad TEXT, telefon TEXT, rol TEXT, admin INTEGER NOT NULL DEFAULT 0, statu INTEGER NOT NULL DEFAULT 1,
+            adSoyad TEXT, telefon TEXT, eposta TEXT, rol TEXT, admin INTEGER NOT NULL DEFAULT 0, statu INTEGER NOT NULL DEFAULT 1,
             urunGirisi INTEGER NOT NULL DEFAULT 0, satisIslemi INTEGER NOT NULL DEFAULT 0)");
         // The first run gets one administrator, the README's login.
         Calistir(connection, @"INSERT INTO Kullanicilar (kullaniciAdi, sifre, adSoyad, rol, admin, statu, urunGirisi, satisIslemi)
@@ -109,6 +109,7 @@ public sealed partial class DatabaseService
         sifre = reader["sifre"].ToString(),
         adSoyad = reader["adSoyad"].ToString(),
         telefon = reader["telefon"].ToString(),
+        eposta = reader["eposta"].ToString(),
         rol = reader["rol"].ToString(),
         admin = Convert.ToInt32(reader["admin"]),
         statu = Convert.ToInt32(reader["statu"]),

@@ -10,6 +10,12 @@ public interface IDataService
     void ResetView();
     /// <summary>The active user with this name and password, or null.</summary>
     Clss_Kullanicilar Login(string kullaniciAdi, string sifre);
+    /// <summary>All users, ordered by name.</summary>
+    List<Clss_Kullanicilar> GetUsers();
+    /// <summary>Adds the user when its pageID is 0, else updates it; false when another user has the name.</summary>
+    bool SaveUser(Clss_Kullanicilar user);
+    /// <summary>Deletes the user with this id.</summary>
+    void DeleteUser(int pageID);
     void ApplyBasketToSale(List<Clss_Sepet> basket, PaymentRecord payment, string paymentType);
     void ArchiveByDate(DateTime date);
     void ShowError(string a, string b, string c);

@@ -94,6 +94,120 @@ public sealed partial class UserManagementForm2 : BaseForm
         }
     }
 
+    // Kutuları boşaltır ve formu yeni kayıt için hazırlar; yeni kullanıcı aktif, başka yetkisi yok
+    private void FormuHazirla()
+    {
+        txtKullaniciAdi.Clear();
+        txtSifre.Clear();
+        txtAdSoyad.Clear();
+        txtEposta.Clear();
+        mtxtTelefon.Clear();
+        chkYetki1.Checked = false;
+        chkYetki2.Checked = true;
+        chkYetki3.Checked = false;
+        chkYetki4.Checked = false;
+        kullanici = new Clss_Kullanicilar();
+        secilenKullanici = null;
+        SeciliId = 0;
+        YeniKayit = true;
+    }
+
+    // Kutulardaki kullanıcıyı yetkileriyle kaydeder; 0 başarılı, 1 eksik bilgi, 2 kullanıcı adı başkasında
+    internal int KayitIslemi()
+    {
+        if (string.IsNullOrWhiteSpace(txtKullaniciAdi.Text) || string.IsNullOrEmpty(txtSifre.Text))
+        {
+            MessageBox.Show("Kullanıcı adı ve şifre boş bırakılamaz.", "Kullanıcılar", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return 1;
+        }
+        kullanici.kullaniciAdi = txtKullaniciAdi.Text.Trim();
+        kullanici.sifre = txtSifre.Text;
+        kullanici.adSoyad = txtAdSoyad.Text.Trim();
+        kullanici.eposta = txtEposta.Text.Trim();
+        kullanici.telefon = mtxtTelefon.Text;
+        kullanici.admin = chkYetki1.Checked ? 1 : 0;
+        kullanici.statu = chkYetki2.Checked ? 1 : 0;
+        kullanici.urunGirisi = chkYetki3.Checked ? 1 : 0;
+        kullanici.satisIslemi = chkYetki4.Checked ? 1 : 0;
+        if (!veriServisi.SaveUser(kullanici))
+        {
+            MessageBox.Show("Bu kullanıcı adı başka bir kullanıcıda var.", "Kullanıcılar", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return 2;
+        }
+        FormuHazirla();
+        return 0;
+    }
+
+    // Tabloda seçilen kullanıcı kutulara gelir ve form düzenleme kipine geçer
+    private void dgwKullanicilar_CellClick(object sender, DataGridViewCellEventArgs e)
+    {
+        if (e.RowIndex < 0)
+            return;
+        kullanici = (Clss_Kullanicilar)dgwKullanicilar.Rows[e.RowIndex].DataBoundItem;
+        txtKullaniciAdi.Text = kullanici.kullaniciAdi;
+        txtSifre.Text = kullanici.sifre;
+        txtAdSoyad.Text = kullanici.adSoyad;
+        txtEposta.Text = kullanici.eposta;
+        mtxtTelefon.Text = kullanici.telefon;
+        chkYetki1.Checked = kullanici.admin == 1;
+        chkYetki2.Checked = kullanici.statu == 1;
+        chkYetki3.Checked = kullanici.urunGirisi != 0;
+        chkYetki4.Checked = kullanici.satisIslemi != 0;
+        secilenKullanici = kullanici.kullaniciAdi;
+        SeciliId = kullanici.pageID;
+        SeciliSatir = e.RowIndex;
+        YeniKayit = false;
+    }
+
+    // Çift tıklanan kullanıcının yetkileri kendi formunda açılır; kaydedilirse liste yenilenir
+    private async void dgwKullanicilar_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+    {
+        if (e.RowIndex < 0)
+            return;
+        using (UserEditForm form = new UserEditForm((Clss_Kullanicilar)dgwKullanicilar.Rows[e.RowIndex].DataBoundItem))
+        {
+            if (form.ShowDialog(this) != DialogResult.OK)
+                return;
+        }
+        FormuHazirla();
+        await ListeyiYenile();
+    }
+
+    private async void UserManagementForm2_Load(object sender, EventArgs e)
+    {
+        await ListeyiYenile();
+    }
+
+    private async System.Threading.Tasks.Task ListeyiYenile()
+    {
+        lblYukleniyor.Visible = true;
+        await F.TabloyuDoldurAsync(dgwKullanicilar);
+        lblYukleniyor.Visible = false;
+    }
+
+    private void btnKaydet_Click(object sender, EventArgs e)
+    {
+        KaydetVeYenile();
+    }
+
+    private void btnYeni_Click(object sender, EventArgs e)
+    {
+        FormuHazirla();
+        txtKullaniciAdi.Focus();
+    }
+
+    // Seçili kullanıcı onaylanınca silinir ve liste yenilenir
+    private async void btnSil_Click(object sender, EventArgs e)
+    {
+        if (YeniKayit)
+            return;
+        if (MessageBox.Show(secilenKullanici + " silinsin mi?", "Kullanıcılar", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            return;
+        veriServisi.DeleteUser(SeciliId);
+        FormuHazirla();
+        await ListeyiYenile();
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing && components != null)

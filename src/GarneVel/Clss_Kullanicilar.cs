@@ -10,6 +10,7 @@ namespace GarneVel
         public string sifre { get; set; }
         public string adSoyad { get; set; }
         public string telefon { get; set; }
+        public string eposta { get; set; }
         public string rol { get; set; }
         public int admin { get; set; }
         public int statu { get; set; }

@@ -1,0 +1,113 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using GarneVel;
+using Xunit;
+
+public class UserTests
+{
+    public UserTests()
+    {
+        TestDatabase.Use();
+        SessionHolder.SetUser(null);
+    }
+
+    private static T Kutu<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
+
+    private static UserManagementForm KucukForm(string name, string password, string role)
+    {
+        var form = new UserManagementForm();
+        Kutu<TextBox>(form, "userNameTextBox").Text = name;
+        Kutu<TextBox>(form, "passwordTextBox").Text = password;
+        Kutu<ComboBox>(form, "roleComboBox").Text = role;
+        return form;
+    }
+
+    private static bool GirisYap(string name, string password)
+    {
+        using (var login = new MainForm())
+            return login.GirisYap(name, password);
+    }
+
+    [Fact]
+    public void UserListSavesALimitedUserWhoLogsInWithoutAdministration()
+    {
+        using (var form = new UserManagementForm2())
+        {
+            Kutu<TextBox>(form, "txtKullaniciAdi").Text = "kasiyer1";
+            Kutu<TextBox>(form, "txtSifre").Text = "1234";
+            Kutu<TextBox>(form, "txtAdSoyad").Text = "Ayşe Kasa";
+            Kutu<CheckBox>(form, "chkYetki4").Checked = true;
+            Assert.Equal(0, form.KayitIslemi());
+
+            var grid = Kutu<DataGridView>(form, "dgwKullanicilar");
+            // The fill resumes on the form's thread: its messages are pumped until it ends.
+            Task fill = new ReportViewer().TabloyuDoldurAsync(grid);
+            while (!fill.IsCompleted)
+                Application.DoEvents();
+            Assert.Contains((List<Clss_Kullanicilar>)grid.DataSource, u => u.kullaniciAdi == "kasiyer1");
+        }
+
+        Assert.True(GirisYap("kasiyer1", "1234"));
+        Assert.False(SessionHolder.IsAdmin());
+        Assert.Equal(1, SessionHolder.GetUser().satisIslemi);
+        Assert.Equal(0, SessionHolder.GetUser().urunGirisi);
+    }
+
+    [Fact]
+    public void UserRightsFormGivesARightThatTheNextLoginHas()
+    {
+        var user = new Clss_Kullanicilar { kullaniciAdi = "depocu", sifre = "1", statu = 1 };
+        Assert.True(SessionStore.acu().SaveUser(user));
+
+        using (var form = new UserEditForm(user))
+        {
+            form.cqp();
+            Assert.False(Kutu<CheckBox>(form, "cqc").Checked);
+            Kutu<CheckBox>(form, "cqc").Checked = true;
+            Assert.Equal(0, form.YetkileriKaydet());
+        }
+
+        Assert.True(GirisYap("depocu", "1"));
+        Assert.Equal(1, SessionHolder.GetUser().urunGirisi);
+        Assert.False(SessionHolder.IsAdmin());
+    }
+
+    [Fact]
+    public void SmallUserEntrySavesAndDeletesAUser()
+    {
+        using (var form = KucukForm("gecici", "abc", "Kasiyer"))
+        {
+            Assert.Equal(0, form.Kaydet());
+            Assert.True(GirisYap("gecici", "abc"));
+            Assert.False(SessionHolder.IsAdmin());
+
+            form.Sil();
+        }
+
+        Assert.False(GirisYap("gecici", "abc"));
+    }
+
+    [Fact]
+    public void AdministratorRoleGivesAdministrationAndEveryRight()
+    {
+        using (var form = KucukForm("mudur", "m", "Yönetici"))
+        {
+            Assert.Equal(0, form.Kaydet());
+        }
+
+        Assert.True(GirisYap("mudur", "m"));
+        Assert.True(SessionHolder.IsAdmin());
+        Assert.Equal(1, SessionHolder.GetUser().urunGirisi);
+        Assert.Equal(1, SessionHolder.GetUser().satisIslemi);
+    }
+
+    [Fact]
+    public void InactiveUserCannotLogIn()
+    {
+        Assert.True(SessionStore.acu().SaveUser(new Clss_Kullanicilar { kullaniciAdi = "pasif", sifre = "p", statu = 0 }));
+
+        Assert.False(GirisYap("pasif", "p"));
+        Assert.Null(SessionHolder.GetUser());
+    }
+}
