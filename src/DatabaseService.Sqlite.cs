@@ -65,7 +65,7 @@ public sealed partial class DatabaseService
     {
         Calistir(connection, @"CREATE TABLE IF NOT EXISTS Kullanicilar (
             pageID INTEGER PRIMARY KEY AUTOINCREMENT, kullaniciAdi TEXT NOT NULL UNIQUE, sifre TEXT NOT NULL,
-            adSoyad TEXT, telefon TEXT, rol TEXT, admin INTEGER NOT NULL DEFAULT 0, statu INTEGER NOT NULL DEFAULT 1,
+            adSoyad TEXT, telefon TEXT, eposta TEXT, rol TEXT, admin INTEGER NOT NULL DEFAULT 0, statu INTEGER NOT NULL DEFAULT 1,
             urunGirisi INTEGER NOT NULL DEFAULT 0, satisIslemi INTEGER NOT NULL DEFAULT 0)");
         Calistir(connection, @"CREATE TABLE IF NOT EXISTS Gruplar (
             grupIdNo INTEGER PRIMARY KEY AUTOINCREMENT, grupTuru TEXT NOT NULL, grupAdi TEXT NOT NULL, KeyNo INTEGER NOT NULL DEFAULT 0)");
@@ -111,6 +111,7 @@ public sealed partial class DatabaseService
         sifre = reader["sifre"].ToString(),
         adSoyad = reader["adSoyad"].ToString(),
         telefon = reader["telefon"].ToString(),
+        eposta = reader["eposta"].ToString(),
         rol = reader["rol"].ToString(),
         admin = Convert.ToInt32(reader["admin"]),
         statu = Convert.ToInt32(reader["statu"]),
