@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using ClosedXML.Excel;
+using System.Linq;
 using GarneVel;
 
 public sealed partial class CustomerForm : BaseForm
@@ -113,6 +114,133 @@ public sealed partial class CustomerForm : BaseForm
                 break;
         }
     }
+
+    #region Kayıtlar
+
+    /// <summary>The list shown: the kind given to the constructor, also the group its records are stored in.</summary>
+    private int kind;
+
+    /// <summary>The kind's name, set by the constructor for kinds 1 and 2.</summary>
+    public string hcu { get; set; }
+
+    /// <summary>Loads the records of the kind and shows those the search text matches.</summary>
+    private void eda(int kind)
+    {
+        this.kind = kind;
+        customers = dataService.GetCustomers(kind);
+        Listele();
+    }
+
+    private void Listele()
+    {
+        customerBinding.RaiseListChangedEvents = false;
+        customerBinding.Clear();
+        foreach (Clss_Musteriler customer in customers.Where(Eslesir))
+        {
+            customerBinding.Add(customer);
+        }
+        customerBinding.RaiseListChangedEvents = true;
+        customerBinding.ResetBindings();
+        SeciliKaydiGoster();
+    }
+
+    /// <summary>The search text matches the name, company, code or a phone number, case ignored.</summary>
+    private bool Eslesir(Clss_Musteriler customer)
+    {
+        if (string.IsNullOrEmpty(filterText))
+        {
+            return true;
+        }
+        var compare = ReportViewer.dfr().CompareInfo;
+        return new[] { customer.adSoyad, customer.firmaAdi, customer.kod, customer.telefon, customer.cepTelefonu }
+            .Any(value => value != null && compare.IndexOf(value, filterText, System.Globalization.CompareOptions.IgnoreCase) >= 0);
+    }
+
+    private void textBox11_TextChanged(object sender, EventArgs e)
+    {
+        filterText = textBox11.Text.Trim();
+        Listele();
+    }
+
+    private void dataGridView1_SelectionChanged(object sender, EventArgs e)
+    {
+        SeciliKaydiGoster();
+    }
+
+    /// <summary>The selected row's record, shown in the boxes beside the list.</summary>
+    private void SeciliKaydiGoster()
+    {
+        selectedCustomer = dataGridView1.CurrentRow?.DataBoundItem as Clss_Musteriler ?? new Clss_Musteriler();
+        textBox1.Text = selectedCustomer.adSoyad;
+        maskedTextBox1.Text = selectedCustomer.telefon ?? string.Empty;
+        maskedTextBox2.Text = selectedCustomer.cepTelefonu ?? string.Empty;
+        textBox2.Text = selectedCustomer.limit;
+        textBox3.Text = selectedCustomer.toplamBorcu.ToString("n2");
+    }
+
+    private void button6_Click(object sender, EventArgs e)
+    {
+        KartAc(0);
+    }
+
+    private void button9_Click(object sender, EventArgs e)
+    {
+        if (selectedCustomer.idNo > 0)
+        {
+            KartAc(selectedCustomer.idNo);
+        }
+    }
+
+    private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+    {
+        button9_Click(sender, e);
+    }
+
+    /// <summary>Opens the card of the record (a new one for id 0); the list follows its save.</summary>
+    private void KartAc(int id)
+    {
+        using (var card = new CustomerEditForm(id, kind, false))
+        {
+            if (card.ShowDialog(this) == DialogResult.OK)
+            {
+                eda(kind);
+            }
+        }
+    }
+
+    private void button3_Click(object sender, EventArgs e)
+    {
+        OdemeAc(1);
+    }
+
+    private void button2_Click(object sender, EventArgs e)
+    {
+        OdemeAc(2);
+    }
+
+    /// <summary>
+    /// Opens the payment of the whole balance for the selected record: tip 1 takes it back, tip 2
+    /// pays it.
+    /// </summary>
+    private void OdemeAc(int tip)
+    {
+        if (selectedCustomer.idNo <= 0)
+        {
+            return;
+        }
+        using (var payment = new PaymentForm(selectedCustomer.idNo, selectedCustomer.adSoyad, selectedCustomer.toplamBorcu.ToString("n2"), tip))
+        {
+            payment.ShowDialog(this);
+        }
+        eda(kind);
+    }
+
+    private void button7_Click(object sender, EventArgs e)
+    {
+        Close();
+    }
+
+    #endregion
 
     #region Form
 

@@ -12,7 +12,14 @@ public interface IDataService
     Clss_Kullanicilar Login(string kullaniciAdi, string sifre);
     /// <summary>Every product group, unit and brand, told apart by grupTuru.</summary>
     List<GroupInfo> GetGroups();
+    /// <summary>Books a sale or payment with its basket lines under the payment type.</summary>
     void ApplyBasketToSale(List<Clss_Sepet> basket, PaymentRecord payment, string paymentType);
+    /// <summary>The customers (or suppliers) of one list, by name.</summary>
+    List<Clss_Musteriler> GetCustomers(int grupId);
+    /// <summary>The customer with this id, or null.</summary>
+    Clss_Musteriler GetCustomer(int idNo);
+    /// <summary>Stores a customer, new when its idNo is not above zero; returns its id.</summary>
+    int SaveCustomer(Clss_Musteriler musteri);
     void ArchiveByDate(DateTime date);
     void ShowError(string a, string b, string c);
     void __n18ed59b64755d5c6ecd30023();

@@ -43,4 +43,29 @@ public sealed partial class InvoiceForm : BaseForm
         }
         base.Dispose(disposing);
     }
+
+    /// <summary>
+    /// Keeps the invoice's values in step with its boxes; an edit made after saving marks the
+    /// invoice unsaved again. Edits made while an invoice is being loaded are not tracked.
+    /// </summary>
+    private void ffm(object sender, EventArgs e)
+    {
+        if (isLoading)
+        {
+            return;
+        }
+        invoiceNo = txtFaturaNo.Text;
+        customerName = txtFaturaMusteriAdi.Text;
+        invoiceDate = txtFaturaTarihi.Text;
+        note = txtNot.Text;
+        currentProduct.urunAdi = txtUrunAdi.Text;
+        decimal.TryParse(toplamTutar.Text, out currentAmount);
+        isSaved = false;
+    }
+
+    /// <summary>The date box is white while it can be edited and grey while it is disabled.</summary>
+    private void ffk(object sender, EventArgs e)
+    {
+        jr.fam(txtFaturaTarihi, txtFaturaTarihi.Enabled ? Color.White : SystemColors.Control, null);
+    }
 }

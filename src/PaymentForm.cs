@@ -160,4 +160,64 @@ public sealed partial class PaymentForm : BaseForm
         }
          
     }
+
+    private void BukuApi(int id)
+    {
+        _id = id;
+    }
+
+    /// <summary>The note that goes with the movement, chosen by the tip.</summary>
+    private void BukuApi(string value)
+    {
+        _notAciklama = value;
+    }
+
+    private void dlTipC(int tip)
+    {
+        _tip = tip;
+    }
+
+    /// <summary>Shows the information panel over the form, with its message cleared.</summary>
+    private void BilgiPaneliGoster()
+    {
+        lblSatisBilgi.ForeColor = System.Drawing.Color.White;
+        lblSatisBilgi.Text = string.Empty;
+        pnlUst.Visible = true;
+        pnlUst.BringToFront();
+    }
+
+    private void BilgiPaneliKapat()
+    {
+        pnlUst.Visible = false;
+        lblSatisBilgi.Text = string.Empty;
+    }
+
+    /// <summary>Shows the error with its title on the information panel.</summary>
+    private void HataMesajiGoster(string mesaj, string baslik)
+    {
+        lblSatisBilgi.ForeColor = System.Drawing.Color.Yellow;
+        lblSatisBilgi.Text = Translator.Translate(baslik) + Environment.NewLine + Environment.NewLine + Translator.Translate(mesaj);
+    }
+
+    /// <summary>Books the amount in the box; a box that holds no number is not booked.</summary>
+    private void button1_Click(object sender, EventArgs e)
+    {
+        Tutar = txtMiktar.Text.Trim();
+        if (!decimal.TryParse(Tutar, out dTutar))
+        {
+            BilgiPaneliGoster();
+            HataMesajiGoster("Geçerli bir miktar giriniz.", "Miktar");
+            return;
+        }
+        HareketKaydet(dTutar);
+    }
+
+    /// <summary>Once the movement is booked the form closes with OK.</summary>
+    private void tmKontrol_Tick(object sender, EventArgs e)
+    {
+        tmKontrol.Stop();
+        BilgiPaneliKapat();
+        DialogResult = DialogResult.OK;
+        Close();
+    }
 }

@@ -14,7 +14,5 @@ public static partial class CounterState
 {
     public static int GetCount() => throw new NotImplementedException();
     public static int GetErrorCode() => throw new NotImplementedException();
-    public static double GetLastDate() => throw new NotImplementedException();
     public static int eei() => throw new NotImplementedException();
-    public static double hqd() => throw new NotImplementedException();
 }

@@ -12,7 +12,6 @@ using GarneVel;
 
 partial class DatabaseService
 {
-    public void ApplyBasketToSale(List<Clss_Sepet> basket, PaymentRecord payment, string paymentType) => throw new NotImplementedException();
     public void ArchiveByDate(DateTime date) => throw new NotImplementedException();
     public void ShowError(string a, string b, string c) => throw new NotImplementedException();
     public void __n18ed59b64755d5c6ecd30023() => throw new NotImplementedException();

@@ -1,0 +1,136 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+public sealed partial class CustomerForm
+{
+    private void edg()
+    {
+        label13 = new Label();
+        label15 = new Label();
+        textBox11 = new TextBox();
+        dataGridView1 = new DataGridView();
+        groupBox1 = new GroupBox();
+        label1 = new Label();
+        textBox1 = new TextBox();
+        label2 = new Label();
+        maskedTextBox1 = new MaskedTextBox();
+        label3 = new Label();
+        maskedTextBox2 = new MaskedTextBox();
+        label4 = new Label();
+        textBox2 = new TextBox();
+        label5 = new Label();
+        textBox3 = new TextBox();
+        button6 = new Button();
+        button9 = new Button();
+        button3 = new Button();
+        button2 = new Button();
+        button7 = new Button();
+        ((System.ComponentModel.ISupportInitialize)dataGridView1).BeginInit();
+        groupBox1.SuspendLayout();
+        SuspendLayout();
+
+        label13.Name = "label13";
+        label13.Text = "Kayıtlar";
+        label13.Font = new Font(Font.FontFamily, 16f, FontStyle.Bold);
+        label13.Location = new Point(12, 12);
+        label13.AutoSize = true;
+        label15.Name = "label15";
+        label15.Text = "Ara";
+        label15.Location = new Point(12, 62);
+        label15.AutoSize = true;
+        textBox11.Name = "textBox11";
+        textBox11.Location = new Point(120, 58);
+        textBox11.Size = new Size(500, 23);
+        textBox11.TextChanged += textBox11_TextChanged;
+
+        dataGridView1.Name = "dataGridView1";
+        dataGridView1.Location = new Point(12, 95);
+        dataGridView1.Size = new Size(1100, 700);
+        dataGridView1.ReadOnly = true;
+        dataGridView1.MultiSelect = false;
+        dataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+        dataGridView1.SelectionChanged += dataGridView1_SelectionChanged;
+        dataGridView1.CellDoubleClick += dataGridView1_CellDoubleClick;
+
+        groupBox1.Name = "groupBox1";
+        groupBox1.Text = "Seçili Kayıt";
+        groupBox1.Location = new Point(1130, 95);
+        groupBox1.Size = new Size(360, 330);
+        groupBox1.Controls.AddRange(new Control[] { label1, textBox1, label2, maskedTextBox1, label3, maskedTextBox2, label4, textBox2, label5, textBox3 });
+        label1.Name = "label1";
+        label1.Text = "Ad Soyad";
+        label1.Location = new Point(15, 30);
+        label1.AutoSize = true;
+        textBox1.Name = "textBox1";
+        textBox1.Location = new Point(15, 50);
+        textBox1.Size = new Size(330, 23);
+        textBox1.ReadOnly = true;
+        label2.Name = "label2";
+        label2.Text = "Telefon";
+        label2.Location = new Point(15, 85);
+        label2.AutoSize = true;
+        maskedTextBox1.Name = "maskedTextBox1";
+        maskedTextBox1.Location = new Point(15, 105);
+        maskedTextBox1.Size = new Size(330, 23);
+        maskedTextBox1.ReadOnly = true;
+        label3.Name = "label3";
+        label3.Text = "Cep Telefonu";
+        label3.Location = new Point(15, 140);
+        label3.AutoSize = true;
+        maskedTextBox2.Name = "maskedTextBox2";
+        maskedTextBox2.Location = new Point(15, 160);
+        maskedTextBox2.Size = new Size(330, 23);
+        maskedTextBox2.ReadOnly = true;
+        label4.Name = "label4";
+        label4.Text = "Limit";
+        label4.Location = new Point(15, 195);
+        label4.AutoSize = true;
+        textBox2.Name = "textBox2";
+        textBox2.Location = new Point(15, 215);
+        textBox2.Size = new Size(330, 23);
+        textBox2.ReadOnly = true;
+        label5.Name = "label5";
+        label5.Text = "Toplam Borç";
+        label5.Location = new Point(15, 250);
+        label5.AutoSize = true;
+        textBox3.Name = "textBox3";
+        textBox3.Location = new Point(15, 270);
+        textBox3.Size = new Size(330, 23);
+        textBox3.ReadOnly = true;
+
+        button6.Name = "button6";
+        button6.Text = "Yeni Kayıt";
+        button6.Location = new Point(1130, 440);
+        button6.Size = new Size(360, 50);
+        button6.Click += button6_Click;
+        button9.Name = "button9";
+        button9.Text = "Kaydı Düzenle";
+        button9.Location = new Point(1130, 500);
+        button9.Size = new Size(360, 50);
+        button9.Click += button9_Click;
+        button3.Name = "button3";
+        button3.Text = "Zimmet İadesi";
+        button3.Location = new Point(1130, 560);
+        button3.Size = new Size(360, 50);
+        button3.Click += button3_Click;
+        button2.Name = "button2";
+        button2.Text = "Maaş Ödemesi";
+        button2.Location = new Point(1130, 620);
+        button2.Size = new Size(360, 50);
+        button2.Click += button2_Click;
+        button7.Name = "button7";
+        button7.Text = "Kapat";
+        button7.Location = new Point(1130, 745);
+        button7.Size = new Size(360, 50);
+        button7.Click += button7_Click;
+
+        Controls.AddRange(new Control[] { label13, label15, textBox11, dataGridView1, groupBox1, button6, button9, button3, button2, button7 });
+        Name = "CustomerForm";
+        Text = "Kayıtlar";
+        ((System.ComponentModel.ISupportInitialize)dataGridView1).EndInit();
+        groupBox1.ResumeLayout(false);
+        groupBox1.PerformLayout();
+        ResumeLayout(false);
+        PerformLayout();
+    }
+}
