@@ -16,8 +16,8 @@ public sealed partial class MainForm2
         toolButton5 = new ToolStripButton("Ürün Kartları", null, (s, e) => Ac(() => new ProductForm()));
         toolButton6 = new ToolStripButton("Stok Aktarımı", null, (s, e) => Ac(() => new ProductListForm()));
         toolButton7 = new ToolStripButton("Stok Raporu", null, (s, e) => Ac(() => new StockReportForm()));
-        toolButton8 = new ToolStripButton("Müşteriler", null, (s, e) => Ac(() => new CustomerForm(1)));
-        toolButton9 = new ToolStripButton("Tedarikçiler", null, (s, e) => Ac(() => new CustomerForm(2)));
+        toolButton8 = new ToolStripButton("Müşteriler", null, (s, e) => Ac(() => new CustomerForm(2)));
+        toolButton9 = new ToolStripButton("Tedarikçiler", null, (s, e) => Ac(() => new CustomerForm(1)));
         toolButton10 = new ToolStripButton("Faturalar", null, (s, e) => Ac(() => new InvoiceForm()));
         toolButton11 = new ToolStripButton("Raporlar", null, (s, e) => Ac(() => new ReportForm()));
         toolButton12 = new ToolStripButton("Veri Girişi", null, (s, e) => Ac(() => new DataEntryForm()));
