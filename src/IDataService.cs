@@ -12,6 +12,14 @@ public interface IDataService
     Clss_Kullanicilar Login(string kullaniciAdi, string sifre);
     /// <summary>Every product group, unit and brand, told apart by grupTuru.</summary>
     List<GroupInfo> GetGroups();
+    /// <summary>Every product, by name.</summary>
+    List<Clss_Urunler> GetProducts();
+    /// <summary>Adds (stokId 0) or updates the product, keeping its barcode; returns its stokId.</summary>
+    int SaveProduct(Clss_Urunler product);
+    /// <summary>The barcodes kept for the product.</summary>
+    List<Clss_Barkodlar> GetBarcodes(int stokId);
+    void AddBarcode(Clss_Barkodlar barcode);
+    void DeleteBarcode(Clss_Barkodlar barcode);
     void ApplyBasketToSale(List<Clss_Sepet> basket, PaymentRecord payment, string paymentType);
     void ArchiveByDate(DateTime date);
     void ShowError(string a, string b, string c);

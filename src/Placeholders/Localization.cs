@@ -13,5 +13,4 @@ using GarneVel;
 public static partial class Localization
 {
     public static string GetValue(string key) => throw new NotImplementedException();
-    public static string emq(string key) => throw new NotImplementedException();
 }

@@ -15,10 +15,7 @@ partial class ReportViewer
     public static string GetCaption(string key) => throw new NotImplementedException();
     public static string Normalize(string text) => throw new NotImplementedException();
     public Task TabloyuDoldurAsync(DataGridView grid) => throw new NotImplementedException();
-    public static Image dfr(Image image) => throw new NotImplementedException();
-    public static string dfr(decimal value) => throw new NotImplementedException();
     public static string dfr(string text) => throw new NotImplementedException();
     public static string hnq(string a, string b) => throw new NotImplementedException();
     public static string hnr(string a, string b) => throw new NotImplementedException();
-    public static byte[] hnu(Image image) => throw new NotImplementedException();
 }
