@@ -214,27 +214,18 @@ public sealed partial class ProductForm3
         txtProductSearch.Focus();
     }
 
-    private void BtnProductBarcodes_Click(object sender, EventArgs e)
-    {
-        if (CurrentProduct == null)
-            return;
-        using (var form = new ProductBarcodesForm(productBarcodes, CurrentProduct))
-            form.ShowDialog(this);
-    }
+    private void BtnProductBarcodes_Click(object sender, EventArgs e) => ShowForProduct(() => new ProductBarcodesForm(productBarcodes, CurrentProduct));
 
-    private void BtnBarcodeList_Click(object sender, EventArgs e)
-    {
-        if (CurrentProduct == null)
-            return;
-        using (var form = new BarcodeListForm(CurrentProduct.urunAdi, productBarcodes))
-            form.ShowDialog(this);
-    }
+    private void BtnBarcodeList_Click(object sender, EventArgs e) => ShowForProduct(() => new BarcodeListForm(CurrentProduct.urunAdi, productBarcodes));
 
-    private void BtnSizeColourBarcodes_Click(object sender, EventArgs e)
+    private void BtnSizeColourBarcodes_Click(object sender, EventArgs e) => ShowForProduct(() => new BarcodeForm(CurrentProduct.urunAdi, productBarcodes));
+
+    /// <summary>Opens a barcode list of the product in hand; with none chosen nothing opens.</summary>
+    private void ShowForProduct(Func<Form> create)
     {
         if (CurrentProduct == null)
             return;
-        using (var form = new BarcodeForm(CurrentProduct.urunAdi, productBarcodes))
+        using (Form form = create())
             form.ShowDialog(this);
     }
 

@@ -15,6 +15,8 @@ namespace GarneVel
         /// <summary>When set, the network time is checked at startup.</summary>
         public bool AgSaatiKontrol { get; set; }
         public bool SepetKolonuGoster { get; set; }
+        /// <summary>Records waiting to be sent; the product screen shows its offline mark while any do.</summary>
+        public int BekleyenKayitSayisi { get; set; }
         /// <summary>The folder of the database file; empty means the program's folder.</summary>
         public string VeriKlasoru { get; set; } = string.Empty;
     }

@@ -12,7 +12,6 @@ using GarneVel;
 
 public static partial class CounterState
 {
-    public static int GetCount() => throw new NotImplementedException();
     public static int GetErrorCode() => throw new NotImplementedException();
     public static double GetLastDate() => throw new NotImplementedException();
     public static int eei() => throw new NotImplementedException();

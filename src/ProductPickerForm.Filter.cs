@@ -1,0 +1,64 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using GarneVel;
+
+public sealed partial class ProductPickerForm
+{
+	private async void ProductPickerForm_Load(object sender, EventArgs e)
+	{
+		allProducts = await Task.Run(() => dataService.GetProducts());
+		ApplyFilter();
+	}
+
+	private void SearchTextBox_TextChanged(object sender, EventArgs e)
+	{
+		searchText = searchTextBox.Text.Trim();
+		ApplyFilter();
+	}
+
+	/// <summary>Lists the products whose name, barcode or stock code holds the search text.</summary>
+	private void ApplyFilter()
+	{
+		string text = searchText ?? string.Empty;
+		filteredProducts.RaiseListChangedEvents = false;
+		filteredProducts.Clear();
+		foreach (Clss_Urunler product in allProducts.Where(p => text.Length == 0 || Has(p.urunAdi, text) || Has(p.barkodNo, text) || Has(p.stokKodu, text)))
+			filteredProducts.Add(product);
+		filteredProducts.RaiseListChangedEvents = true;
+		filteredProducts.ResetBindings();
+	}
+
+	private static bool Has(string value, string text) => value != null && value.IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0;
+
+	/// <summary>Only the name, barcode, stock and first price are shown, with readable headers.</summary>
+	private void ProductGrid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+	{
+		string[] shown = { "barkodNo", "urunAdi", "mevcutStok", "satisFiyati1" };
+		string[] headers = { "Barkod", "Ürün adı", "Stok", "Fiyat" };
+		foreach (DataGridViewColumn column in productGrid.Columns)
+		{
+			int index = Array.IndexOf(shown, column.DataPropertyName);
+			column.Visible = index >= 0;
+			if (index >= 0)
+				column.HeaderText = Translator.Translate(headers[index]);
+			if (column.ValueType == typeof(decimal))
+				column.DefaultCellStyle.Format = "#,0.###";
+		}
+		productGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+	}
+
+	/// <summary>
+	/// Keeps the search and the row in hand when the picker closes; with the selection box ticked,
+	/// that product is handed to whoever listens.
+	/// </summary>
+	private void SaveSettings()
+	{
+		searchText = searchTextBox.Text.Trim();
+		selectedProduct = productGrid.CurrentRow?.DataBoundItem as Clss_Urunler;
+		lastBarcode = selectedProduct?.barkodNo;
+		if (selectionCheckBox.Visible && selectionCheckBox.Checked && selectedProduct != null)
+			productSelected?.Invoke(selectedProduct);
+	}
+}

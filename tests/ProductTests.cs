@@ -1,0 +1,346 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using ClosedXML.Excel;
+using GarneVel;
+using Xunit;
+
+public class ProductTests
+{
+    private readonly IDataService data;
+    private readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 6).ToUpperInvariant();
+
+    public ProductTests()
+    {
+        TestDatabase.Use();
+        data = SessionStore.acu();
+        SessionHolder.SetUser(new Clss_Kullanicilar { kullaniciAdi = "admin", admin = 1 });
+    }
+
+    // ---- helpers ----
+
+    private static object Call(object target, string name, params object[] args)
+    {
+        MethodInfo method = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
+            .First(m => m.Name == name && m.GetParameters().Length == args.Length
+                && m.GetParameters().Select((p, i) => args[i] == null || p.ParameterType.IsInstanceOfType(args[i]) || p.ParameterType.IsByRef).All(ok => ok));
+        try { return method.Invoke(method.IsStatic ? null : target, args); }
+        catch (TargetInvocationException e) { throw e.InnerException; }
+    }
+
+    private static T Field<T>(object target, string name) =>
+        (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+
+    private static void Pump(Func<bool> done)
+    {
+        DateTime end = DateTime.Now.AddSeconds(10);
+        while (!done() && DateTime.Now < end)
+        {
+            Application.DoEvents();
+            Thread.Sleep(10);
+        }
+        Assert.True(done());
+    }
+
+    /// <summary>
+    /// ProductForm3's constructor reads the licence switches (LicenseChecker.AddRule, issue 4), still
+    /// placeholders: the form is built by its own constructor up to there, then the remaining
+    /// constructor lines are done as written.
+    /// </summary>
+    private static ProductForm3 NewProductForm3()
+    {
+        var form = (ProductForm3)FormatterServices.GetUninitializedObject(typeof(ProductForm3));
+        try
+        {
+            typeof(ProductForm3).GetConstructor(Type.EmptyTypes).Invoke(form, null);
+            return form;
+        }
+        catch (TargetInvocationException e) when (e.InnerException is NotImplementedException)
+        {
+        }
+        typeof(ProductForm3).GetProperty("HeaderTitle").SetValue(form, TableNames.welcomeText);
+        typeof(ProductForm3).GetProperty("HeaderDescription").SetValue(form, TableNames.sNewSqlVersion);
+        DataGridView grid = Field<DataGridView>(form, "dGridView1");
+        grid.AllowUserToAddRows = false;
+        grid.Visible = false;
+        grid.DataBindingComplete += (s, e) => Call(form, "DGridView1_DataBindingComplete", s, e);
+        DataGridView barcodes = Field<DataGridView>(form, "dGridView2");
+        barcodes.DataSource = Field<object>(form, "productBarcodeBinding");
+        barcodes.AllowUserToAddRows = false;
+        return form;
+    }
+
+    /// <summary>Fills a stock card the way a user does and saves it.</summary>
+    private Clss_Urunler AddProduct(string name, string barcode, string group, string unit, string price)
+    {
+        var product = new Clss_Urunler();
+        using (var card = new StockCardForm(product, string.Empty, null, "Yeni Ürün", null, false))
+        {
+            card.Show();
+            Pump(() => Field<ComboBox>(card, "cmbUnit") != null && card.Visible);
+            Field<TextBox>(card, "inputBarcode").Text = barcode;
+            Field<TextBox>(card, "txtProductName").Text = name;
+            Field<ComboBox>(card, "cmbGroup").Text = group;
+            Field<ComboBox>(card, "cmbUnit").Text = unit;
+            Field<TextBox>(card, "txtPurchasePrice").Text = "10";
+            Field<TextBox>(card, "txtSalePrice1").Text = price;
+            Call(card, "BtnSave_Click", card, EventArgs.Empty);
+            Assert.Equal(DialogResult.OK, card.DialogResult);
+        }
+        return product;
+    }
+
+    private void AddGroup(string type, string name)
+    {
+        data.GetGroups();
+        using (var connection = new SQLiteConnection("Data Source=" + DatabaseService.DatabasePath))
+        {
+            connection.Open();
+            using (var command = new SQLiteCommand("INSERT INTO Gruplar (grupTuru, grupAdi) VALUES (@t, @n)", connection))
+            {
+                command.Parameters.AddWithValue("@t", type);
+                command.Parameters.AddWithValue("@n", name);
+                command.ExecuteNonQuery();
+            }
+        }
+    }
+
+    // ---- jobs ----
+
+    [Fact]
+    public void StockCardStoresANewProductWithItsBarcode()
+    {
+        Clss_Urunler cheese = AddProduct("Peynir " + tag, "P" + tag, "Şarküteri " + tag, "KG", "185,50");
+
+        Clss_Urunler stored = data.GetProducts().Single(p => p.stokId == cheese.stokId);
+        Assert.Equal("Peynir " + tag, stored.urunAdi);
+        Assert.Equal("KG", stored.olcuBirimi);
+        Assert.Equal("Şarküteri " + tag, stored.urunGrubu);
+        Assert.Equal(185.50m, stored.satisFiyati1);
+        Assert.Equal(new[] { "P" + tag }, data.GetBarcodes(cheese.stokId).Select(b => b.barkodNo));
+    }
+
+    [Fact]
+    public void ProductEntryListsSearchesRoutesGroupsAndShowsBarcodes()
+    {
+        AddGroup(TableNames.secondaryGroup, "Grup " + tag);
+        AddGroup(TableNames.primaryGroup, "İkinci " + tag);
+        AddGroup(StringDecoder.bcq(-1572100170), "Birim " + tag);
+        Clss_Urunler apple = AddProduct("Elma " + tag, "E" + tag, "Grup " + tag, "KG", "20");
+        AddProduct("Su " + tag, "S" + tag, string.Empty, "Adet", "5");
+
+        using (ProductForm3 form = NewProductForm3())
+        {
+            Call(form, "UrunGirisUI_Shown", form, EventArgs.Empty);
+            DataGridView grid = Field<DataGridView>(form, "dGridView1");
+            Pump(() => grid.Rows.Count >= 2 && Field<ComboBox>(form, "comboBoxType").Items.Count == 7);
+
+            ComboBox group = Field<ComboBox>(form, "comboBoxGroup");
+            ComboBox second = Field<ComboBox>(form, "comboBoxPurchasingGroup");
+            Assert.Contains("Grup " + tag, group.Items.Cast<string>());
+            Assert.DoesNotContain("İkinci " + tag, group.Items.Cast<string>());
+            Assert.Contains("İkinci " + tag, second.Items.Cast<string>());
+            Assert.DoesNotContain("Birim " + tag, group.Items.Cast<string>().Concat(second.Items.Cast<string>()));
+            Assert.NotNull(grid.Columns[StringDecoder.bcq(-1572153883)]);
+
+            Field<TextBox>(form, "txtProductSearch").Text = tag;
+            Assert.Equal(2, grid.Rows.Count);
+            Field<TextBox>(form, "txtProductSearch").Text = "elma " + tag;
+            Assert.Single(grid.Rows.Cast<DataGridViewRow>());
+
+            Field<TextBox>(form, "txtProductSearch").Text = tag;
+            group.SelectedItem = "Grup " + tag;
+            Assert.Equal(apple.stokId, ((Clss_Urunler)grid.Rows.Cast<DataGridViewRow>().Single().DataBoundItem).stokId);
+
+            grid.CurrentCell = grid.Rows[0].Cells[0];
+            Assert.Equal("E" + tag, Field<DataGridView>(form, "dGridView2").Rows[0].Cells["barkodNo"].Value);
+        }
+    }
+
+    [Fact]
+    public void ExcelExportThenImportUpdatesAndAddsProducts()
+    {
+        Clss_Urunler bread = AddProduct("Ekmek " + tag, "X" + tag, string.Empty, "Adet", "7,5");
+        string path = Path.Combine(Path.GetTempPath(), "urunler-" + tag + ".xlsx");
+        using (ProductForm3 form = NewProductForm3())
+        {
+            form.GetType().GetField("Products", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, data.GetProducts());
+            object[] exportArgs = { path, new Progress<int>(), CancellationToken.None, false };
+            Assert.True((bool)Call(form, "ExportProductsToExcel", exportArgs));
+            Assert.True((bool)exportArgs[3]);
+
+            using (var workbook = new XLWorkbook(path))
+            {
+                IXLWorksheet sheet = workbook.Worksheet(1);
+                IXLRow row = sheet.RowsUsed().Single(r => r.Cell(2).GetString() == "Ekmek " + tag);
+                row.Cell(8).Value = 9.25;
+                int last = sheet.LastRowUsed().RowNumber() + 1;
+                sheet.Cell(last, 2).Value = "Yeni " + tag;
+                sheet.Cell(last, 4).Value = "Y" + tag;
+                sheet.Cell(last + 1, 2).Value = "Bozuk " + tag;
+                sheet.Cell(last + 1, 8).Value = "on lira";
+                workbook.Save();
+            }
+
+            var messages = new List<string>();
+            object[] importArgs = { path, new Progress<int>(), CancellationToken.None, messages, null, false };
+            Assert.True((bool)Call(form, "ImportProductsFromExcel", importArgs));
+            Assert.True((bool)importArgs[5]);
+            Assert.Contains(messages, m => m.Contains(sheet_row(path, "Bozuk " + tag)));
+        }
+        List<Clss_Urunler> products = data.GetProducts();
+        Assert.Equal(9.25m, products.Single(p => p.stokId == bread.stokId).satisFiyati1);
+        Assert.Single(products, p => p.urunAdi == "Ekmek " + tag);
+        Assert.Equal(new[] { "Y" + tag }, data.GetBarcodes(products.Single(p => p.urunAdi == "Yeni " + tag).stokId).Select(b => b.barkodNo));
+        Assert.DoesNotContain(products, p => p.urunAdi == "Bozuk " + tag);
+    }
+
+    private static string sheet_row(string path, string name)
+    {
+        using (var workbook = new XLWorkbook(path))
+            return workbook.Worksheet(1).RowsUsed().Single(r => r.Cell(2).GetString() == name).RowNumber().ToString();
+    }
+
+    [Fact]
+    public void TaskProgressFormRunsTheJobAndReportsSuccess()
+    {
+        int reported = -1;
+        using (var form = new TaskProgressForm(async (progress, token) => { progress.Report(40); await Task.Delay(10); reported = 40; return true; }, StringSettings.GetExportTitle()))
+        {
+            form.Show();
+            Pump(() => form.Basarili);
+            Assert.Equal(40, reported);
+            Assert.Equal(StringSettings.GetExportTitle().GetTitle(), form.Text);
+        }
+    }
+
+    [Fact]
+    public void ProductListsFilterByGroupAndSearch()
+    {
+        AddProduct("Kalem " + tag, "K" + tag, "Kırtasiye " + tag, "Adet", "3");
+        AddProduct("Silgi " + tag, "G" + tag, string.Empty, "Adet", "2");
+        AddGroup(TableNames.secondaryGroup, "Kırtasiye " + tag);
+
+        using (var form = new ProductForm())
+        {
+            Call(form, "ProductForm_Load", form, EventArgs.Empty);
+            DataGridView grid = Field<DataGridView>(form, "guncelurunlistesi");
+            Pump(() => grid.Rows.Count >= 2 && Field<ComboBox>(form, "cmbgrup1").Items.Count > 0);
+            Field<ComboBox>(form, "cmbgrup1").SelectedItem = "Kırtasiye " + tag;
+            Assert.Equal(new[] { "Kalem " + tag }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((Clss_Urunler)r.DataBoundItem).urunAdi));
+        }
+
+        using (var picker = new ProductPickerForm(true))
+        {
+            picker.Show();
+            DataGridView grid = Field<DataGridView>(picker, "productGrid");
+            Pump(() => grid.Rows.Count >= 2);
+            Assert.True(Field<CheckBox>(picker, "selectionCheckBox").Visible);
+            Field<TextBox>(picker, "searchTextBox").Text = "silgi " + tag;
+            Assert.Single(grid.Rows.Cast<DataGridViewRow>());
+            Assert.False(grid.Columns["stokId"].Visible);
+            picker.Close();
+            Assert.Equal("G" + tag, Field<string>(picker, "lastBarcode"));
+        }
+    }
+
+    [Fact]
+    public void BarcodeFormsListTheProductsBarcodes()
+    {
+        var product = new Clss_Urunler { urunAdi = "Gömlek" };
+        var barcodes = new List<Clss_Barkodlar>
+        {
+            new Clss_Barkodlar { stokId = "1", beden = "M", renk = "Mavi", barkodNo = "111" },
+            new Clss_Barkodlar { stokId = "1", beden = string.Empty, renk = string.Empty, barkodNo = "222" },
+        };
+        using (var form = new ProductBarcodesForm(barcodes, product))
+        {
+            DataGridView grid = Field<DataGridView>(form, "dgvBarcodes");
+            Assert.Equal(2, grid.Rows.Count);
+            Assert.False(grid.Columns["stokId"].Visible);
+            Assert.Contains("Gömlek", form.Text);
+        }
+        using (var form = new BarcodeListForm("Gömlek", barcodes))
+        {
+            Assert.Equal(new[] { "111", "222" }, Field<DataGridView>(form, "barcodeGrid").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+        }
+        using (var form = new BarcodeForm("gömlek", barcodes))
+        {
+            Assert.Equal("GÖMLEK", form.Text);
+            DataGridView grid = Field<DataGridView>(form, "cwv");
+            Assert.True(grid.Rows[0].Visible);
+            Assert.False(grid.Rows[1].Visible);
+        }
+    }
+
+    [Fact]
+    public void StockCardReplaysTheKeyAndShowsTheAverageCost()
+    {
+        Clss_Urunler tea = AddProduct("Çay " + tag, "C" + tag, string.Empty, "KG", "100");
+        tea.mevcutStok = 4m;
+        tea.ortalamaMaliyet = 61.237m;
+        data.SaveProduct(tea);
+
+        using (var card = new StockCardForm(tea, StringDecoder.bcq(-1572153883), new KeyEventArgs(Keys.K), tea.urunAdi, null, true))
+        {
+            card.Show();
+            TextBox name = Field<TextBox>(card, "txtProductName");
+            Pump(() => name.Text == "k");
+            Assert.Equal(61.24m, Field<decimal>(card, "averageCost"));
+            Assert.Equal("4", Field<TextBox>(card, "txtCurrentStock").Text);
+            Assert.True(Field<TextBox>(card, "txtCurrentStock").Visible);
+            Assert.Equal("KG", Field<ComboBox>(card, "cmbUnit").Text);
+        }
+    }
+
+    [Fact]
+    public async Task ImageSearchFailsOnItsHiddenAddress()
+    {
+        using (var form = new ImageSearchForm("elma"))
+        {
+            MethodInfo search = typeof(ImageSearchForm).GetMethod("SearchImageLinksAsync", BindingFlags.Static | BindingFlags.NonPublic);
+            await Assert.ThrowsAnyAsync<Exception>(() => (Task<List<string>>)search.Invoke(null, new object[] { "elma" }));
+            Assert.Null(form.hco);
+        }
+    }
+
+    // ---- rules ----
+
+    [Fact]
+    public void ImportIsRefusedToANonAdministrator()
+    {
+        SessionHolder.SetUser(new Clss_Kullanicilar { kullaniciAdi = "kasa", admin = 0 });
+        using (ProductForm3 form = NewProductForm3())
+        {
+            var messages = new List<string>();
+            object[] args = { Path.Combine(Path.GetTempPath(), "yok-" + tag + ".xlsx"), new Progress<int>(), CancellationToken.None, messages, null, false };
+            Assert.False((bool)Call(form, "ImportProductsFromExcel", args));
+            Assert.False((bool)args[5]);
+            Assert.Equal(new[] { TableNames.YouDoNotHaveAuthorityTogGiveProduct }, messages);
+        }
+    }
+
+    [Fact]
+    public void AverageCostIsShownOnlyWithStockAndTakesInAddedStockAtThePurchasePrice()
+    {
+        Assert.Equal(0m, GridHelper.hsb(0m, 12m));
+        Assert.Equal(12.35m, GridHelper.hsb(3m, 12.345m));
+        Assert.Equal(11m, StockCardForm.AverageCost(0m, 0m, 5m, 11m));
+        Assert.Equal(12.5m, StockCardForm.AverageCost(10m, 10m, 20m, 15m));
+        Assert.Equal(10m, StockCardForm.AverageCost(10m, 10m, 4m, 15m));
+    }
+
+    [Fact]
+    public void ErrorFormatterOpensTaskWrappers()
+    {
+        var error = new AggregateException(new InvalidOperationException("dosya açık", new IOException("kilitli")));
+        Assert.Equal("dosya açık" + Environment.NewLine + "kilitli", ErrorFormatter.Format(error));
+    }
+}
