@@ -105,6 +105,7 @@ public sealed partial class ProductForm3
         dGridView2.Name = "dGridView2";
         dGridView2.Location = new Point(1025, 332);
         dGridView2.Size = new Size(440, 300);
+        dGridView2.RowTemplate.Height = 32;
         dGridView2.Anchor = AnchorStyles.Top | AnchorStyles.Right;
         btnOffline.Text = "Çevrimdışı";
         btnOffline.ReadOnly = true;

@@ -62,6 +62,13 @@ public sealed partial class ProductForm3
 
     private void PrepareProductGrid()
     {
+        NameProductColumns();
+        dGridView1.Visible = true;
+    }
+
+    /// <summary>Names and heads the product columns; done again whenever the grid rebuilds its columns.</summary>
+    private void NameProductColumns()
+    {
         foreach (var (property, fieldId, header) in ProductColumns)
         {
             DataGridViewColumn column = dGridView1.Columns[property] ?? dGridView1.Columns[StringDecoder.bcq(fieldId)];
@@ -75,7 +82,6 @@ public sealed partial class ProductForm3
         SetHeader(dGridView1, "ortalamaMaliyet", "Ortalama maliyet");
         SetHeader(dGridView1, "rafNo", "Raf");
         SetHeader(dGridView1, "kisimNo", "Kısım");
-        dGridView1.Visible = true;
     }
 
     private static void SetHeader(DataGridView grid, string name, string header)
@@ -154,6 +160,7 @@ public sealed partial class ProductForm3
 
     private void DGridView1_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
     {
+        NameProductColumns();
         foreach (DataGridViewColumn column in dGridView1.Columns)
         {
             if (column.ValueType == typeof(decimal))
@@ -174,6 +181,7 @@ public sealed partial class ProductForm3
         productBarcodeBinding.Clear();
         foreach (Clss_Barkodlar barcode in productBarcodes)
             productBarcodeBinding.Add(barcode);
+        productBarcodeBinding.ResetBindings();
     }
 
     /// <summary>Enter or a typed character opens the stock card at the column's field, with the key.</summary>
@@ -253,7 +261,7 @@ public sealed partial class ProductForm3
 
     /// <summary>
     /// Writes the loaded products to the file in the ExcelColumns layout. Runs on a worker thread;
-    /// opened tells the caller to open the written file.
+    /// opened tells the caller to open the written file with its program.
     /// </summary>
     private bool ExportProductsToExcel(string filePath, IProgress<int> progress, CancellationToken token, out bool opened)
     {
@@ -288,7 +296,9 @@ public sealed partial class ProductForm3
             sheet.Columns().AdjustToContents();
             workbook.SaveAs(filePath);
         }
-        opened = true;
+        // Only Windows' shell opens a document with its program; under Mono elsewhere Process.Start
+        // refuses a document path, so the file is just left written there.
+        opened = Environment.OSVersion.Platform == PlatformID.Win32NT;
         return true;
     }
 

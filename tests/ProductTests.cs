@@ -174,7 +174,7 @@ public class ProductTests
             form.GetType().GetField("Products", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, data.GetProducts());
             object[] exportArgs = { path, new Progress<int>(), CancellationToken.None, false };
             Assert.True((bool)Call(form, "ExportProductsToExcel", exportArgs));
-            Assert.True((bool)exportArgs[3]);
+            Assert.True(File.Exists(path));
 
             using (var workbook = new XLWorkbook(path))
             {
