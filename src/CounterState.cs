@@ -11,4 +11,7 @@ public static partial class CounterState
     public static double GetLastDate() => 0;
 
     public static double hqd() => GetLastDate();
+
+    /// <summary>How many records wait to be sent, from the settings; the product screen shows its offline mark while any do.</summary>
+    public static int GetCount() => AppPaths.Oku().BekleyenKayitSayisi;
 }

@@ -19,6 +19,14 @@ public interface IDataService
     /// <summary>Deletes the user with this id.</summary>
     void DeleteUser(int pageID);
     /// <summary>Books a sale or payment with its basket lines under the payment type.</summary>
+    /// <summary>Every product, by name.</summary>
+    List<Clss_Urunler> GetProducts();
+    /// <summary>Adds (stokId 0) or updates the product, keeping its barcode; returns its stokId.</summary>
+    int SaveProduct(Clss_Urunler product);
+    /// <summary>The barcodes kept for the product.</summary>
+    List<Clss_Barkodlar> GetBarcodes(int stokId);
+    void AddBarcode(Clss_Barkodlar barcode);
+    void DeleteBarcode(Clss_Barkodlar barcode);
     void ApplyBasketToSale(List<Clss_Sepet> basket, PaymentRecord payment, string paymentType);
     /// <summary>The customers (or suppliers) of one list, by name.</summary>
     List<Clss_Musteriler> GetCustomers(int grupId);

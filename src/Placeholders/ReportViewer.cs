@@ -14,8 +14,5 @@ partial class ReportViewer
 {
     public static string GetCaption(string key) => throw new NotImplementedException();
     public static string Normalize(string text) => throw new NotImplementedException();
-    public static Image dfr(Image image) => throw new NotImplementedException();
-    public static string dfr(decimal value) => throw new NotImplementedException();
     public static string dfr(string text) => throw new NotImplementedException();
-    public static byte[] hnu(Image image) => throw new NotImplementedException();
 }
