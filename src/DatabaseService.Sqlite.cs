@@ -71,6 +71,7 @@ public sealed partial class DatabaseService
             grupIdNo INTEGER PRIMARY KEY AUTOINCREMENT, grupTuru TEXT NOT NULL, grupAdi TEXT NOT NULL, KeyNo INTEGER NOT NULL DEFAULT 0)");
         MusteriTablolariniOlustur(connection);
         UrunTablolariniOlustur(connection);
+        LisansTablosunuOlustur(connection);
         // The first run gets one administrator, the README's login.
         Calistir(connection, @"INSERT INTO Kullanicilar (kullaniciAdi, sifre, adSoyad, rol, admin, statu, urunGirisi, satisIslemi)
             SELECT @ad, @sifre, @adSoyad, @rol, 1, 1, 1, 1 WHERE NOT EXISTS (SELECT 1 FROM Kullanicilar)",

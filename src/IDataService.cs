@@ -35,7 +35,10 @@ public interface IDataService
     /// <summary>Stores a customer, new when its idNo is not above zero; returns its id.</summary>
     int SaveCustomer(Clss_Musteriler musteri);
     void ArchiveByDate(DateTime date);
+    /// <summary>Stores the licence date in its protected form, with the key when one is given.</summary>
     void ShowError(string a, string b, string c);
+    /// <summary>The stored licence date in its protected form; empty when none is stored.</summary>
+    string GetLicenseDay();
     void __n18ed59b64755d5c6ecd30023();
     (int, string) __n9999b02608d965d4d1fdfb64();
     List<Clss_Raporlar> dgp(double startDate, double endDate, string userName, string groupName, string typeName, string status, string reportNo);

@@ -71,4 +71,11 @@ public static partial class Translator
             pendingTranslations.Clear();
         }
     }
+
+    /// <summary>Whether the program runs without a valid licence, with what a licence adds left out.</summary>
+    public static bool IsLimitedMode() => !LicenseChecker.AddRule();
+
+    public static bool IsTranslated() => IsLimitedMode();
+
+    public static bool bby() => IsLimitedMode();
 }

@@ -17,6 +17,8 @@ namespace GarneVel
         public bool SepetKolonuGoster { get; set; }
         /// <summary>Records waiting to be sent; the product screen shows its offline mark while any do.</summary>
         public int BekleyenKayitSayisi { get; set; }
+        /// <summary>0 the local database, 1 a database server, 2 a database in a chosen folder.</summary>
+        public int BaglantiTuru { get; set; }
         /// <summary>The folder of the database file; empty means the program's folder.</summary>
         public string VeriKlasoru { get; set; } = string.Empty;
     }

@@ -12,7 +12,6 @@ using GarneVel;
 
 partial class DatabaseService
 {
-    public void ShowError(string a, string b, string c) => throw new NotImplementedException();
     public (int, string) __n9999b02608d965d4d1fdfb64() => throw new NotImplementedException();
     public List<Clss_Raporlar> dgp(double startDate, double endDate, string userName, string groupName, string typeName, string status, string reportNo) => throw new NotImplementedException();
 }
