@@ -57,4 +57,15 @@ public sealed partial class ActivationForm : BaseForm
             MessageBox.Show(Translator.Translate(StringDecoder.Decode(-1572204445)), Translator.Translate(StringDecoder.Decode(-1572154199)), MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
+    /// <summary>
+    /// Shows whether the licence is valid, what the last check recorded, and its expiry.
+    /// </summary>
+    private void RefreshStatus()
+    {
+        ActivationState.Check();
+        bool valid = UpdateChecker.IsActivated() && ActivationState.Valid;
+        this.statusLabel.Text = (valid ? "Etkin" : "Etkin değil") + System.Environment.NewLine + UpdateChecker.Log;
+        System.DateTime expiry = UpdateChecker.hdv();
+        this.expiryLabel.Text = expiry == default(System.DateTime) ? "-" : expiry.ToShortDateString();
+    }
 }

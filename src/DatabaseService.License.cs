@@ -20,10 +20,14 @@ public sealed partial class DatabaseService
         }
     }
 
-    public string GetLicenseDay()
+    public string GetLicenseDay() => LisansAlani("gun");
+
+    public string GetLicenseKey() => LisansAlani("anahtar");
+
+    private static string LisansAlani(string column)
     {
         using (var connection = Baglan())
-        using (var command = Komut(connection, "SELECT gun FROM Lisans WHERE id = 1"))
+        using (var command = Komut(connection, "SELECT " + column + " FROM Lisans WHERE id = 1"))
             return command.ExecuteScalar() as string ?? string.Empty;
     }
 }

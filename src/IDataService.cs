@@ -18,7 +18,6 @@ public interface IDataService
     bool SaveUser(Clss_Kullanicilar user);
     /// <summary>Deletes the user with this id.</summary>
     void DeleteUser(int pageID);
-    /// <summary>Books a sale or payment with its basket lines under the payment type.</summary>
     /// <summary>Every product, by name.</summary>
     List<Clss_Urunler> GetProducts();
     /// <summary>Adds (stokId 0) or updates the product, keeping its barcode; returns its stokId.</summary>
@@ -27,6 +26,7 @@ public interface IDataService
     List<Clss_Barkodlar> GetBarcodes(int stokId);
     void AddBarcode(Clss_Barkodlar barcode);
     void DeleteBarcode(Clss_Barkodlar barcode);
+    /// <summary>Books a sale or payment with its basket lines under the payment type.</summary>
     void ApplyBasketToSale(List<Clss_Sepet> basket, PaymentRecord payment, string paymentType);
     /// <summary>The customers (or suppliers) of one list, by name.</summary>
     List<Clss_Musteriler> GetCustomers(int grupId);
@@ -39,6 +39,8 @@ public interface IDataService
     void ShowError(string a, string b, string c);
     /// <summary>The stored licence date in its protected form; empty when none is stored.</summary>
     string GetLicenseDay();
+    /// <summary>The stored licence key; empty when none is stored.</summary>
+    string GetLicenseKey();
     void __n18ed59b64755d5c6ecd30023();
     (int, string) __n9999b02608d965d4d1fdfb64();
     List<Clss_Raporlar> dgp(double startDate, double endDate, string userName, string groupName, string typeName, string status, string reportNo);

@@ -521,9 +521,13 @@ public sealed partial class MainForm2 : BaseForm
         ConnectionGuard.hhy(false).GetAwaiter().GetResult();
     }
 
+    /// <summary>
+    /// Ends the first load with the licence check, which tells the user the licence state.
+    /// </summary>
     private void ckr()
     {
         firstInputTextBox.Focus();
+        CheckSessionAsync();
     }
 
     /// <summary>
@@ -558,7 +562,7 @@ public sealed partial class MainForm2 : BaseForm
     }
 
     /// <summary>
-    /// Without a valid licence, the licence screen opens.
+    /// Without a valid licence, the licence screen opens and shows its state.
     /// </summary>
     private void ckz()
     {

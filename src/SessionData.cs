@@ -13,4 +13,20 @@ public sealed partial class SessionData
     public SessionData()
     {
     }
+
+    /// <summary>Whether the request succeeded.</summary>
+    public bool gcv() => isValid;
+
+    public void gcv(bool ok) => isValid = ok;
+
+    /// <summary>Sets the failure message.</summary>
+    public void gcv(string text) => message = text;
+
+    /// <summary>The response body.</summary>
+    public string gcw() => status ?? string.Empty;
+
+    public void gcw(string body) => status = body;
+
+    /// <summary>The failure message.</summary>
+    public string hxa() => message ?? string.Empty;
 }

@@ -147,12 +147,12 @@ internal sealed partial class UpdateChecker
             log += System.Environment.NewLine + StringDecoder.bcq(-1572222313);
             log += System.Environment.NewLine + response.gcw();
 
-            // A body containing this marker clears validity and records yesterday's day, which
-            // marks the licence as already lapsed.
+            // A body containing this marker clears validity and records the day a year and a day
+            // ago, which marks the licence as already lapsed.
             if (!string.IsNullOrEmpty(response.gcw()) && response.gcw().Contains(StringDecoder.bcq(-1572222280), StringComparison.OrdinalIgnoreCase))
             {
                 isValid = false;
-                double yesterday = System.DateTime.Today.AddDays(-1).ToOADate();
+                double yesterday = System.DateTime.Today.AddYears(-1).AddDays(-1).ToOADate();
                 IDataService service = SessionStore.acu();
                 service.ShowError(string.Empty, string.Empty, ReportViewer.hnq(yesterday.ToString(), StringDecoder.bcq(-1572167043)));
             }
@@ -201,7 +201,7 @@ internal sealed partial class UpdateChecker
             log += System.Environment.NewLine + StringDecoder.bcq(-1572221206) + response.hxa();
             isValid = false;
             IDataService service = SessionStore.acu();
-            double yesterday = System.DateTime.Today.AddDays(-1).ToOADate();
+            double yesterday = System.DateTime.Today.AddYears(-1).AddDays(-1).ToOADate();
             service.ShowError(string.Empty, key, ReportViewer.hnq(yesterday.ToString(), StringDecoder.bcq(-1572167043)));
 
             return;

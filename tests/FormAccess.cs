@@ -24,4 +24,21 @@ internal static class FormAccess
 
     public static T Find<T>(Form form, string name) where T : Control
         => (T)form.Controls.Find(name, true)[0];
+
+    // A form's awaits come back on the test thread, so its messages are pumped while waiting.
+    public static void Pump(System.Threading.Tasks.Task task)
+    {
+        while (!task.IsCompleted)
+            Application.DoEvents();
+        task.GetAwaiter().GetResult();
+    }
+
+    public static void PumpUntil(System.Func<bool> done)
+    {
+        for (int i = 0; i < 300 && !done(); i++)
+        {
+            System.Threading.Thread.Sleep(20);
+            Application.DoEvents();
+        }
+    }
 }

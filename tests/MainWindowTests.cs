@@ -33,14 +33,6 @@ public class MainWindowTests
         }
     }
 
-    // The form's awaits come back on its own thread, so its messages are pumped while waiting.
-    private static void Pump(Task task)
-    {
-        while (!task.IsCompleted)
-            Application.DoEvents();
-        task.GetAwaiter().GetResult();
-    }
-
     [Fact]
     public void NetworkTimeRefusesAClockThatIsOffAndPassesWithoutNetwork()
     {

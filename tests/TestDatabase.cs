@@ -11,5 +11,7 @@ internal static class TestDatabase
     public static void Use()
     {
         Environment.SetEnvironmentVariable(DatabaseService.FolderVariable, folder);
+        // The licence server's address points at this machine, where nothing answers.
+        Environment.SetEnvironmentVariable(StringDecoder.bcq(-1572222254), "http://127.0.0.1:9/");
     }
 }
