@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using GarneVel;
 using Xunit;
+using static FormAccess;
 
 /// <summary>
 /// Customers and suppliers, the customer card, staff payments and invoice entry, through their forms
@@ -21,14 +22,6 @@ public class CustomerTests
         TestDatabase.Use();
         data = SessionStore.acu();
     }
-
-    private static T Field<T>(object form, string name) =>
-        (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-
-    private static void Call(object form, string name, params object[] args) =>
-        form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
-
-    private static void Click(object form, string handler) => Call(form, handler, form, EventArgs.Empty);
 
     private int Save(string name, int kind, string limit = null) =>
         data.SaveCustomer(new Clss_Musteriler { adSoyad = name, grupId = kind, limit = limit });
@@ -80,7 +73,7 @@ public class CustomerTests
             Field<TextBox>(card, "nameTextBox").Text = name;
             Field<TextBox>(card, "limitTextBox").Text = "1500";
             Field<MaskedTextBox>(card, "phoneMaskedTextBox").Text = "2125550011";
-            Click(card, "saveButton_Click");
+            Call(card, "saveButton_Click", card, EventArgs.Empty);
         }
         Clss_Musteriler saved = data.GetCustomers(2).Single(c => c.adSoyad == name);
         Assert.Equal("1500", saved.limit);
@@ -90,7 +83,7 @@ public class CustomerTests
         {
             Assert.Equal(name, Field<TextBox>(card, "nameTextBox").Text);
             Field<TextBox>(card, "limitTextBox").Text = "2000";
-            Click(card, "saveButton_Click");
+            Call(card, "saveButton_Click", card, EventArgs.Empty);
         }
         Clss_Musteriler edited = data.GetCustomer(saved.idNo);
         Assert.Equal("2000", edited.limit);
@@ -106,7 +99,7 @@ public class CustomerTests
         {
             Field<TextBox>(card, "nameTextBox").Text = name;
             Field<TextBox>(card, "limitTextBox").Text = "çok";
-            Click(card, "saveButton_Click");
+            Call(card, "saveButton_Click", card, EventArgs.Empty);
             Assert.Equal("Limit bir tutar olmalıdır.", Field<Label>(card, "infoLabel").Text);
         }
         Assert.DoesNotContain(data.GetCustomers(2), c => c.adSoyad == name);
@@ -124,7 +117,7 @@ public class CustomerTests
             Assert.True(Field<TextBox>(picker, "nameTextBox").ReadOnly);
 
             search.Text = name;
-            Click(picker, "saveButton_Click");
+            Call(picker, "saveButton_Click", picker, EventArgs.Empty);
             Assert.Equal(id, picker.hdf.idNo);
             Assert.Equal("300", picker.hdf.limit);
         }
@@ -136,7 +129,7 @@ public class CustomerTests
         Save("Herhangi " + Guid.NewGuid().ToString("N").Substring(0, 8), 2);
         using (var picker = new CustomerEditForm(0, 2, true))
         {
-            Click(picker, "saveButton_Click");
+            Call(picker, "saveButton_Click", picker, EventArgs.Empty);
             Assert.Null(picker.hdf);
             Field<Button>(picker, "cancelButton").PerformClick();
             Assert.Null(picker.hdf);
@@ -156,7 +149,8 @@ public class CustomerTests
     [Fact]
     public void StaffPaymentStopsAtTheLicenceDateRule()
     {
-        data.ResetView();
+        double lapsed = DateTime.Today.AddYears(-2).ToOADate();
+        data.ShowError(string.Empty, string.Empty, ReportViewer.hnq(lapsed.ToString(), StringDecoder.bcq(-1572167043)));
         long before = SalesCount();
         // Not disposed: the refused save closes its panel six seconds later on its own.
         var form = new PaymentForm(7, "Ali Veli", "1250", 2);
@@ -164,11 +158,11 @@ public class CustomerTests
         Assert.Equal("Ali Veli", Field<TextBox>(form, "txtAdSoyad").Text);
         Assert.Equal("Ödenecek Miktar", Field<Label>(form, "label1").Text);
 
-        Click(form, "button1_Click");
+        Call(form, "button1_Click", form, EventArgs.Empty);
 
         string message = Field<Label>(form, "lblSatisBilgi").Text;
         Assert.StartsWith("Geçerli tarih", message);
-        Assert.Contains(DateTime.FromOADate(0).AddYears(1).Date.ToString(), message);
+        Assert.Contains(DateTime.FromOADate(lapsed).AddYears(1).Date.ToString(), message);
         Assert.Equal(before, SalesCount());
     }
 

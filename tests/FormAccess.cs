@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -11,8 +12,20 @@ internal static class FormAccess
     public static T Field<T>(object target, string name)
         => (T)target.GetType().GetField(name, Flags).GetValue(target);
 
+    /// <summary>Calls the member whose parameters take these arguments (null fits any reference).</summary>
     public static object Call(object target, string name, params object[] args)
-        => target.GetType().GetMethod(name, Flags, null, System.Array.ConvertAll(args, a => a.GetType()), null).Invoke(target, args);
+    {
+        MethodInfo method = target.GetType().GetMethods(Flags).First(m => m.Name == name && m.GetParameters().Length == args.Length
+            && m.GetParameters().Select((p, i) => args[i] == null || p.ParameterType.IsInstanceOfType(args[i]) || p.ParameterType.IsByRef).All(ok => ok));
+        try
+        {
+            return method.Invoke(method.IsStatic ? null : target, args);
+        }
+        catch (TargetInvocationException e)
+        {
+            throw e.InnerException;
+        }
+    }
 
     // PerformClick clicks only a button that can be selected, so the form is shown (not modal).
     public static void Click(Form form, string button)
@@ -35,10 +48,12 @@ internal static class FormAccess
 
     public static void PumpUntil(System.Func<bool> done)
     {
-        for (int i = 0; i < 300 && !done(); i++)
+        System.DateTime end = System.DateTime.Now.AddSeconds(10);
+        while (!done() && System.DateTime.Now < end)
         {
-            System.Threading.Thread.Sleep(20);
             Application.DoEvents();
+            System.Threading.Thread.Sleep(10);
         }
+        Xunit.Assert.True(done());
     }
 }

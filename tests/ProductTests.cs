@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using ClosedXML.Excel;
 using GarneVel;
 using Xunit;
+using static FormAccess;
 
 public class ProductTests
 {
@@ -24,59 +25,6 @@ public class ProductTests
         SessionHolder.SetUser(new Clss_Kullanicilar { kullaniciAdi = "admin", admin = 1 });
     }
 
-    // ---- helpers ----
-
-    private static object Call(object target, string name, params object[] args)
-    {
-        MethodInfo method = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
-            .First(m => m.Name == name && m.GetParameters().Length == args.Length
-                && m.GetParameters().Select((p, i) => args[i] == null || p.ParameterType.IsInstanceOfType(args[i]) || p.ParameterType.IsByRef).All(ok => ok));
-        try { return method.Invoke(method.IsStatic ? null : target, args); }
-        catch (TargetInvocationException e) { throw e.InnerException; }
-    }
-
-    private static T Field<T>(object target, string name) =>
-        (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
-
-    private static void Pump(Func<bool> done)
-    {
-        DateTime end = DateTime.Now.AddSeconds(10);
-        while (!done() && DateTime.Now < end)
-        {
-            Application.DoEvents();
-            Thread.Sleep(10);
-        }
-        Assert.True(done());
-    }
-
-    /// <summary>
-    /// ProductForm3's constructor reads the licence switches (LicenseChecker.AddRule, issue 4), still
-    /// placeholders: the form is built by its own constructor up to there, then the remaining
-    /// constructor lines are done as written.
-    /// </summary>
-    private static ProductForm3 NewProductForm3()
-    {
-        var form = (ProductForm3)FormatterServices.GetUninitializedObject(typeof(ProductForm3));
-        try
-        {
-            typeof(ProductForm3).GetConstructor(Type.EmptyTypes).Invoke(form, null);
-            return form;
-        }
-        catch (TargetInvocationException e) when (e.InnerException is NotImplementedException)
-        {
-        }
-        typeof(ProductForm3).GetProperty("HeaderTitle").SetValue(form, TableNames.welcomeText);
-        typeof(ProductForm3).GetProperty("HeaderDescription").SetValue(form, TableNames.sNewSqlVersion);
-        DataGridView grid = Field<DataGridView>(form, "dGridView1");
-        grid.AllowUserToAddRows = false;
-        grid.Visible = false;
-        grid.DataBindingComplete += (s, e) => Call(form, "DGridView1_DataBindingComplete", s, e);
-        DataGridView barcodes = Field<DataGridView>(form, "dGridView2");
-        barcodes.DataSource = Field<object>(form, "productBarcodeBinding");
-        barcodes.AllowUserToAddRows = false;
-        return form;
-    }
-
     /// <summary>Fills a stock card the way a user does and saves it.</summary>
     private Clss_Urunler AddProduct(string name, string barcode, string group, string unit, string price)
     {
@@ -84,7 +32,7 @@ public class ProductTests
         using (var card = new StockCardForm(product, string.Empty, null, "Yeni Ürün", null, false))
         {
             card.Show();
-            Pump(() => Field<ComboBox>(card, "cmbUnit") != null && card.Visible);
+            PumpUntil(() => Field<ComboBox>(card, "cmbUnit") != null && card.Visible);
             Field<TextBox>(card, "inputBarcode").Text = barcode;
             Field<TextBox>(card, "txtProductName").Text = name;
             Field<ComboBox>(card, "cmbGroup").Text = group;
@@ -136,11 +84,11 @@ public class ProductTests
         Clss_Urunler apple = AddProduct("Elma " + tag, "E" + tag, "Grup " + tag, "KG", "20");
         AddProduct("Su " + tag, "S" + tag, string.Empty, "Adet", "5");
 
-        using (ProductForm3 form = NewProductForm3())
+        using (ProductForm3 form = new ProductForm3())
         {
             Call(form, "UrunGirisUI_Shown", form, EventArgs.Empty);
             DataGridView grid = Field<DataGridView>(form, "dGridView1");
-            Pump(() => grid.Rows.Count >= 2 && Field<ComboBox>(form, "comboBoxType").Items.Count == 7);
+            PumpUntil(() => grid.Rows.Count >= 2 && Field<ComboBox>(form, "comboBoxType").Items.Count == 7);
 
             ComboBox group = Field<ComboBox>(form, "comboBoxGroup");
             ComboBox second = Field<ComboBox>(form, "comboBoxPurchasingGroup");
@@ -169,7 +117,7 @@ public class ProductTests
     {
         Clss_Urunler bread = AddProduct("Ekmek " + tag, "X" + tag, string.Empty, "Adet", "7,5");
         string path = Path.Combine(Path.GetTempPath(), "urunler-" + tag + ".xlsx");
-        using (ProductForm3 form = NewProductForm3())
+        using (ProductForm3 form = new ProductForm3())
         {
             form.GetType().GetField("Products", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, data.GetProducts());
             object[] exportArgs = { path, new Progress<int>(), CancellationToken.None, false };
@@ -215,7 +163,7 @@ public class ProductTests
         using (var form = new TaskProgressForm(async (progress, token) => { progress.Report(40); await Task.Delay(10); reported = 40; return true; }, StringSettings.GetExportTitle()))
         {
             form.Show();
-            Pump(() => form.Basarili);
+            PumpUntil(() => form.Basarili);
             Assert.Equal(40, reported);
             Assert.Equal(StringSettings.GetExportTitle().GetTitle(), form.Text);
         }
@@ -232,7 +180,7 @@ public class ProductTests
         {
             Call(form, "ProductForm_Load", form, EventArgs.Empty);
             DataGridView grid = Field<DataGridView>(form, "guncelurunlistesi");
-            Pump(() => grid.Rows.Count >= 2 && Field<ComboBox>(form, "cmbgrup1").Items.Count > 0);
+            PumpUntil(() => grid.Rows.Count >= 2 && Field<ComboBox>(form, "cmbgrup1").Items.Count > 0);
             Field<ComboBox>(form, "cmbgrup1").SelectedItem = "Kırtasiye " + tag;
             Assert.Equal(new[] { "Kalem " + tag }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((Clss_Urunler)r.DataBoundItem).urunAdi));
         }
@@ -241,7 +189,7 @@ public class ProductTests
         {
             picker.Show();
             DataGridView grid = Field<DataGridView>(picker, "productGrid");
-            Pump(() => grid.Rows.Count >= 2);
+            PumpUntil(() => grid.Rows.Count >= 2);
             Assert.True(Field<CheckBox>(picker, "selectionCheckBox").Visible);
             Field<TextBox>(picker, "searchTextBox").Text = "silgi " + tag;
             Assert.Single(grid.Rows.Cast<DataGridViewRow>());
@@ -292,7 +240,7 @@ public class ProductTests
         {
             card.Show();
             TextBox name = Field<TextBox>(card, "txtProductName");
-            Pump(() => name.Text == "k");
+            PumpUntil(() => name.Text == "k");
             Assert.Equal(61.24m, Field<decimal>(card, "averageCost"));
             Assert.Equal("4", Field<TextBox>(card, "txtCurrentStock").Text);
             Assert.True(Field<TextBox>(card, "txtCurrentStock").Visible);
@@ -317,7 +265,7 @@ public class ProductTests
     public void ImportIsRefusedToANonAdministrator()
     {
         SessionHolder.SetUser(new Clss_Kullanicilar { kullaniciAdi = "kasa", admin = 0 });
-        using (ProductForm3 form = NewProductForm3())
+        using (ProductForm3 form = new ProductForm3())
         {
             var messages = new List<string>();
             object[] args = { Path.Combine(Path.GetTempPath(), "yok-" + tag + ".xlsx"), new Progress<int>(), CancellationToken.None, messages, null, false };

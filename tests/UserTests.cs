@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using GarneVel;
 using Xunit;
+using static FormAccess;
 
 public class UserTests
 {
@@ -12,14 +13,12 @@ public class UserTests
         SessionHolder.SetUser(null);
     }
 
-    private static T Kutu<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
-
     private static UserManagementForm KucukForm(string name, string password, string role)
     {
         var form = new UserManagementForm();
-        Kutu<TextBox>(form, "userNameTextBox").Text = name;
-        Kutu<TextBox>(form, "passwordTextBox").Text = password;
-        Kutu<ComboBox>(form, "roleComboBox").Text = role;
+        Find<TextBox>(form, "userNameTextBox").Text = name;
+        Find<TextBox>(form, "passwordTextBox").Text = password;
+        Find<ComboBox>(form, "roleComboBox").Text = role;
         return form;
     }
 
@@ -34,13 +33,13 @@ public class UserTests
     {
         using (var form = new UserManagementForm2())
         {
-            Kutu<TextBox>(form, "txtKullaniciAdi").Text = "kasiyer1";
-            Kutu<TextBox>(form, "txtSifre").Text = "1234";
-            Kutu<TextBox>(form, "txtAdSoyad").Text = "Ayşe Kasa";
-            Kutu<CheckBox>(form, "chkYetki4").Checked = true;
+            Find<TextBox>(form, "txtKullaniciAdi").Text = "kasiyer1";
+            Find<TextBox>(form, "txtSifre").Text = "1234";
+            Find<TextBox>(form, "txtAdSoyad").Text = "Ayşe Kasa";
+            Find<CheckBox>(form, "chkYetki4").Checked = true;
             Assert.Equal(0, form.KayitIslemi());
 
-            var grid = Kutu<DataGridView>(form, "dgwKullanicilar");
+            var grid = Find<DataGridView>(form, "dgwKullanicilar");
             // The fill resumes on the form's thread: its messages are pumped until it ends.
             Task fill = new ReportViewer().TabloyuDoldurAsync(grid);
             while (!fill.IsCompleted)
@@ -63,8 +62,8 @@ public class UserTests
         using (var form = new UserEditForm(user))
         {
             form.cqp();
-            Assert.False(Kutu<CheckBox>(form, "cqc").Checked);
-            Kutu<CheckBox>(form, "cqc").Checked = true;
+            Assert.False(Find<CheckBox>(form, "cqc").Checked);
+            Find<CheckBox>(form, "cqc").Checked = true;
             Assert.Equal(0, form.YetkileriKaydet());
         }
 
