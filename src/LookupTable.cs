@@ -7,4 +7,9 @@ public static partial class LookupTable
 	/// TypeInitializationException.
 	/// </summary>
 	private static readonly Dictionary<string, string> table = BuildTable();
+
+	/// <summary>
+	/// The table starts empty; keys are compared by ordinal.
+	/// </summary>
+	private static Dictionary<string, string> BuildTable() => new Dictionary<string, string>(System.StringComparer.Ordinal);
 }
