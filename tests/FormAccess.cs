@@ -24,4 +24,16 @@ internal static class FormAccess
 
     public static T Find<T>(Form form, string name) where T : Control
         => (T)form.Controls.Find(name, true)[0];
+
+    // Pumps the form's messages until the condition holds (at most ten seconds), as its awaits come back here.
+    public static void Pump(System.Func<bool> done)
+    {
+        System.DateTime end = System.DateTime.Now.AddSeconds(10);
+        while (!done() && System.DateTime.Now < end)
+        {
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(10);
+        }
+        Xunit.Assert.True(done());
+    }
 }

@@ -1,14 +1,13 @@
 using System;
-using System.Data.SQLite;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using GarneVel;
 using Xunit;
 using static FormAccess;
+using static TestDatabase;
 
 /// <summary>
 /// The second till (SalesForm2) with its item list and customer choice, through the forms and the
@@ -34,39 +33,17 @@ public class SecondTillTests
     }
 
     // The form's awaits come back on this thread, so its messages are pumped while waiting.
-    private static void Pump(Func<bool> done)
+    private static void Await(object task)
     {
-        DateTime end = DateTime.Now.AddSeconds(10);
-        while (!done() && DateTime.Now < end)
-        {
-            Application.DoEvents();
-            Thread.Sleep(10);
-        }
-        Assert.True(done());
+        Pump(() => ((Task)task).IsCompleted);
+        ((Task)task).GetAwaiter().GetResult();
     }
-
-    private static void Pump(Task task) => Pump(() => task.IsCompleted);
 
     private Clss_Urunler AddProduct(string name, decimal price)
     {
         var product = new Clss_Urunler { urunAdi = name, stokKodu = "K" + tag, barkodNo = "B" + tag, urunGrubu = "Grup " + tag, marka = "Marka " + tag, olcuBirimi = "Adet", satisFiyati1 = price };
         product.stokId = data.SaveProduct(product);
         return product;
-    }
-
-    private void AddGroup(string type, string name)
-    {
-        data.GetGroups();
-        using (var connection = new SQLiteConnection("Data Source=" + DatabaseService.DatabasePath))
-        {
-            connection.Open();
-            using (var command = new SQLiteCommand("INSERT INTO Gruplar (grupTuru, grupAdi) VALUES (@t, @n)", connection))
-            {
-                command.Parameters.AddWithValue("@t", type);
-                command.Parameters.AddWithValue("@n", name);
-                command.ExecuteNonQuery();
-            }
-        }
     }
 
     private static string[] Items(ComboBox combo) => combo.Items.Cast<object>().Select(i => i.ToString()).ToArray();
@@ -102,14 +79,14 @@ public class SecondTillTests
         using (var till = new SalesForm2())
         {
             ComboBox combo = Field<ComboBox>(till, "cmbCustomers");
-            Pump((Task)Run(till, "PrepareSaleAsync", false));
+            Await(Run(till, "PrepareSaleAsync", false));
             var listed = ((System.Collections.IList)combo.DataSource).Cast<Clss_Musteriler>().Select(c => c.adSoyad).ToList();
             Assert.Contains("Ayşe " + tag, listed);
             Assert.DoesNotContain("Tedarikçi " + tag, listed);
             Assert.Equal(0, combo.SelectedValue);
 
             till.GetType().GetField("selectedCustomer", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(till, data.GetCustomer(customer));
-            Pump((Task)Run(till, "PrepareSaleAsync", true));
+            Await(Run(till, "PrepareSaleAsync", true));
             Assert.Equal(customer, combo.SelectedValue);
             Assert.Equal("Ayşe " + tag + " - Firma " + tag, combo.Text);
         }
@@ -131,7 +108,7 @@ public class SecondTillTests
 
             Field<TextBox>(till, "txtQuantity").Text = "2";
             Run(till, "SetSelectedProduct", list.fzm());
-            Pump((Task)Run(till, "RefreshTotalsAsync"));
+            Await(Run(till, "RefreshTotalsAsync"));
             Assert.Equal("B" + tag, Field<TextBox>(till, "txtBarcode").Text);
             Assert.True(Field<TextBox>(till, "txtQuantity").Enabled);
             Assert.Equal(25m.ToString("n2", ReportViewer.dfr()), Field<TextBox>(till, "txtTotal").Text);
@@ -139,7 +116,7 @@ public class SecondTillTests
             // A price changed after the choice reaches the total.
             product.satisFiyati1 = 15m;
             data.SaveProduct(product);
-            Pump((Task)Run(till, "RefreshTotalsAsync"));
+            Await(Run(till, "RefreshTotalsAsync"));
             Assert.Equal(30m.ToString("n2", ReportViewer.dfr()), Field<TextBox>(till, "txtTotal").Text);
         }
     }
@@ -155,7 +132,7 @@ public class SecondTillTests
         AddGroup(StringDecoder.bcq(-1572100170), StringDecoder.bcq(-1572188102));
         using (var till = new SalesForm2())
         {
-            Pump((Task)Run(till, "RefreshGroupsAsync"));
+            Await(Run(till, "RefreshGroupsAsync"));
             ComboBox groups = Field<ComboBox>(till, "cmbGroup1"), brands = Field<ComboBox>(till, "cmbGroup2"), units = Field<ComboBox>(till, "cmbGroup3");
 
             Assert.Equal(new[] { "A grup " + tag, "B grup " + tag }, Items(groups).Where(i => i.EndsWith(tag)));
@@ -199,7 +176,7 @@ public class SecondTillTests
             brands.Items.Add("eski " + tag);
 
             till.ActiveControl = brands;
-            Pump((Task)Run(till, "RefreshGroupsAsync"));
+            Await(Run(till, "RefreshGroupsAsync"));
             Assert.Contains("eski " + tag, Items(groups));
             Assert.DoesNotContain("eski " + tag, Items(brands));
             Assert.Contains("Marka " + tag, Items(brands));

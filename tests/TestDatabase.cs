@@ -12,4 +12,20 @@ internal static class TestDatabase
     {
         Environment.SetEnvironmentVariable(DatabaseService.FolderVariable, folder);
     }
+
+    /// <summary>Adds a group row of the type straight into the table.</summary>
+    public static void AddGroup(string type, string name)
+    {
+        GarneVel.SessionStore.acu().GetGroups();
+        using (var connection = new System.Data.SQLite.SQLiteConnection("Data Source=" + DatabaseService.DatabasePath))
+        {
+            connection.Open();
+            using (var command = new System.Data.SQLite.SQLiteCommand("INSERT INTO Gruplar (grupTuru, grupAdi) VALUES (@t, @n)", connection))
+            {
+                command.Parameters.AddWithValue("@t", type);
+                command.Parameters.AddWithValue("@n", name);
+                command.ExecuteNonQuery();
+            }
+        }
+    }
 }
