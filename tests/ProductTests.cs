@@ -12,6 +12,7 @@ using ClosedXML.Excel;
 using GarneVel;
 using Xunit;
 using static FormAccess;
+using static TestDatabase;
 
 public class ProductTests
 {
@@ -43,21 +44,6 @@ public class ProductTests
             Assert.Equal(DialogResult.OK, card.DialogResult);
         }
         return product;
-    }
-
-    private void AddGroup(string type, string name)
-    {
-        data.GetGroups();
-        using (var connection = new SQLiteConnection("Data Source=" + DatabaseService.DatabasePath))
-        {
-            connection.Open();
-            using (var command = new SQLiteCommand("INSERT INTO Gruplar (grupTuru, grupAdi) VALUES (@t, @n)", connection))
-            {
-                command.Parameters.AddWithValue("@t", type);
-                command.Parameters.AddWithValue("@n", name);
-                command.ExecuteNonQuery();
-            }
-        }
     }
 
     // ---- jobs ----

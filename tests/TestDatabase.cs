@@ -14,4 +14,20 @@ internal static class TestDatabase
         // The licence server's address points at this machine, where nothing answers.
         Environment.SetEnvironmentVariable(StringDecoder.bcq(-1572222254), "http://127.0.0.1:9/");
     }
+
+    /// <summary>Adds a group row of the type straight into the table.</summary>
+    public static void AddGroup(string type, string name)
+    {
+        GarneVel.SessionStore.acu().GetGroups();
+        using (var connection = new System.Data.SQLite.SQLiteConnection("Data Source=" + DatabaseService.DatabasePath))
+        {
+            connection.Open();
+            using (var command = new System.Data.SQLite.SQLiteCommand("INSERT INTO Gruplar (grupTuru, grupAdi) VALUES (@t, @n)", connection))
+            {
+                command.Parameters.AddWithValue("@t", type);
+                command.Parameters.AddWithValue("@n", name);
+                command.ExecuteNonQuery();
+            }
+        }
+    }
 }
