@@ -27,6 +27,14 @@ public interface IDataService
     List<Clss_Barkodlar> GetBarcodes(int stokId);
     void AddBarcode(Clss_Barkodlar barcode);
     void DeleteBarcode(Clss_Barkodlar barcode);
+    /// <summary>Every barcode of every product as a sale item with the product's prices.</summary>
+    List<ProductItem> GetProductItems();
+    /// <summary>The product that carries this barcode, as its own or among its barcodes; null when none does.</summary>
+    Clss_Urunler FindProductByBarcode(string barkodNo);
+    /// <summary>Takes each quantity (by stokId) out of stock and records the transfer; false, changing nothing, when any stock is short.</summary>
+    bool TransferStock(Dictionary<int, decimal> quantities, string user);
+    /// <summary>Records a stock count with its rows and their differences; returns its sayimId.</summary>
+    int SaveStockCount(List<StockCountRow> rows, string user);
     void ApplyBasketToSale(List<Clss_Sepet> basket, PaymentRecord payment, string paymentType);
     /// <summary>The customers (or suppliers) of one list, by name.</summary>
     List<Clss_Musteriler> GetCustomers(int grupId);

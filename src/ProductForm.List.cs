@@ -36,13 +36,6 @@ public sealed partial class ProductForm
 
     private void Listele()
     {
-        string grup = cmbgrup1.SelectedIndex >= 0 ? cmbgrup1.SelectedItem.ToString() : null;
-        string marka = cmbgrup2.SelectedIndex >= 0 ? cmbgrup2.SelectedItem.ToString() : null;
-        guncelurun.RaiseListChangedEvents = false;
-        guncelurun.Clear();
-        foreach (Clss_Urunler u in urunler.Where(u => (grup == null || u.urunGrubu == grup) && (marka == null || u.marka == marka)))
-            guncelurun.Add(u);
-        guncelurun.RaiseListChangedEvents = true;
-        guncelurun.ResetBindings();
+        GridHelper.Refill(guncelurun, GridHelper.InGroups(urunler, GridHelper.Chosen(cmbgrup1), GridHelper.Chosen(cmbgrup2)));
     }
 }

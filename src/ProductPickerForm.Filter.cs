@@ -22,12 +22,7 @@ public sealed partial class ProductPickerForm
 	private void ApplyFilter()
 	{
 		string text = searchText ?? string.Empty;
-		filteredProducts.RaiseListChangedEvents = false;
-		filteredProducts.Clear();
-		foreach (Clss_Urunler product in allProducts.Where(p => text.Length == 0 || Has(p.urunAdi, text) || Has(p.barkodNo, text) || Has(p.stokKodu, text)))
-			filteredProducts.Add(product);
-		filteredProducts.RaiseListChangedEvents = true;
-		filteredProducts.ResetBindings();
+		GridHelper.Refill(filteredProducts, allProducts.Where(p => text.Length == 0 || Has(p.urunAdi, text) || Has(p.barkodNo, text) || Has(p.stokKodu, text)));
 	}
 
 	private static bool Has(string value, string text) => value != null && value.IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0;
@@ -35,17 +30,7 @@ public sealed partial class ProductPickerForm
 	/// <summary>Only the name, barcode, stock and first price are shown, with readable headers.</summary>
 	private void ProductGrid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
 	{
-		string[] shown = { "barkodNo", "urunAdi", "mevcutStok", "satisFiyati1" };
-		string[] headers = { "Barkod", "Ürün adı", "Stok", "Fiyat" };
-		foreach (DataGridViewColumn column in productGrid.Columns)
-		{
-			int index = Array.IndexOf(shown, column.DataPropertyName);
-			column.Visible = index >= 0;
-			if (index >= 0)
-				column.HeaderText = Translator.Translate(headers[index]);
-			if (column.ValueType == typeof(decimal))
-				column.DefaultCellStyle.Format = "#,0.###";
-		}
+		GridHelper.ShowColumns(productGrid, new[] { "barkodNo", "urunAdi", "mevcutStok", "satisFiyati1" }, new[] { "Barkod", "Ürün adı", "Stok", "Fiyat" });
 		productGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
 	}
 

@@ -1,4 +1,6 @@
+using System;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 
 /// <summary>
@@ -24,4 +26,16 @@ internal static class FormAccess
 
     public static T Find<T>(Form form, string name) where T : Control
         => (T)form.Controls.Find(name, true)[0];
+
+    /// <summary>Lets the form's messages run until done holds, for ten seconds at most.</summary>
+    public static void Pump(Func<bool> done)
+    {
+        DateTime end = DateTime.Now.AddSeconds(10);
+        while (!done() && DateTime.Now < end)
+        {
+            Application.DoEvents();
+            Thread.Sleep(10);
+        }
+        Xunit.Assert.True(done());
+    }
 }

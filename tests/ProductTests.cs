@@ -11,6 +11,8 @@ using System.Windows.Forms;
 using ClosedXML.Excel;
 using GarneVel;
 using Xunit;
+using static FormAccess;
+using static TestDatabase;
 
 public class ProductTests
 {
@@ -37,17 +39,6 @@ public class ProductTests
 
     private static T Field<T>(object target, string name) =>
         (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
-
-    private static void Pump(Func<bool> done)
-    {
-        DateTime end = DateTime.Now.AddSeconds(10);
-        while (!done() && DateTime.Now < end)
-        {
-            Application.DoEvents();
-            Thread.Sleep(10);
-        }
-        Assert.True(done());
-    }
 
     /// <summary>
     /// ProductForm3's constructor reads the licence switches (LicenseChecker.AddRule, issue 4), still
@@ -95,21 +86,6 @@ public class ProductTests
             Assert.Equal(DialogResult.OK, card.DialogResult);
         }
         return product;
-    }
-
-    private void AddGroup(string type, string name)
-    {
-        data.GetGroups();
-        using (var connection = new SQLiteConnection("Data Source=" + DatabaseService.DatabasePath))
-        {
-            connection.Open();
-            using (var command = new SQLiteCommand("INSERT INTO Gruplar (grupTuru, grupAdi) VALUES (@t, @n)", connection))
-            {
-                command.Parameters.AddWithValue("@t", type);
-                command.Parameters.AddWithValue("@n", name);
-                command.ExecuteNonQuery();
-            }
-        }
     }
 
     // ---- jobs ----

@@ -1,4 +1,5 @@
 using System;
+using System.Data.SQLite;
 using System.IO;
 
 /// <summary>
@@ -11,5 +12,21 @@ internal static class TestDatabase
     public static void Use()
     {
         Environment.SetEnvironmentVariable(DatabaseService.FolderVariable, folder);
+    }
+
+    /// <summary>Stores a group of the type, as the group screens would.</summary>
+    public static void AddGroup(string type, string name)
+    {
+        GarneVel.SessionStore.acu().GetGroups();
+        using (var connection = new SQLiteConnection("Data Source=" + DatabaseService.DatabasePath))
+        {
+            connection.Open();
+            using (var command = new SQLiteCommand("INSERT INTO Gruplar (grupTuru, grupAdi) VALUES (@t, @n)", connection))
+            {
+                command.Parameters.AddWithValue("@t", type);
+                command.Parameters.AddWithValue("@n", name);
+                command.ExecuteNonQuery();
+            }
+        }
     }
 }
