@@ -1,4 +1,5 @@
 using System;
+using System.Data.SQLite;
 using System.IO;
 
 /// <summary>
@@ -15,14 +16,14 @@ internal static class TestDatabase
         Environment.SetEnvironmentVariable(StringDecoder.bcq(-1572222254), "http://127.0.0.1:9/");
     }
 
-    /// <summary>Adds a group row of the type straight into the table.</summary>
+    /// <summary>Stores a group of the type, as the group screens would.</summary>
     public static void AddGroup(string type, string name)
     {
         GarneVel.SessionStore.acu().GetGroups();
-        using (var connection = new System.Data.SQLite.SQLiteConnection("Data Source=" + DatabaseService.DatabasePath))
+        using (var connection = new SQLiteConnection("Data Source=" + DatabaseService.DatabasePath))
         {
             connection.Open();
-            using (var command = new System.Data.SQLite.SQLiteCommand("INSERT INTO Gruplar (grupTuru, grupAdi) VALUES (@t, @n)", connection))
+            using (var command = new SQLiteCommand("INSERT INTO Gruplar (grupTuru, grupAdi) VALUES (@t, @n)", connection))
             {
                 command.Parameters.AddWithValue("@t", type);
                 command.Parameters.AddWithValue("@n", name);
