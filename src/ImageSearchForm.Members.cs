@@ -19,7 +19,7 @@ internal sealed partial class ImageSearchForm
         {
             ServerCertificateCustomValidationCallback = (message, certificate, chain, errors) =>
                 errors == System.Net.Security.SslPolicyErrors.None
-                || (certificate != null && certificate.GetCertHashString() == trustedCertificate.Value.GetCertHashString())
+                || (certificate != null && certificate.GetCertHashString() == trustedCertificate.GetCertHashString())
         };
         return new HttpClient(handler) { Timeout = timeout };
     }

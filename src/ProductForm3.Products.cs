@@ -237,13 +237,23 @@ public sealed partial class ProductForm3
             form.ShowDialog(this);
     }
 
-    /// <summary>The picture chosen in the image search is shown and goes with the stock card.</summary>
+    /// <summary>
+    /// The picture chosen in the image search is shown and goes with the stock card. The search
+    /// cannot open while its trusted certificate cannot be read; that is reported.
+    /// </summary>
     private void BtnImageSearch_Click(object sender, EventArgs e)
     {
-        using (var form = new ImageSearchForm(CurrentProduct?.urunAdi))
+        try
         {
-            if (form.ShowDialog(this) == DialogResult.OK && form.hco != null)
-                pictureBox1.Image = form.hco;
+            using (var form = new ImageSearchForm(CurrentProduct?.urunAdi))
+            {
+                if (form.ShowDialog(this) == DialogResult.OK && form.hco != null)
+                    pictureBox1.Image = form.hco;
+            }
+        }
+        catch (TypeInitializationException ex)
+        {
+            MessageBox.Show(this, ex.InnerException?.Message ?? ex.Message, Translator.Diller(TableNames.Error), MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 

@@ -235,14 +235,9 @@ public class ProductTests
     }
 
     [Fact]
-    public async Task ImageSearchFailsOnItsHiddenAddress()
+    public void ImageSearchCannotOpenWithItsHiddenCertificate()
     {
-        using (var form = new ImageSearchForm("elma"))
-        {
-            MethodInfo search = typeof(ImageSearchForm).GetMethod("SearchImageLinksAsync", BindingFlags.Static | BindingFlags.NonPublic);
-            await Assert.ThrowsAnyAsync<Exception>(() => (Task<List<string>>)search.Invoke(null, new object[] { "elma" }));
-            Assert.Null(form.hco);
-        }
+        Assert.Throws<TypeInitializationException>(() => new ImageSearchForm("elma"));
     }
 
     // ---- rules ----
