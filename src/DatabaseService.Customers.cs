@@ -86,15 +86,23 @@ public sealed partial class DatabaseService
         using (var transaction = connection.BeginTransaction())
         {
             Calistir(connection, @"INSERT INTO Satislar (tarih, kullanici, baslik, notlar, aciklama, odemeTipi, tutar, iskonto,
-                birinciOdemeTipi, ikinciOdemeTipi, ikinciTutar) VALUES (@tarih, @kullanici, @baslik, @not, @aciklama, @tip, @tutar,
-                @iskonto, @tip1, @tip2, @tutar2)",
+                birinciOdemeTipi, ikinciOdemeTipi, ikinciTutar, musteriId, birinciOran, ikinciOran, ucuncuOran, dorduncuOran)
+                VALUES (@tarih, @kullanici, @baslik, @not, @aciklama, @tip, @tutar, @iskonto, @tip1, @tip2, @tutar2, @musteri,
+                @oran1, @oran2, @oran3, @oran4)",
                 ("@tarih", DateTime.Now.ToOADate()), ("@kullanici", SessionHolder.GetUser()?.kullaniciAdi), ("@baslik", payment.Baslik),
                 ("@not", payment.Not), ("@aciklama", payment.Aciklama), ("@tip", paymentType), ("@tutar", payment.Tutar),
                 ("@iskonto", payment.Iskonto), ("@tip1", payment.BirinciOdemeTipi), ("@tip2", payment.IkinciOdemeTipi),
-                ("@tutar2", payment.IkinciTutar));
+                ("@tutar2", payment.IkinciTutar), ("@musteri", payment.MusteriId), ("@oran1", payment.Oranlar[0]),
+                ("@oran2", payment.Oranlar[1]), ("@oran3", payment.Oranlar[2]), ("@oran4", payment.Oranlar[3]));
             long satisId = connection.LastInsertRowId;
             foreach (Clss_Sepet line in basket)
-                Calistir(connection, "INSERT INTO SatisDetaylari (satisId, adet) VALUES (@satis, @adet)", ("@satis", satisId), ("@adet", line.adet));
+                Calistir(connection, @"INSERT INTO SatisDetaylari (satisId, adet, stokId, barkodNo, urunAdi, fiyat, tutar)
+                    VALUES (@satis, @adet, @stok, @barkod, @ad, @fiyat, @tutar)", ("@satis", satisId), ("@adet", line.adet),
+                    ("@stok", line.stokId), ("@barkod", line.barkodNo), ("@ad", line.urunAdi), ("@fiyat", line.fiyat), ("@tutar", line.tutar));
+            // The third type is the customer's account: its share of the amount is added to the customer's debt.
+            if (payment.MusteriId > 0)
+                Calistir(connection, "UPDATE Musteriler SET toplamBorcu = toplamBorcu + @borc WHERE idNo = @id",
+                    ("@borc", payment.Tutar * payment.Oranlar[2]), ("@id", payment.MusteriId));
             transaction.Commit();
         }
     }

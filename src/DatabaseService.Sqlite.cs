@@ -72,6 +72,7 @@ public sealed partial class DatabaseService
         MusteriTablolariniOlustur(connection);
         UrunTablolariniOlustur(connection);
         LisansTablosunuOlustur(connection);
+        SatisTablolariniOlustur(connection);
         // The first run gets one administrator, the README's login.
         Calistir(connection, @"INSERT INTO Kullanicilar (kullaniciAdi, sifre, adSoyad, rol, admin, statu, urunGirisi, satisIslemi)
             SELECT @ad, @sifre, @adSoyad, @rol, 1, 1, 1, 1 WHERE NOT EXISTS (SELECT 1 FROM Kullanicilar)",

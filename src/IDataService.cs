@@ -40,6 +40,9 @@ public interface IDataService
     /// <summary>The stored licence date in its protected form; empty when none is stored.</summary>
     string GetLicenseDay();
     void __n18ed59b64755d5c6ecd30023();
+    /// <summary>Sends the sale booked last to the card terminal; false when nothing was sent.</summary>
+    bool SendPaymentRequest();
+    /// <summary>The card terminal's answer to the latest request: 0 none yet, 8 under way, 1 approved, 2 declined; with its message.</summary>
     (int, string) __n9999b02608d965d4d1fdfb64();
     List<Clss_Raporlar> dgp(double startDate, double endDate, string userName, string groupName, string typeName, string status, string reportNo);
 }

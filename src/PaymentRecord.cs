@@ -14,6 +14,10 @@ public sealed partial class PaymentRecord
     public string BirinciOdemeTipi { get; private set; }
     public string IkinciOdemeTipi { get; private set; }
     public decimal IkinciTutar { get; private set; }
+    /// <summary>The share (0 to 1) of each of the four payment types in the amount; the third is the customer's account.</summary>
+    public decimal[] Oranlar { get; private set; } = new decimal[4];
+    /// <summary>The customer whose account takes the third type's share; 0 for none.</summary>
+    public int MusteriId { get; private set; }
 
     public void SetBaslik(string v) => Baslik = v;
     public void SetNot(string v) => Not = v;
@@ -21,6 +25,8 @@ public sealed partial class PaymentRecord
     public void SetIskonto(decimal v) => Iskonto = v;
     public void SetOdemeTipi(string v) => OdemeTipi = v;
     public void SetAciklama(string v) => Aciklama = v;
+    public void SetOranlar(decimal first, decimal second, decimal third, decimal fourth) => Oranlar = new[] { first, second, third, fourth };
+    public void SetMusteri(int idNo) => MusteriId = idNo;
 
     public void gxo(decimal v) => SetTutar(v);
     public void gxp(string v) => BirinciOdemeTipi = v;

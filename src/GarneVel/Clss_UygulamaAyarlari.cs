@@ -21,5 +21,9 @@ namespace GarneVel
         public int BaglantiTuru { get; set; }
         /// <summary>The folder of the database file; empty means the program's folder.</summary>
         public string VeriKlasoru { get; set; } = string.Empty;
+        /// <summary>The serial port of the till's scale (e.g. /dev/ttyUSB0 or COM3); empty when there is no scale.</summary>
+        public string TeraziPortu { get; set; } = string.Empty;
+        /// <summary>The scale port's speed in baud.</summary>
+        public int TeraziHizi { get; set; } = 9600;
     }
 }

@@ -12,6 +12,5 @@ using GarneVel;
 
 partial class DatabaseService
 {
-    public (int, string) __n9999b02608d965d4d1fdfb64() => throw new NotImplementedException();
     public List<Clss_Raporlar> dgp(double startDate, double endDate, string userName, string groupName, string typeName, string status, string reportNo) => throw new NotImplementedException();
 }

@@ -1,0 +1,58 @@
+using System;
+using System.Data.SQLite;
+
+/// <summary>
+/// What the till adds to the sales tables (the product of each line, the share of each payment
+/// type, the customer), and the card terminal's requests with the answers it writes back.
+/// </summary>
+public sealed partial class DatabaseService
+{
+    private static void SatisTablolariniOlustur(SQLiteConnection connection)
+    {
+        KolonEkle(connection, "Satislar", "musteriId INTEGER NOT NULL DEFAULT 0", "birinciOran NUMERIC NOT NULL DEFAULT 0",
+            "ikinciOran NUMERIC NOT NULL DEFAULT 0", "ucuncuOran NUMERIC NOT NULL DEFAULT 0", "dorduncuOran NUMERIC NOT NULL DEFAULT 0");
+        KolonEkle(connection, "SatisDetaylari", "stokId INTEGER NOT NULL DEFAULT 0", "barkodNo TEXT", "urunAdi TEXT",
+            "fiyat NUMERIC NOT NULL DEFAULT 0", "tutar NUMERIC NOT NULL DEFAULT 0");
+        // durum: 0 sent and not yet answered, 8 under way (mesaj tells the progress), 1 approved, 2 declined (mesaj tells why).
+        Calistir(connection, @"CREATE TABLE IF NOT EXISTS OdemeIstekleri (
+            istekId INTEGER PRIMARY KEY AUTOINCREMENT, satisId INTEGER NOT NULL, tutar NUMERIC NOT NULL DEFAULT 0, aciklama TEXT,
+            durum INTEGER NOT NULL DEFAULT 0, mesaj TEXT NOT NULL DEFAULT '', tarih REAL NOT NULL)");
+    }
+
+    /// <summary>Adds each column (name and type) that the table does not have yet.</summary>
+    private static void KolonEkle(SQLiteConnection connection, string table, params string[] columns)
+    {
+        foreach (string column in columns)
+        {
+            string name = column.Substring(0, column.IndexOf(' '));
+            using (var command = Komut(connection, "SELECT COUNT(*) FROM pragma_table_info(@tablo) WHERE name = @ad", ("@tablo", table), ("@ad", name)))
+            {
+                if (Convert.ToInt32(command.ExecuteScalar()) == 0)
+                    Calistir(connection, "ALTER TABLE " + table + " ADD COLUMN " + column);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Hands the sale booked last to the card terminal as a new request that waits for its answer;
+    /// false when there is no sale to send.
+    /// </summary>
+    public bool SendPaymentRequest()
+    {
+        using (var connection = Baglan())
+        {
+            using (var command = Komut(connection, @"INSERT INTO OdemeIstekleri (satisId, tutar, aciklama, tarih)
+                SELECT satisId, tutar, aciklama, @tarih FROM Satislar ORDER BY satisId DESC LIMIT 1", ("@tarih", DateTime.Now.ToOADate())))
+                return command.ExecuteNonQuery() == 1;
+        }
+    }
+
+    /// <summary>The state and message of the latest terminal request; (0, "") while none is answered.</summary>
+    public (int, string) __n9999b02608d965d4d1fdfb64()
+    {
+        using (var connection = Baglan())
+        using (var command = Komut(connection, "SELECT durum, mesaj FROM OdemeIstekleri ORDER BY istekId DESC LIMIT 1"))
+        using (var reader = command.ExecuteReader())
+            return reader.Read() ? (Convert.ToInt32(reader["durum"]), reader["mesaj"] as string ?? string.Empty) : (0, string.Empty);
+    }
+}
