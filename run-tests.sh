@@ -3,6 +3,7 @@
 set -uo pipefail
 cd "$(dirname "$0")"
 dotnet build tests/Tests.csproj -nologo -v q || exit 1
+rm -f results.xml
 PKG=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
 xvfb-run -a mono "$PKG/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
     tests/bin/Debug/net48/Tests.dll -noshadow -parallel none -xml results.xml

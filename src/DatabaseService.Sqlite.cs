@@ -73,6 +73,7 @@ public sealed partial class DatabaseService
         UrunTablolariniOlustur(connection);
         LisansTablosunuOlustur(connection);
         StokTablolariniOlustur(connection);
+        SatisTablolariniOlustur(connection);
         // The first run gets one administrator, the README's login.
         Calistir(connection, @"INSERT INTO Kullanicilar (kullaniciAdi, sifre, adSoyad, rol, admin, statu, urunGirisi, satisIslemi)
             SELECT @ad, @sifre, @adSoyad, @rol, 1, 1, 1, 1 WHERE NOT EXISTS (SELECT 1 FROM Kullanicilar)",

@@ -235,9 +235,14 @@ public class ProductTests
     }
 
     [Fact]
-    public void ImageSearchCannotOpenWithItsHiddenCertificate()
+    public async Task ImageSearchFailsOnItsHiddenAddress()
     {
-        Assert.Throws<TypeInitializationException>(() => new ImageSearchForm("elma"));
+        using (var form = new ImageSearchForm("elma"))
+        {
+            MethodInfo search = typeof(ImageSearchForm).GetMethod("SearchImageLinksAsync", BindingFlags.Static | BindingFlags.NonPublic);
+            await Assert.ThrowsAnyAsync<Exception>(() => (Task<List<string>>)search.Invoke(null, new object[] { "elma" }));
+            Assert.Null(form.hco);
+        }
     }
 
     // ---- rules ----
