@@ -76,6 +76,8 @@ public class LicenseTests
     public void StartupCheckOpensTheLicenceScreenWithTheRefusedState()
     {
         StoreDay(DateTime.Today.AddYears(-2));
+        foreach (ActivationForm open in Application.OpenForms.OfType<ActivationForm>().ToList())
+            open.Dispose();
         using (var main = new MainForm2())
         {
             Call(main, "CheckSessionAsync");

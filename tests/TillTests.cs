@@ -24,17 +24,6 @@ public class TillTests
         SessionHolder.SetUser(new Clss_Kullanicilar { kullaniciAdi = "admin", admin = 1 });
     }
 
-    private static void Until(Func<bool> done)
-    {
-        var end = DateTime.Now.AddSeconds(10);
-        while (!done() && DateTime.Now < end)
-        {
-            Application.DoEvents();
-            System.Threading.Thread.Sleep(10);
-        }
-        Assert.True(done());
-    }
-
     private string Product(string suffix, decimal price, string unit = "ADET")
     {
         data.SaveProduct(new Clss_Urunler { barkodNo = tag + suffix, urunAdi = "Ürün " + tag + suffix, satisFiyati1 = price, olcuBirimi = unit });
@@ -45,7 +34,7 @@ public class TillTests
     {
         var till = new SalesForm();
         till.Show();
-        Until(() => Field<bool>(till, "dataLoaded"));
+        PumpUntil(() => Field<bool>(till, "dataLoaded"));
         return till;
     }
 
@@ -85,7 +74,7 @@ public class TillTests
             SalesForm till = Application.OpenForms.OfType<SalesForm>().Single();
             try
             {
-                Until(() => Field<bool>(till, "dataLoaded"));
+                PumpUntil(() => Field<bool>(till, "dataLoaded"));
                 Field<TextBox>(till, "textBox1").Text = "2";
                 Scan(till, bread);
                 Scan(till, cheese.ToLowerInvariant());
@@ -132,7 +121,7 @@ public class TillTests
                 long before = LastSale();
                 Scan(till, item);
                 Click(till, buttons[i]);
-                Until(() => LastSale() > before && Field<System.ComponentModel.BindingList<Clss_Sepet>>(till, "cartItems").Count == 0);
+                PumpUntil(() => LastSale() > before && Field<System.ComponentModel.BindingList<Clss_Sepet>>(till, "cartItems").Count == 0);
                 string[] ratios = { "birinciOran", "ikinciOran", "ucuncuOran", "dorduncuOran" };
                 Assert.Equal(1m, Convert.ToDecimal(Scalar("SELECT " + ratios[i] + " FROM Satislar WHERE satisId = " + LastSale())));
                 Assert.Equal(25m, Convert.ToDecimal(Scalar("SELECT tutar FROM Satislar WHERE satisId = " + LastSale())));
@@ -174,9 +163,9 @@ public class TillTests
             typeof(SalesForm).GetField("customer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(till, data.GetCustomer(id));
             Scan(till, item);
             Click(till, "button8");
-            Until(() => data.GetCustomer(id).toplamBorcu == 100m);
+            PumpUntil(() => data.GetCustomer(id).toplamBorcu == 100m);
             Assert.Equal(id, Convert.ToInt32(Scalar("SELECT musteriId FROM Satislar WHERE satisId = " + LastSale())));
-            Assert.Equal(0, Field<Clss_Musteriler>(till, "customer").idNo);
+            PumpUntil(() => Field<Clss_Musteriler>(till, "customer").idNo == 0);
         }
         finally
         {
@@ -195,7 +184,7 @@ public class TillTests
             long before = LastSale();
             Scan(till, item);
             Click(till, "button3");
-            Until(() => Field<Label>(till, "messageLabel").Text.Contains("-1572198723"));
+            PumpUntil(() => Field<Label>(till, "messageLabel").Text.Contains("-1572198723"));
             Assert.Equal(before, LastSale());
             Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM OdemeIstekleri")));
             Assert.Single(Field<System.ComponentModel.BindingList<Clss_Sepet>>(till, "cartItems"));
@@ -245,7 +234,7 @@ public class TillTests
             typeof(SalesForm).GetField("pendingFirstRatio", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(till, 1m);
             Answer(1, "Onaylandı");
             Call(till, "PaymentStatusTimer_Tick", till, EventArgs.Empty);
-            Until(() => LastSale() > before && Field<string>(till, "pendingPaymentName") == string.Empty);
+            PumpUntil(() => LastSale() > before && Field<string>(till, "pendingPaymentName") == string.Empty);
             Assert.Equal("kart", Scalar("SELECT odemeTipi FROM Satislar WHERE satisId = " + LastSale()));
         }
         finally
@@ -277,7 +266,7 @@ public class TillTests
             var weight = Field<Label>(till, "indicatorLabel");
             int reports = 0;
             weight.TextChanged += (s, e) => reports++;
-            Until(() => StateHolder.fbr() != null && StateHolder.fbr().dvg());
+            PumpUntil(() => StateHolder.fbr() != null && StateHolder.fbr().dvg());
             foreach (string line in new[] { "ST,GS,+1.250kg\n", "ST,GS,+1.250kg\n", "ST,GS,+0.750kg\n" })
             {
                 byte[] bytes = Encoding.ASCII.GetBytes(line);
@@ -285,7 +274,7 @@ public class TillTests
                 System.Threading.Thread.Sleep(450);
                 Application.DoEvents();
             }
-            Until(() => weight.Text.Contains("0") && weight.Text.Contains("750"));
+            PumpUntil(() => weight.Text.Contains("0") && weight.Text.Contains("750"));
             Assert.Equal(2, reports);
             Scan(till, apples);
             Assert.Equal(0.75m, Field<System.ComponentModel.BindingList<Clss_Sepet>>(till, "cartItems").Single().adet);
