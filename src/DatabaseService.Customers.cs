@@ -19,9 +19,12 @@ public sealed partial class DatabaseService
         Calistir(connection, @"CREATE TABLE IF NOT EXISTS Satislar (
             satisId INTEGER PRIMARY KEY AUTOINCREMENT, tarih REAL NOT NULL, kullanici TEXT, baslik TEXT, notlar TEXT,
             aciklama TEXT, odemeTipi TEXT, tutar NUMERIC NOT NULL DEFAULT 0, iskonto NUMERIC NOT NULL DEFAULT 0,
-            birinciOdemeTipi TEXT, ikinciOdemeTipi TEXT, ikinciTutar NUMERIC NOT NULL DEFAULT 0)");
+            birinciOdemeTipi TEXT, ikinciOdemeTipi TEXT, ikinciTutar NUMERIC NOT NULL DEFAULT 0,
+            musteriId INTEGER NOT NULL DEFAULT 0, birinciOran NUMERIC NOT NULL DEFAULT 0, ikinciOran NUMERIC NOT NULL DEFAULT 0,
+            ucuncuOran NUMERIC NOT NULL DEFAULT 0, dorduncuOran NUMERIC NOT NULL DEFAULT 0)");
         Calistir(connection, @"CREATE TABLE IF NOT EXISTS SatisDetaylari (
-            detayId INTEGER PRIMARY KEY AUTOINCREMENT, satisId INTEGER NOT NULL, adet NUMERIC NOT NULL)");
+            detayId INTEGER PRIMARY KEY AUTOINCREMENT, satisId INTEGER NOT NULL, adet NUMERIC NOT NULL,
+            stokId INTEGER NOT NULL DEFAULT 0, barkodNo TEXT, urunAdi TEXT, fiyat NUMERIC NOT NULL DEFAULT 0, tutar NUMERIC NOT NULL DEFAULT 0)");
     }
 
     /// <summary>The records of one list (customers or suppliers), by name.</summary>

@@ -51,5 +51,8 @@ public interface IDataService
     string GetLicenseKey();
     void __n18ed59b64755d5c6ecd30023();
     (int, string) __n9999b02608d965d4d1fdfb64();
-    List<Clss_Raporlar> dgp(double startDate, double endDate, string userName, string groupName, string typeName, string status, string reportNo);
+    /// <summary>The report rows between two OLE dates; an empty filter (title, group, brand, user id, search) lets every row through.</summary>
+    List<Clss_Raporlar> dgp(double startDate, double endDate, string kind, string groupName, string brand, string user, string search);
+    /// <summary>Stores a report record's date, discount, note and description on its sale.</summary>
+    void SaveReport(Clss_Raporlar report);
 }

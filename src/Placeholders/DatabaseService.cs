@@ -13,5 +13,4 @@ using GarneVel;
 partial class DatabaseService
 {
     public (int, string) __n9999b02608d965d4d1fdfb64() => throw new NotImplementedException();
-    public List<Clss_Raporlar> dgp(double startDate, double endDate, string userName, string groupName, string typeName, string status, string reportNo) => throw new NotImplementedException();
 }

@@ -1,0 +1,71 @@
+using System.Collections.Generic;
+using System.Linq;
+using GarneVel;
+
+public sealed partial class ReportListForm
+{
+    private double startDate;
+    private double endDate;
+    /// <summary>The kind (title) filter; no screen sets it, so it stays empty and lets every kind through.</summary>
+    private string kindFilter = string.Empty;
+    private string groupFilter;
+    private string typeFilter;
+    /// <summary>The user filter, a user's id (the member's name says status; its use is the user).</summary>
+    private string userFilter;
+    private string reportNoFilter;
+    /// <summary>False while the filter boxes are being seeded: the timer's tick then does nothing.</summary>
+    private bool ready;
+
+    public void dzj(double value) => startDate = value;
+    public double dzj() => startDate;
+    public void dzk(double value) => endDate = value;
+    public double dzk() => endDate;
+    public string dzl() => kindFilter;
+    public void dzm(string value) => groupFilter = value;
+    public string dzm() => groupFilter;
+    public void dzn(string value) => typeFilter = value;
+    public string dzn() => typeFilter;
+    public void dzq(string value) => userFilter = value;
+    public string dzq() => userFilter;
+    public void dzp(string value) => reportNoFilter = value;
+    public string dzp() => reportNoFilter;
+    public void dzj(bool value) => ready = value;
+    public bool hpo() => ready;
+
+    /// <summary>Shows the rows loaded.</summary>
+    public void dzj(List<Clss_Raporlar> list)
+    {
+        reports = list;
+        ReportViewer.RaporuGoster(dataGridView1, reportBinding, list);
+    }
+
+    /// <summary>
+    /// The time boxes get their HH:mm values; when the form loads, the boxes show the lists and
+    /// filters it was given (an empty filter shows the no-filter text), the rows given are listed
+    /// and the refresh timer starts.
+    /// </summary>
+    public void hps()
+    {
+        ReportViewer.SaatleriDoldur(startTimeComboBox, endTimeComboBox);
+        startTimeComboBox.Text = "00:00";
+        endTimeComboBox.Text = "23:59";
+        Load += (sender, e) =>
+        {
+            string all = Translator.bby("-1");
+            userComboBox.DataSource = users;
+            userComboBox.ValueMember = "pageID";
+            userComboBox.DisplayMember = "kullaniciAdi";
+            userComboBox.SelectedIndex = users.FindIndex(u => u.pageID.ToString() == userFilter);
+            if (userComboBox.SelectedIndex < 0)
+                userComboBox.Text = all;
+            userComboBox.Enabled = SessionHolder.hky();
+            groupComboBox.Items.AddRange(ReportViewer.GrupAdlari(groups, "Kategori", all));
+            typeComboBox.Items.AddRange(ReportViewer.GrupAdlari(groups, "Tedarikçi", all));
+            groupComboBox.Text = string.IsNullOrEmpty(groupFilter) ? all : groupFilter;
+            typeComboBox.Text = string.IsNullOrEmpty(typeFilter) ? all : typeFilter;
+            reportNoTextBox.Text = reportNoFilter;
+            dzj(reports);
+            refreshTimer.Start();
+        };
+    }
+}
