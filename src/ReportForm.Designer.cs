@@ -94,13 +94,10 @@ public sealed partial class ReportForm
         groupBox1.Text = "Toplamlar";
         groupBox1.SetBounds(10, 790, 1625, 60);
         groupBox1.Controls.AddRange(new Control[] { label1, textBox1, label2, textBox2, label3, textBox3, label4, textBox4, label5, textBox5 });
-        Label[] labels = { label1, label2, label3, label4, label5 };
         TextBox[] boxes = { textBox1, textBox2, textBox3, textBox4, textBox5 };
-        string[] texts = { "Satır", "Adet", "Tutar", "İskonto", "Net" };
+        ReportViewer.Alanlar(new[] { label1, label2, label3, label4, label5 }, boxes, new[] { "Satır", "Adet", "Tutar", "İskonto", "Net" }, 10, 23, 300, 0, 70, 180);
         for (int i = 0; i < boxes.Length; i++)
         {
-            ReportViewer.Etiket(labels[i], texts[i], 10 + 300 * i, 27);
-            boxes[i].SetBounds(80 + 300 * i, 23, 180, 23);
             boxes[i].ReadOnly = true;
             boxes[i].Name = "textBox" + (i + 1);
         }

@@ -42,6 +42,16 @@ public sealed partial class ReportViewer
         label.AutoSize = true;
     }
 
+    /// <summary>Places labelled boxes in a row or a column, each box after its label.</summary>
+    public static void Alanlar(Label[] labels, Control[] boxes, string[] texts, int x, int y, int dx, int dy, int labelWidth, int boxWidth)
+    {
+        for (int i = 0; i < boxes.Length; i++)
+        {
+            Etiket(labels[i], texts[i], x + dx * i, y + dy * i + 4);
+            boxes[i].SetBounds(x + dx * i + labelWidth, y + dy * i, boxWidth, 23);
+        }
+    }
+
     /// <summary>The OLE dates of the first and the last second of the day.</summary>
     public static (double, double) Gun(DateTime day) => (day.Date.ToOADate(), day.Date.AddDays(1).AddSeconds(-1).ToOADate());
 }
