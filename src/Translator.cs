@@ -47,10 +47,15 @@ public static partial class Translator
         }
     }
 
-    /// <summary>Translates the texts of the control and of every control inside it.</summary>
+    /// <summary>
+    /// Translates the texts of the control and of every control inside it. A date picker's text
+    /// is its date, not a text to translate (under Mono it reads empty until the picker is shown,
+    /// and setting it empty resets the date to now), so it is left alone.
+    /// </summary>
     internal static void Apply(Control control)
     {
-        bbx(control, control.Text);
+        if (!(control is DateTimePicker))
+            bbx(control, control.Text);
         foreach (Control child in control.Controls)
             Apply(child);
     }
