@@ -54,5 +54,8 @@ public interface IDataService
     bool SendPaymentRequest();
     /// <summary>The card terminal's answer to the latest request: 0 none yet, 8 under way, 1 approved, 2 declined; with its message.</summary>
     (int, string) __n9999b02608d965d4d1fdfb64();
-    List<Clss_Raporlar> dgp(double startDate, double endDate, string userName, string groupName, string typeName, string status, string reportNo);
+    /// <summary>The report rows between two OLE dates; an empty filter (title, group, brand, user id, search) lets every row through.</summary>
+    List<Clss_Raporlar> dgp(double startDate, double endDate, string kind, string groupName, string brand, string user, string search);
+    /// <summary>Stores a report record's date, discount, note and description on its sale.</summary>
+    void SaveReport(Clss_Raporlar report);
 }
