@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
@@ -29,26 +30,11 @@ public sealed partial class DatabaseService
 
     /// <summary>The records of one list (customers or suppliers), by name.</summary>
     public List<Clss_Musteriler> GetCustomers(int grupId)
-    {
-        var list = new List<Clss_Musteriler>();
-        using (var connection = Baglan())
-        using (var command = Komut(connection, "SELECT * FROM Musteriler WHERE grupId = @grup ORDER BY adSoyad", ("@grup", grupId)))
-        using (var reader = command.ExecuteReader())
-        {
-            while (reader.Read())
-                list.Add(MusteriOku(reader));
-        }
-        return list;
-    }
+        => Oku("SELECT * FROM Musteriler WHERE grupId = @grup ORDER BY adSoyad", MusteriOku, ("@grup", grupId));
 
     /// <summary>The record with this id, or null.</summary>
     public Clss_Musteriler GetCustomer(int idNo)
-    {
-        using (var connection = Baglan())
-        using (var command = Komut(connection, "SELECT * FROM Musteriler WHERE idNo = @id", ("@id", idNo)))
-        using (var reader = command.ExecuteReader())
-            return reader.Read() ? MusteriOku(reader) : null;
-    }
+        => Oku("SELECT * FROM Musteriler WHERE idNo = @id", MusteriOku, ("@id", idNo)).FirstOrDefault();
 
     /// <summary>
     /// Stores the record: a new one when its idNo is not above zero, else the one with that id.

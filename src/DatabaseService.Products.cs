@@ -24,18 +24,7 @@ public sealed partial class DatabaseService
     private const string UrunAlanlari = "stokKodu, barkodNo, urunAdi, urunGrubu, marka, olcuBirimi, rafNo, kisimNo, mevcutStok, asgariStok, " +
         "alisFiyati, ortalamaMaliyet, satisFiyati1, satisFiyati2, satisFiyati3, kdv";
 
-    public List<Clss_Urunler> GetProducts()
-    {
-        var products = new List<Clss_Urunler>();
-        using (var connection = Baglan())
-        using (var command = Komut(connection, "SELECT stokId, " + UrunAlanlari + " FROM Urunler ORDER BY urunAdi"))
-        using (var reader = command.ExecuteReader())
-        {
-            while (reader.Read())
-                products.Add(UrunOku(reader));
-        }
-        return products;
-    }
+    public List<Clss_Urunler> GetProducts() => Oku("SELECT stokId, " + UrunAlanlari + " FROM Urunler ORDER BY urunAdi", UrunOku);
 
     /// <summary>
     /// Adds the product when it has no stock id yet, else updates it; its own barcode is kept among
@@ -78,18 +67,9 @@ public sealed partial class DatabaseService
     }
 
     public List<Clss_Barkodlar> GetBarcodes(int stokId)
-    {
-        var barcodes = new List<Clss_Barkodlar>();
-        using (var connection = Baglan())
-        using (var command = Komut(connection, "SELECT stokId, beden, renk, barkodNo FROM Barkodlar WHERE stokId = @stokId ORDER BY barkodId",
-            ("@stokId", stokId.ToString())))
-        using (var reader = command.ExecuteReader())
-        {
-            while (reader.Read())
-                barcodes.Add(new Clss_Barkodlar { stokId = reader.GetString(0), beden = reader["beden"].ToString(), renk = reader["renk"].ToString(), barkodNo = reader.GetString(3) });
-        }
-        return barcodes;
-    }
+        => Oku("SELECT stokId, beden, renk, barkodNo FROM Barkodlar WHERE stokId = @stokId ORDER BY barkodId",
+            reader => new Clss_Barkodlar { stokId = reader.GetString(0), beden = reader["beden"].ToString(), renk = reader["renk"].ToString(), barkodNo = reader.GetString(3) },
+            ("@stokId", stokId.ToString()));
 
     /// <summary>Keeps a barcode for its product; one already kept is left as it is.</summary>
     public void AddBarcode(Clss_Barkodlar barcode)

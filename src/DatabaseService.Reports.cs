@@ -15,10 +15,7 @@ public sealed partial class DatabaseService
     /// and the search text (sale number, barcode or part of the product name).
     /// </summary>
     public List<Clss_Raporlar> dgp(double startDate, double endDate, string kind, string groupName, string brand, string user, string search)
-    {
-        var list = new List<Clss_Raporlar>();
-        using (var connection = Baglan())
-        using (var command = Komut(connection, $@"SELECT s.satisId, s.tarih, s.kullanici, {Baslik} AS baslik, s.odemeTipi, s.notlar,
+        => Oku($@"SELECT s.satisId, s.tarih, s.kullanici, {Baslik} AS baslik, s.odemeTipi, s.notlar,
                 s.aciklama, s.musteriId, s.iskonto, s.tutar + s.ikinciTutar AS odenen,
                 (SELECT COALESCE(SUM(x.tutar * k.kdv / (100.0 + k.kdv)), 0) FROM SatisDetaylari x JOIN Urunler k ON k.stokId = x.stokId
                  WHERE x.satisId = s.satisId) AS kdv,
@@ -30,35 +27,29 @@ public sealed partial class DatabaseService
                 AND (@kullanici = '' OR s.kullanici = (SELECT kullaniciAdi FROM Kullanicilar WHERE pageID = CAST(@kullanici AS INTEGER)))
                 AND (@ara = '' OR CAST(s.satisId AS TEXT) = @ara OR d.barkodNo = @ara OR d.urunAdi LIKE '%' || @ara || '%')
             ORDER BY s.tarih, s.satisId, d.detayId",
+            reader => new Clss_Raporlar
+            {
+                satisId = Convert.ToInt32(reader["satisId"]),
+                tarih = DateTime.FromOADate(Convert.ToDouble(reader["tarih"])),
+                kullanici = reader["kullanici"] as string,
+                baslik = reader["baslik"] as string,
+                urunAdi = reader["urunAdi"] as string,
+                barkodNo = reader["barkodNo"] as string,
+                urunGrubu = reader["urunGrubu"] as string,
+                marka = reader["marka"] as string,
+                adet = Convert.ToDecimal(reader["adet"]),
+                fiyat = Convert.ToDecimal(reader["fiyat"]),
+                tutar = Convert.ToDecimal(reader["tutar"]),
+                iskonto = Convert.ToDecimal(reader["iskonto"]),
+                odenen = Convert.ToDecimal(reader["odenen"]),
+                kdv = Math.Round(Convert.ToDecimal(reader["kdv"]), 2),
+                odemeTipi = reader["odemeTipi"] as string,
+                notlar = reader["notlar"] as string,
+                aciklama = reader["aciklama"] as string,
+                musteriId = Convert.ToInt32(reader["musteriId"]),
+            },
             ("@bas", startDate), ("@bit", endDate), ("@tur", kind ?? ""), ("@grup", groupName ?? ""), ("@marka", brand ?? ""),
-            ("@kullanici", user ?? ""), ("@ara", search ?? "")))
-        using (var reader = command.ExecuteReader())
-        {
-            while (reader.Read())
-                list.Add(new Clss_Raporlar
-                {
-                    satisId = Convert.ToInt32(reader["satisId"]),
-                    tarih = DateTime.FromOADate(Convert.ToDouble(reader["tarih"])),
-                    kullanici = reader["kullanici"] as string,
-                    baslik = reader["baslik"] as string,
-                    urunAdi = reader["urunAdi"] as string,
-                    barkodNo = reader["barkodNo"] as string,
-                    urunGrubu = reader["urunGrubu"] as string,
-                    marka = reader["marka"] as string,
-                    adet = Convert.ToDecimal(reader["adet"]),
-                    fiyat = Convert.ToDecimal(reader["fiyat"]),
-                    tutar = Convert.ToDecimal(reader["tutar"]),
-                    iskonto = Convert.ToDecimal(reader["iskonto"]),
-                    odenen = Convert.ToDecimal(reader["odenen"]),
-                    kdv = Math.Round(Convert.ToDecimal(reader["kdv"]), 2),
-                    odemeTipi = reader["odemeTipi"] as string,
-                    notlar = reader["notlar"] as string,
-                    aciklama = reader["aciklama"] as string,
-                    musteriId = Convert.ToInt32(reader["musteriId"]),
-                });
-        }
-        return list;
-    }
+            ("@kullanici", user ?? ""), ("@ara", search ?? ""));
 
     /// <summary>Stores the record's date, discount, note and description on its sale.</summary>
     public void SaveReport(Clss_Raporlar report)

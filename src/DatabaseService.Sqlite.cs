@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
@@ -53,6 +54,20 @@ public sealed partial class DatabaseService
             command.ExecuteNonQuery();
     }
 
+    /// <summary>The rows the query gives, each made by row.</summary>
+    private static List<T> Oku<T>(string sql, Func<SQLiteDataReader, T> row, params (string, object)[] values)
+    {
+        var list = new List<T>();
+        using (var connection = Baglan())
+        using (var command = Komut(connection, sql, values))
+        using (var reader = command.ExecuteReader())
+        {
+            while (reader.Read())
+                list.Add(row(reader));
+        }
+        return list;
+    }
+
     private static SQLiteCommand Komut(SQLiteConnection connection, string sql, params (string, object)[] values)
     {
         var command = new SQLiteCommand(sql, connection);
@@ -88,26 +103,12 @@ public sealed partial class DatabaseService
     }
 
     public Clss_Kullanicilar Login(string kullaniciAdi, string sifre)
-    {
-        using (var connection = Baglan())
-        using (var command = Komut(connection, "SELECT * FROM Kullanicilar WHERE kullaniciAdi = @ad AND sifre = @sifre AND statu = 1",
-            ("@ad", kullaniciAdi), ("@sifre", sifre)))
-        using (var reader = command.ExecuteReader())
-            return reader.Read() ? KullaniciOku(reader) : null;
-    }
+        => Oku("SELECT * FROM Kullanicilar WHERE kullaniciAdi = @ad AND sifre = @sifre AND statu = 1", KullaniciOku,
+            ("@ad", kullaniciAdi), ("@sifre", sifre)).FirstOrDefault();
 
     public List<GroupInfo> GetGroups()
-    {
-        var groups = new List<GroupInfo>();
-        using (var connection = Baglan())
-        using (var command = Komut(connection, "SELECT grupIdNo, grupTuru, grupAdi, KeyNo FROM Gruplar"))
-        using (var reader = command.ExecuteReader())
-        {
-            while (reader.Read())
-                groups.Add(new GroupInfo { grupIdNo = reader.GetInt32(0), grupTuru = reader.GetString(1), grupAdi = reader.GetString(2), KeyNo = reader.GetInt32(3) });
-        }
-        return groups;
-    }
+        => Oku("SELECT grupIdNo, grupTuru, grupAdi, KeyNo FROM Gruplar",
+            reader => new GroupInfo { grupIdNo = reader.GetInt32(0), grupTuru = reader.GetString(1), grupAdi = reader.GetString(2), KeyNo = reader.GetInt32(3) });
 
     private static Clss_Kullanicilar KullaniciOku(SQLiteDataReader reader) => new Clss_Kullanicilar
     {

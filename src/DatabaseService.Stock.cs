@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
@@ -24,40 +25,25 @@ public sealed partial class DatabaseService
     /// product with no barcode kept gives one item with its own.
     /// </summary>
     public List<ProductItem> GetProductItems()
-    {
-        var items = new List<ProductItem>();
-        using (var connection = Baglan())
-        using (var command = Komut(connection, @"SELECT COALESCE(b.barkodNo, u.barkodNo) AS barkodNo, u.stokId, u.urunAdi, u.alisFiyati,
+        => Oku(@"SELECT COALESCE(b.barkodNo, u.barkodNo) AS barkodNo, u.stokId, u.urunAdi, u.alisFiyati,
                 u.satisFiyati1, u.satisFiyati2, u.satisFiyati3
-            FROM Urunler u LEFT JOIN Barkodlar b ON b.stokId = CAST(u.stokId AS TEXT) ORDER BY u.urunAdi, u.stokId, b.barkodId"))
-        using (var reader = command.ExecuteReader())
-        {
-            while (reader.Read())
+            FROM Urunler u LEFT JOIN Barkodlar b ON b.stokId = CAST(u.stokId AS TEXT) ORDER BY u.urunAdi, u.stokId, b.barkodId",
+            reader => new ProductItem
             {
-                items.Add(new ProductItem
-                {
-                    barkodNo = reader["barkodNo"].ToString(),
-                    stokId = reader["stokId"].ToString(),
-                    urunAdi = reader["urunAdi"].ToString(),
-                    alisFiyati = Convert.ToDecimal(reader["alisFiyati"]),
-                    satisFiyati1 = Convert.ToDecimal(reader["satisFiyati1"]),
-                    satisFiyati2 = Convert.ToDecimal(reader["satisFiyati2"]),
-                    satisFiyati3 = Convert.ToDecimal(reader["satisFiyati3"]),
-                });
-            }
-        }
-        return items;
-    }
+                barkodNo = reader["barkodNo"].ToString(),
+                stokId = reader["stokId"].ToString(),
+                urunAdi = reader["urunAdi"].ToString(),
+                alisFiyati = Convert.ToDecimal(reader["alisFiyati"]),
+                satisFiyati1 = Convert.ToDecimal(reader["satisFiyati1"]),
+                satisFiyati2 = Convert.ToDecimal(reader["satisFiyati2"]),
+                satisFiyati3 = Convert.ToDecimal(reader["satisFiyati3"]),
+            });
 
     /// <summary>The product that carries the barcode, as its own or among its barcodes; null when none does.</summary>
     public Clss_Urunler FindProductByBarcode(string barkodNo)
-    {
-        using (var connection = Baglan())
-        using (var command = Komut(connection, "SELECT stokId, " + UrunAlanlari + @" FROM Urunler WHERE barkodNo = @barkod
-            OR CAST(stokId AS TEXT) IN (SELECT stokId FROM Barkodlar WHERE barkodNo = @barkod) ORDER BY stokId LIMIT 1", ("@barkod", barkodNo)))
-        using (var reader = command.ExecuteReader())
-            return reader.Read() ? UrunOku(reader) : null;
-    }
+        => Oku("SELECT stokId, " + UrunAlanlari + @" FROM Urunler WHERE barkodNo = @barkod
+            OR CAST(stokId AS TEXT) IN (SELECT stokId FROM Barkodlar WHERE barkodNo = @barkod) ORDER BY stokId LIMIT 1", UrunOku,
+            ("@barkod", barkodNo)).FirstOrDefault();
 
     /// <summary>
     /// Takes each quantity out of its product's stock and records it as transferred, all at once:

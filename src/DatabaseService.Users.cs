@@ -6,18 +6,7 @@ using System.Collections.Generic;
 /// </summary>
 public sealed partial class DatabaseService
 {
-    public List<Clss_Kullanicilar> GetUsers()
-    {
-        var users = new List<Clss_Kullanicilar>();
-        using (var connection = Baglan())
-        using (var command = Komut(connection, "SELECT * FROM Kullanicilar ORDER BY kullaniciAdi"))
-        using (var reader = command.ExecuteReader())
-        {
-            while (reader.Read())
-                users.Add(KullaniciOku(reader));
-        }
-        return users;
-    }
+    public List<Clss_Kullanicilar> GetUsers() => Oku("SELECT * FROM Kullanicilar ORDER BY kullaniciAdi", KullaniciOku);
 
     public bool SaveUser(Clss_Kullanicilar user)
     {
