@@ -11,7 +11,7 @@ public sealed partial class SalesForm
     /// <summary>The products by each of their barcodes, built from what the worker loaded.</summary>
     private readonly Dictionary<string, Clss_Urunler> productsByBarcode = new Dictionary<string, Clss_Urunler>(StringComparer.OrdinalIgnoreCase);
 
-    private List<Clss_Barkodlar> loadedBarcodes = new List<Clss_Barkodlar>();
+    private List<ProductItem> loadedBarcodes = new List<ProductItem>();
 
     /// <summary>The scale's last weight; null while the scale gives none.</summary>
     private decimal? scaleWeight;
@@ -145,11 +145,11 @@ public sealed partial class SalesForm
         bwp(string.Empty, "Ürünler yükleniyor...");
     }
 
-    /// <summary>Loads the products and their barcodes; runs on a worker thread.</summary>
+    /// <summary>Loads the products and all their barcodes in one query each; runs on a worker thread.</summary>
     private void bxx()
     {
         products = dataService.GetProducts();
-        loadedBarcodes = products.SelectMany(a => dataService.GetBarcodes(a.stokId)).ToList();
+        loadedBarcodes = dataService.GetProductItems();
     }
 
     /// <summary>Indexes the loaded products by barcode; runs on the UI thread.</summary>
@@ -158,10 +158,10 @@ public sealed partial class SalesForm
         productsByBarcode.Clear();
         foreach (var item in products.Where(a => !string.IsNullOrEmpty(a.barkodNo)))
             productsByBarcode[item.barkodNo] = item;
+        var byStokId = products.ToDictionary(a => a.stokId.ToString());
         foreach (var barcode in loadedBarcodes)
         {
-            var item = products.FirstOrDefault(a => a.stokId.ToString() == barcode.stokId);
-            if (item != null && !string.IsNullOrEmpty(barcode.barkodNo))
+            if (byStokId.TryGetValue(barcode.stokId, out var item) && !string.IsNullOrEmpty(barcode.barkodNo))
                 productsByBarcode[barcode.barkodNo] = item;
         }
         messagePanel.Visible = false;
