@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using GarneVel;
@@ -66,17 +67,7 @@ public sealed partial class CartForm
 	/// <summary>Copies the owning till's lines into the display, with its total; empty without a till.</summary>
 	private void LoadCart()
 	{
-		cartItems.RaiseListChangedEvents = false;
-		cartItems.Clear();
-		if (ownerItems != null)
-		{
-			foreach (Clss_Sepet item in ownerItems)
-			{
-				cartItems.Add(item);
-			}
-		}
-		cartItems.RaiseListChangedEvents = true;
-		cartItems.ResetBindings();
+		GridHelper.Refill(cartItems, ownerItems ?? Enumerable.Empty<Clss_Sepet>());
 		totalLabel.Text = ownerItems == null ? string.Empty : "Toplam: " + ownerTotal;
 		Text = ownerItems == null ? defaultCaption : alternateCaption;
 	}

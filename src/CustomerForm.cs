@@ -133,14 +133,7 @@ public sealed partial class CustomerForm : BaseForm
 
     private void Listele()
     {
-        customerBinding.RaiseListChangedEvents = false;
-        customerBinding.Clear();
-        foreach (Clss_Musteriler customer in customers.Where(Eslesir))
-        {
-            customerBinding.Add(customer);
-        }
-        customerBinding.RaiseListChangedEvents = true;
-        customerBinding.ResetBindings();
+        GridHelper.Refill(customerBinding, customers.Where(Eslesir));
         SeciliKaydiGoster();
     }
 

@@ -112,23 +112,9 @@ public sealed partial class ProductForm3
     private void ApplyFilter()
     {
         string search = (SearchText ?? string.Empty).Trim();
-        string group = comboBoxGroup.SelectedIndex >= 0 ? comboBoxGroup.SelectedItem.ToString() : null;
-        string secondGroup = comboBoxPurchasingGroup.SelectedIndex >= 0 ? comboBoxPurchasingGroup.SelectedItem.ToString() : null;
         FilterText = search;
-        productsBinding.RaiseListChangedEvents = false;
-        productsBinding.Clear();
-        foreach (Clss_Urunler item in Products)
-        {
-            if (search.Length > 0 && !Contains(item.urunAdi, search) && !Contains(item.barkodNo, search) && !Contains(item.stokKodu, search))
-                continue;
-            if (group != null && item.urunGrubu != group)
-                continue;
-            if (secondGroup != null && item.marka != secondGroup)
-                continue;
-            productsBinding.Add(item);
-        }
-        productsBinding.RaiseListChangedEvents = true;
-        productsBinding.ResetBindings();
+        GridHelper.Refill(productsBinding, GridHelper.InGroups(Products, GridHelper.Chosen(comboBoxGroup), GridHelper.Chosen(comboBoxPurchasingGroup))
+            .Where(item => search.Length == 0 || Contains(item.urunAdi, search) || Contains(item.barkodNo, search) || Contains(item.stokKodu, search)));
     }
 
     private static bool Contains(string text, string search) =>
