@@ -35,6 +35,13 @@ public static partial class GridHelper
     public static IEnumerable<Clss_Urunler> InGroups(IEnumerable<Clss_Urunler> products, string group, string brand)
         => products.Where(u => (group == null || u.urunGrubu == group) && (brand == null || u.marka == brand));
 
+    /// <summary>Whether the text is in the value, case ignored.</summary>
+    public static bool Has(string value, string text) => value != null && value.IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0;
+
+    /// <summary>Whether the search text is in the product's name, barcode or stock code; an empty text matches every product.</summary>
+    public static bool Matches(Clss_Urunler product, string search)
+        => search.Length == 0 || Has(product.urunAdi, search) || Has(product.barkodNo, search) || Has(product.stokKodu, search);
+
     /// <summary>Puts the rows in the grid's list in one go, so the grid redraws once.</summary>
     public static void Refill<T>(BindingList<T> list, IEnumerable<T> rows)
     {

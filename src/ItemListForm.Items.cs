@@ -31,7 +31,7 @@ public sealed partial class ItemListForm
         return product.urunGrubu;
     }
 
-    private static bool Has(string value, string text) => text.Length == 0 || (value != null && value.IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0);
+    private static bool Has(string value, string text) => text.Length == 0 || GridHelper.Has(value, text);
 
     /// <summary>
     /// Lists the products holding each box's text: the search box in the name, barcode or code, the
@@ -41,7 +41,7 @@ public sealed partial class ItemListForm
     {
         string search = searchTextBox.Text.Trim();
         itemsGrid.Rows.Clear();
-        foreach (Clss_Urunler product in products.Where(p => (Has(p.urunAdi, search) || Has(p.barkodNo, search) || Has(p.stokKodu, search))
+        foreach (Clss_Urunler product in products.Where(p => GridHelper.Matches(p, search)
             && Has(p.stokKodu, codeTextBox.Text.Trim()) && Has(p.urunAdi, nameTextBox.Text.Trim()) && Has(GroupOf(p), groupTextBox.Text.Trim())))
         {
             int row = itemsGrid.Rows.Add(product.stokKodu, product.urunAdi, GroupOf(product), product.satisFiyati1.ToString("n2", ReportViewer.dfr()), ReportViewer.dfr(product.mevcutStok));

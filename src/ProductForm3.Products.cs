@@ -114,11 +114,8 @@ public sealed partial class ProductForm3
         string search = (SearchText ?? string.Empty).Trim();
         FilterText = search;
         GridHelper.Refill(productsBinding, GridHelper.InGroups(Products, GridHelper.Chosen(comboBoxGroup), GridHelper.Chosen(comboBoxPurchasingGroup))
-            .Where(item => search.Length == 0 || Contains(item.urunAdi, search) || Contains(item.barkodNo, search) || Contains(item.stokKodu, search)));
+            .Where(item => GridHelper.Matches(item, search)));
     }
-
-    private static bool Contains(string text, string search) =>
-        text != null && text.IndexOf(search, StringComparison.CurrentCultureIgnoreCase) >= 0;
 
     private void ReSetFormObject()
     {

@@ -22,10 +22,8 @@ public sealed partial class ProductPickerForm
 	private void ApplyFilter()
 	{
 		string text = searchText ?? string.Empty;
-		GridHelper.Refill(filteredProducts, allProducts.Where(p => text.Length == 0 || Has(p.urunAdi, text) || Has(p.barkodNo, text) || Has(p.stokKodu, text)));
+		GridHelper.Refill(filteredProducts, allProducts.Where(p => GridHelper.Matches(p, text)));
 	}
-
-	private static bool Has(string value, string text) => value != null && value.IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0;
 
 	/// <summary>Only the name, barcode, stock and first price are shown, with readable headers.</summary>
 	private void ProductGrid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
