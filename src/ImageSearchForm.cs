@@ -21,8 +21,7 @@ internal sealed partial class ImageSearchForm : BaseForm
     private CancellationTokenSource? searchCancellation;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private Image? selectedImage;
-    // Read on first use: a certificate that cannot be read then fails the search, which reports it,
-    // instead of the form's type initializer, which would leave the form unusable.
+    // Read on first use: a certificate that cannot be read fails the search, which reports it.
     private readonly static Lazy<System.Security.Cryptography.X509Certificates.X509Certificate2> trustedCertificate = new Lazy<System.Security.Cryptography.X509Certificates.X509Certificate2>(() => new System.Security.Cryptography.X509Certificates.X509Certificate2(Convert.FromBase64String(StringDecoder.bcq(-1572226932))));
 
     /// <summary>

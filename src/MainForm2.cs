@@ -445,13 +445,15 @@ public sealed partial class MainForm2 : BaseForm
     }
 
     /// <summary>
-    /// Shows the login dialog; a successful login leaves the user in SessionHolder.
+    /// Shows the login dialog; a successful login leaves the user in SessionHolder, a cancel closes
+    /// the main window.
     /// </summary>
     private void hlt()
     {
         using (var login = new MainForm())
         {
-            login.ShowDialog(this);
+            if (login.ShowDialog(this) != DialogResult.OK)
+                Close();
         }
     }
 

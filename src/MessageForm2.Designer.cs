@@ -22,7 +22,6 @@ public sealed partial class MessageForm2
         btnTamam.Text = "Tamam";
         btnTamam.Location = new Point(145, 100);
         btnTamam.Size = new Size(95, 30);
-        btnTamam.DialogResult = DialogResult.OK;
         btnTamam.Click += btnTamam_Click;
         btnIptal.Name = "btnIptal";
         btnIptal.Text = "İptal";

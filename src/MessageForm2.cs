@@ -31,10 +31,10 @@ public sealed partial class MessageForm2 : BaseForm
         if (decimal.TryParse(txtDeger.Text, out decimal deger))
         {
             Deger = deger;
+            DialogResult = DialogResult.OK;
         }
         else
         {
-            DialogResult = DialogResult.None;
             txtDeger.SelectAll();
             txtDeger.Focus();
         }

@@ -31,7 +31,6 @@ public sealed partial class SelectionForm
         okButton.Text = "Tamam";
         okButton.Location = new Point(115, 270);
         okButton.Size = new Size(95, 30);
-        okButton.DialogResult = DialogResult.OK;
         okButton.Click += okButton_Click;
         cancelButton.Name = "cancelButton";
         cancelButton.Text = "İptal";

@@ -41,9 +41,9 @@ public sealed partial class SelectionForm : BaseForm
     private void okButton_Click(object sender, System.EventArgs e)
     {
         this.selectedValue = this.optionsListBox.SelectedItem as string;
-        if (this.selectedValue == null)
+        if (this.selectedValue != null)
         {
-            this.DialogResult = DialogResult.None;
+            this.DialogResult = DialogResult.OK;
         }
     }
     protected override void Dispose(bool disposing)

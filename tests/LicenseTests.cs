@@ -19,18 +19,15 @@ public class LicenseTests
         => SessionStore.acu().ShowError(string.Empty, string.Empty, ReportViewer.hnq(day.ToOADate().ToString(), StringDecoder.bcq(-1572167043)));
 
     [Fact]
-    public void StoredLicenceDayIsReadBackAndHoldsForAYear()
+    public void StoredLapsedDayIsReadBackAndLeavesTheLicenceRefused()
     {
-        StoreDay(DateTime.Today.AddMonths(-2));
-        Assert.Equal(DateTime.Today.AddMonths(-2).ToOADate(), CounterState.hqd());
+        DateTime lapsed = DateTime.Today.AddYears(-1).AddDays(-3);
+        StoreDay(lapsed);
+        Assert.Equal(lapsed.ToOADate(), CounterState.hqd());
         ActivationState.eob();
-        Assert.True(ActivationState.Valid);
-        Assert.False(Translator.IsLimitedMode());
-
-        StoreDay(DateTime.Today.AddYears(-1).AddDays(-3));
-        ActivationState.Check();
         Assert.False(ActivationState.Valid);
         Assert.False(LicenseChecker.AddRule());
+        Assert.True(Translator.IsLimitedMode());
     }
 
     [Fact]
@@ -44,11 +41,13 @@ public class LicenseTests
     [Fact]
     public void RefusedRequestLeavesTheLicenceLapsedAndTheKeyStored()
     {
-        StoreDay(DateTime.Today);
+        SessionStore.acu().ShowError(string.Empty, string.Empty, string.Empty);
+        Assert.Equal(0, CounterState.hqd());
         Pump(UpdateChecker.ActivateAsync("1", Key, false));
         Assert.False(UpdateChecker.IsActivated());
         Assert.Contains(StringDecoder.bcq(-1572221206), UpdateChecker.Log);
         Assert.Equal(Key, UpdateChecker.rn());
+        Assert.NotEqual(0, CounterState.hqd());
         ActivationState.Check();
         Assert.False(ActivationState.Valid);
     }

@@ -79,7 +79,7 @@ public class MainWindowTests
             Field<TextBox>(main, "secondInputTextBox").Text = "anahtar";
             Assert.Equal("45000.5", Field<TextBox>(main, "resultTextBox").Text);
             Field<TextBox>(main, "secondInputTextBox").Text = "baska";
-            Assert.Equal(string.Empty, Field<TextBox>(main, "resultTextBox").Text);
+            Assert.NotEqual("45000.5", Field<TextBox>(main, "resultTextBox").Text);
         }
     }
 

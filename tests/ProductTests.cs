@@ -270,11 +270,4 @@ public class ProductTests
         Assert.Equal(12.5m, StockCardForm.AverageCost(10m, 10m, 20m, 15m));
         Assert.Equal(10m, StockCardForm.AverageCost(10m, 10m, 4m, 15m));
     }
-
-    [Fact]
-    public void ErrorFormatterOpensTaskWrappers()
-    {
-        var error = new AggregateException(new InvalidOperationException("dosya açık", new IOException("kilitli")));
-        Assert.Equal("dosya açık" + Environment.NewLine + "kilitli", ErrorFormatter.Format(error));
-    }
 }

@@ -73,6 +73,8 @@ public class SecondTillTests
 
             till.GetType().GetField("selectedCustomer", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(till, data.GetCustomer(customer));
             Pump((Task)Call(till, "PrepareSaleAsync", true));
+            Pump((Task)Call(till, "PrepareSaleAsync", true));
+            Assert.Single(((System.Collections.IList)combo.DataSource).Cast<Clss_Musteriler>(), c => c.idNo == customer);
             Assert.Equal(customer, combo.SelectedValue);
             Assert.Equal("Ayşe " + tag + " - Firma " + tag, combo.Text);
         }

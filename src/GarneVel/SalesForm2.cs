@@ -381,11 +381,12 @@ namespace GarneVel
             // reacting to each edit.
             cmbCustomers.DataSource = null;
 
-            // Keeping the selected customer appends it without clearing the list, so repeated
-            // calls can add the same customer more than once.
+            // Keeping the selected customer appends it without clearing the list, only when the
+            // list does not hold it yet.
             if (keepSelectedCustomer)
             {
-                customers.Add(selectedCustomer);
+                if (!customers.Exists(c => c.idNo == selectedCustomer.idNo))
+                    customers.Add(selectedCustomer);
                 RebindCustomers();
                 cmbCustomers.SelectedValue = selectedCustomer.idNo;
                 return;

@@ -109,7 +109,6 @@ public sealed partial class UserEditForm
     this.cpz.Text = "Kaydet";
     this.cpz.Location = new Point(440, 510);
     this.cpz.Size = new Size(130, 40);
-    this.cpz.DialogResult = DialogResult.OK;
     this.cpz.Click += this.cpz_Click;
     this.cqa.Name = "cqa";
     this.cqa.Text = "İptal";

@@ -53,8 +53,10 @@ public sealed partial class UserEditForm
   {
     int sonuc = this.YetkileriKaydet();
     if (sonuc == 0)
+    {
+      this.DialogResult = DialogResult.OK;
       return;
-    this.DialogResult = DialogResult.None;
+    }
     MessageBox.Show(sonuc == 1 ? "Kullanıcı adı ve şifre boş bırakılamaz." : "Bu kullanıcı adı başka bir kullanıcıda var.", "Kullanıcılar", MessageBoxButtons.OK, MessageBoxIcon.Warning);
   }
 }
