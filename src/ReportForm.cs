@@ -316,6 +316,7 @@ public sealed partial class ReportForm : BaseForm
                 UserFilter = GetSelectedUser();
                 SupplierFilter = ((supplierComboBox.Text == Translator.Translate("Tümü")) ? string.Empty : supplierComboBox.Text);
                 SearchFilter = ReportViewer.Normalize(searchTextBox.Text);
+                PrimaryFilter = productEntryRadioButton.Checked ? "Ürün girişi" : "Satış";
                 // Filter values are copied into locals before Task.Run so the background fetch
                 // never reads fields a later load may overwrite.
                 string reportDate = PrimaryFilter;

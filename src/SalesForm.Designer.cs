@@ -23,7 +23,6 @@ public sealed partial class SalesForm
         secondOptionCheckBox = new CheckBox();
         button3 = new Button();
         button4 = new Button();
-        button5 = new Button();
         button6 = new Button();
         button7 = new Button();
         button8 = new Button();
@@ -64,7 +63,7 @@ public sealed partial class SalesForm
         indicatorLabel.Name = "indicatorLabel";
         indicatorLabel.Font = new Font(Font.FontFamily, 14f, FontStyle.Bold);
         indicatorLabel.Location = new Point(865, 16);
-        indicatorLabel.Size = new Size(250, 28);
+        indicatorLabel.AutoSize = true;
         label4.Name = "label4";
         label4.Font = new Font(Font.FontFamily, 12f, FontStyle.Bold);
         label4.ForeColor = Color.DarkBlue;
@@ -126,20 +125,19 @@ public sealed partial class SalesForm
         secondOptionCheckBox.Location = new Point(1390, 60);
         secondOptionCheckBox.Size = new Size(250, 24);
 
-        Button[] buttons = { button3, button4, button5, button6, button7, button8, button9, button10, button11, optionalButton, button67 };
-        string[] texts = { "Birinci Tip Ödeme", "İkinci Tip Ödeme", "Üçüncü Tip Ödeme", "Dördüncü Tip Ödeme", "Parçalı Ödeme", "Müşteri Hesabına", "Müşteri Parçalı Ödeme", "Müşteri Seç", "Müşteri Ekranı", "Ek Seçenek", "Para Üstü" };
+        Button[] buttons = { button3, button4, button6, button7, button8, button9, button10, button11, optionalButton, button67 };
+        string[] texts = { "Birinci Tip Ödeme", "İkinci Tip Ödeme", "Dördüncü Tip Ödeme", "Parçalı Ödeme", "Müşteri Hesabına", "Müşteri Parçalı Ödeme", "Müşteri Seç", "Müşteri Ekranı", "Ek Seçenek", "Para Üstü" };
         for (int i = 0; i < buttons.Length; i++)
         {
-            buttons[i].Name = buttons[i] == optionalButton ? "optionalButton" : "button" + (i < 9 ? i + 3 : 67);
+            buttons[i].Name = buttons[i] == optionalButton ? "optionalButton" : "button" + (i < 2 ? i + 3 : i < 8 ? i + 4 : 67);
             buttons[i].Text = texts[i];
             buttons[i].Font = new Font(Font.FontFamily, 13f, FontStyle.Bold);
-            buttons[i].BackColor = i < 4 ? Color.FromArgb(192, 255, 192) : Color.WhiteSmoke;
+            buttons[i].BackColor = i < 3 ? Color.FromArgb(192, 255, 192) : Color.WhiteSmoke;
             buttons[i].Location = new Point(1130 + i % 2 * 265, 100 + i / 2 * 75);
             buttons[i].Size = new Size(255, 65);
         }
         button3.Click += FirstTypePaymentButton_Click;
         button4.Click += SecondTypePaymentButton_Click;
-        button5.Click += ThirdTypePaymentButton_Click;
         button6.Click += FourthTypePaymentButton_Click;
         button7.Click += SplitPaymentButton_Click;
         button8.Click += CustomerAccountButton_Click;

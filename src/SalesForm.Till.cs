@@ -68,7 +68,7 @@ public sealed partial class SalesForm
             return;
         }
         var payment = new PaymentRecord();
-        payment.SetBaslik(paymentName);
+        payment.SetBaslik("Satış");
         payment.SetNot(string.Empty);
         payment.SetTutar(Convert.ToDecimal(totalTextBox.Text));
         payment.SetIskonto(decimal.Zero);
@@ -298,20 +298,6 @@ public sealed partial class SalesForm
         }
         bwp(1);
         bxn();
-    }
-
-    private void ThirdTypePaymentButton_Click(object sender, EventArgs e)
-    {
-        barcodeTextBox.Focus();
-        if (!hkd())
-        {
-            System.Media.SystemSounds.Beep.Play();
-            return;
-        }
-        if (!bwv())
-        {
-            PayThirdType();
-        }
     }
 
     private void CustomerButton_Click(object sender, EventArgs e)

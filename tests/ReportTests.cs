@@ -75,7 +75,7 @@ public class ReportTests
     // ---- jobs ----
 
     [Fact]
-    public void SalesReportShowsTheTimeRangeFilteredByUserAndCategory()
+    public void SalesReportShowsTheTimeRangeFilteredByUserCategoryAndKind()
     {
         DateTime day = new DateTime(2001, 2, 3);
         var user = new Clss_Kullanicilar { kullaniciAdi = "kasa" + tag, sifre = "1", statu = 1 };
@@ -85,6 +85,7 @@ public class ReportTests
         int fruit = Product("Meyve" + tag);
         Sale(day.AddHours(9), "admin", 10m, stokId: fruit);
         Sale(day.AddHours(10.5), user.kullaniciAdi, 7m);
+        Sale(day.AddHours(10), "admin", 4m, "Banka", "Maaş Hareketi");
         Sale(day.AddHours(11.01), "admin", 5m, stokId: fruit);
         using (ReportForm form = ShowReport(day, "09:00", "11:00"))
         {
@@ -100,6 +101,10 @@ public class ReportTests
             Field<ComboBox>(form, "categoryComboBox").Text = "Meyve" + tag;
             Pump((Task)Call(form, "LoadReportAsync"));
             Assert.Equal(new[] { 10m }, Rows(form, "reportBinding").Select(r => r.tutar));
+
+            Field<RadioButton>(form, "productEntryRadioButton").Checked = true;
+            Click(form, "button1");
+            PumpUntil(() => Rows(form, "reportBinding").Count == 0);
         }
     }
 

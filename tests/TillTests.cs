@@ -109,23 +109,29 @@ public class TillTests
     }
 
     [Fact]
-    public void EachPaymentButtonBooksTheCartUnderItsType()
+    public void EachPaymentButtonBooksTheCartAsASaleUnderItsType()
     {
         string item = Product("O", 25m);
         SalesForm till = Open();
         try
         {
-            string[] buttons = { "button3", "button4", "button5", "button6" };
+            string[] buttons = { "button3", "button4", "button6" };
             for (int i = 0; i < buttons.Length; i++)
             {
                 long before = LastSale();
                 Scan(till, item);
                 Click(till, buttons[i]);
                 PumpUntil(() => LastSale() > before && Field<System.ComponentModel.BindingList<Clss_Sepet>>(till, "cartItems").Count == 0);
-                string[] ratios = { "birinciOran", "ikinciOran", "ucuncuOran", "dorduncuOran" };
+                string[] ratios = { "birinciOran", "ikinciOran", "dorduncuOran" };
                 Assert.Equal(1m, Convert.ToDecimal(Scalar("SELECT " + ratios[i] + " FROM Satislar WHERE satisId = " + LastSale())));
                 Assert.Equal(25m, Convert.ToDecimal(Scalar("SELECT tutar FROM Satislar WHERE satisId = " + LastSale())));
                 Assert.Equal(item, Scalar("SELECT barkodNo FROM SatisDetaylari WHERE satisId = " + LastSale()));
+            }
+            // "Rapor Türleri" lists each of them under the kind "Satış", with its payment type.
+            using (var report = new ReportForm2("Satış"))
+            {
+                Click(report, "button1");
+                Assert.Equal(3, Field<System.Collections.Generic.List<Clss_Raporlar>>(report, "raporlar").Where(r => r.barkodNo == item).Select(r => r.odemeTipi).Distinct().Count());
             }
         }
         finally
