@@ -14,7 +14,7 @@ public sealed partial class ReportForm2
     {
         (double start, double end) = ReportViewer.Gun(dateTimePicker1.Value);
         raporlar = veriservisi.dgp(start, end, RaporTuru, "", "", "", "");
-        textBox1.Text = raporlar.Count.ToString();
+        textBox1.Text = raporlar.Select(r => r.satisId).Distinct().Count().ToString();
         textBox2.Text = raporlar.Sum(r => r.tutar).ToString("n2");
     }
 }

@@ -25,7 +25,7 @@ public class ReportTests
     // ---- helpers ----
 
     /// <summary>Books a sale as the till does: the sale row, then its line (none when stokId is 0); returns its satisId.</summary>
-    private long Sale(DateTime when, string user, decimal paid, string type = "Nakit", string title = null, int customer = 0, int stokId = 0, decimal discount = 0m)
+    private long Sale(DateTime when, string user, decimal paid, string type = "Nakit", string title = null, int customer = 0, int stokId = 0, decimal discount = 0m, int lines = 1)
     {
         data.GetGroups();
         using (var connection = new SQLiteConnection("Data Source=" + DatabaseService.DatabasePath))
@@ -34,7 +34,7 @@ public class ReportTests
             Exec(connection, "INSERT INTO Satislar (tarih, kullanici, baslik, odemeTipi, tutar, iskonto, musteriId) VALUES (@a, @b, @c, @d, @e, @f, @g)",
                 when.ToOADate(), user, title, type, paid, discount, customer);
             long satisId = connection.LastInsertRowId;
-            if (stokId > 0)
+            for (int line = 0; stokId > 0 && line < lines; line++)
                 Exec(connection, "INSERT INTO SatisDetaylari (satisId, stokId, urunAdi, adet, fiyat, tutar) VALUES (@a, @b, @c, 1, @d, @d)",
                     satisId, stokId, "Ürün " + stokId, paid + discount);
             return satisId;
@@ -132,12 +132,13 @@ public class ReportTests
         Sale(day.AddHours(10), "admin", 50m, "Lin", "Kasa");
         Sale(day.AddHours(11), "admin", 30m, "Lout", "Kasa");
         Sale(day.AddHours(12), "admin", 15m, "Cin", "Kasa");
+        Sale(day.AddHours(13), "admin", 8m, stokId: Product(""), lines: 2);
 
         using (var form = new ReportForm2("Satış"))
         {
             Field<DateTimePicker>(form, "dateTimePicker1").Value = day;
             Click(form, "button1");
-            Assert.Equal("1", Field<TextBox>(form, "textBox1").Text);
+            Assert.Equal("2", Field<TextBox>(form, "textBox1").Text);
         }
         using (var form = new ReportForm3("Müşteri"))
         {

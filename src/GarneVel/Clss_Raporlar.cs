@@ -11,7 +11,7 @@ namespace GarneVel
         public int satisId { get; set; }
         public DateTime tarih { get; set; }
         public string kullanici { get; set; }
-        /// <summary>The record's title; a till sale has none and reads "Satış".</summary>
+        /// <summary>The record's title, its kind; the till books "Satış", and a record without one reads "Satış".</summary>
         public string baslik { get; set; }
         public string urunAdi { get; set; }
         public string barkodNo { get; set; }
