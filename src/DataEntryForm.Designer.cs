@@ -41,6 +41,7 @@ public sealed partial class DataEntryForm
         saveButton.Text = "Kaydet";
         saveButton.Location = new Point(440, 350);
         saveButton.Size = new Size(100, 32);
+        saveButton.Click += SaveButton_Click;
 
         Controls.Add(titleLabel);
         Controls.AddRange(labels);

@@ -57,6 +57,24 @@ public sealed partial class DataEntryForm : BaseForm
 		ActivationState.eob();
 	}
 
+	/// <summary>
+	/// "Kaydet" stores a product from the boxes as the stock card does (a name is needed, numbers
+	/// are checked), then empties the boxes for the next one.
+	/// </summary>
+	private void SaveButton_Click(object sender, EventArgs e)
+	{
+		TextBox invalid = null;
+		decimal price = StockCardForm.Read(priceTextBox, ref invalid);
+		decimal stock = StockCardForm.Read(stockTextBox, ref invalid);
+		if (!StockCardForm.CanSave(this, nameTextBox, invalid))
+			return;
+		GarneVel.SessionStore.acu().SaveProduct(new GarneVel.Clss_Urunler { barkodNo = barcodeTextBox.Text.Trim(), urunAdi = nameTextBox.Text.Trim(),
+			satisFiyati1 = price, mevcutStok = stock, urunGrubu = categoryTextBox.Text.Trim(), olcuBirimi = unitTextBox.Text.Trim() });
+		foreach (TextBox box in new[] { barcodeTextBox, nameTextBox, priceTextBox, stockTextBox, categoryTextBox, unitTextBox, noteTextBox })
+			box.Clear();
+		barcodeTextBox.Focus();
+	}
+
 	protected override void Dispose(bool isDisposing)
 	{
 		if (isDisposing && components != null)

@@ -37,6 +37,7 @@ public sealed partial class MainForm2
         menuItem9 = new ToolStripMenuItem("Anahtar Girişi", null, (s, e) => Ac(() => new KeyEntryForm()));
         menuItem10 = new ToolStripMenuItem("Eşitleme", null, (s, e) => Ac(() => new SyncForm(1)));
         menuItem11 = new ToolStripMenuItem("Lisans Eşitleme", null, (s, e) => Ac(() => new SyncForm(1, true)));
+        menuItem12 = new ToolStripMenuItem("Ürün Listesi", null, (s, e) => Ac(() => new ProductPickerForm()));
         pictureBox1 = new PictureBox();
         firstInputTextBox = new TextBox();
         secondInputTextBox = new TextBox();
@@ -44,7 +45,7 @@ public sealed partial class MainForm2
         SuspendLayout();
 
         adminDropDownButton.DropDownItems.AddRange(new ToolStripItem[] { menuItem1, menuItem2 });
-        dropDownButton2.DropDownItems.AddRange(new ToolStripItem[] { menuItem3, menuItem4, menuItem5, menuItem6, menuItem7, menuItem8, menuItem9, menuItem10, menuItem11 });
+        dropDownButton2.DropDownItems.AddRange(new ToolStripItem[] { menuItem3, menuItem4, menuItem5, menuItem6, menuItem7, menuItem8, menuItem9, menuItem10, menuItem11, menuItem12 });
         mainToolStrip.Items.AddRange(new ToolStripItem[] { toolButton1, toolButton2, toolButton3, toolButton4, toolButton5, toolButton6, toolButton7, toolButton8, toolButton9, toolButton10, toolButton11, toolButton12, dropDownButton2, adminDropDownButton, toolButton13, toolButton14, toolButton15 });
         mainToolStrip.Dock = DockStyle.Top;
         mainToolStrip.ImageScalingSize = new Size(32, 32);

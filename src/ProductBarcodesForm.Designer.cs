@@ -21,6 +21,7 @@ public sealed partial class ProductBarcodesForm
         ClientSize = new Size(520, 420);
         StartPosition = FormStartPosition.CenterParent;
         MinimizeBox = false;
+        Shown += (s, e) => hxe();
         ((System.ComponentModel.ISupportInitialize)dgvBarcodes).EndInit();
         grpBarcodes.ResumeLayout(false);
         ResumeLayout(false);

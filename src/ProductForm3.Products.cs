@@ -108,18 +108,20 @@ public sealed partial class ProductForm3
         ApplyFilter();
     }
 
-    /// <summary>Shows the products that match the search text and the chosen groups.</summary>
+    /// <summary>Shows the products that match the search text and the chosen groups, and counts them.</summary>
     private void ApplyFilter()
     {
         string search = (SearchText ?? string.Empty).Trim();
         FilterText = search;
         GridHelper.Refill(productsBinding, GridHelper.InGroups(Products, GridHelper.Chosen(comboBoxGroup), GridHelper.Chosen(comboBoxPurchasingGroup))
             .Where(item => GridHelper.Matches(item, search)));
+        labelInfo.Text = ControlNames.GetInfoText() + "  " + Translator.Format("{0} ürün", new object[] { productsBinding.Count });
     }
 
     private void ReSetFormObject()
     {
         CurrentProduct = null;
+        dGridView1.CurrentCell = null;
         productBarcodes = new List<Clss_Barkodlar>();
         productBarcodeBinding.Clear();
         pictureBox1.Image = null;
@@ -152,7 +154,6 @@ public sealed partial class ProductForm3
                 column.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             }
         }
-        labelInfo.Text = ControlNames.GetInfoText() + "  " + Translator.Format("{0} ürün", new object[] { productsBinding.Count });
     }
 
     /// <summary>The current row becomes the product in hand, and its kept barcodes are listed.</summary>

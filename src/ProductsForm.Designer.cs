@@ -47,6 +47,8 @@ public sealed partial class ProductsForm
         button2.DialogResult = DialogResult.Cancel;
         button2.Location = new Point(275, 175);
         button2.Size = new Size(95, 30);
+        button1.Click += button1_Click;
+        button2.Click += (s, e) => Close();
 
         Controls.AddRange(new Control[] { panel1, label1, textBox1, label2, textBox2, label3, textBox3, button1, button2 });
         ClientSize = new Size(390, 220);

@@ -36,6 +36,23 @@ public sealed partial class ProductsForm : BaseForm
 
 
     /// <summary>
+    /// "Tamam" stores the product from the three boxes as the stock card does (a name is needed,
+    /// the price is checked) and closes; "İptal" closes.
+    /// </summary>
+    private void button1_Click(object sender, System.EventArgs e)
+    {
+        TextBox invalid = null;
+        decimal price = StockCardForm.Read(textBox3, ref invalid);
+        if (!StockCardForm.CanSave(this, textBox1, invalid))
+            return;
+        currentProduct.urunAdi = textBox1.Text.Trim();
+        currentProduct.barkodNo = textBox2.Text.Trim();
+        currentProduct.satisFiyati1 = price;
+        GarneVel.SessionStore.acu().SaveProduct(currentProduct);
+        Close();
+    }
+
+    /// <summary>
     /// components is disposed only when it was actually created.
     /// </summary>
     protected override void Dispose(bool disposing)

@@ -99,12 +99,6 @@ public sealed partial class StockCardForm
     /// </summary>
     private void BtnSave_Click(object sender, EventArgs e)
     {
-        if (txtProductName.Text.Trim().Length == 0)
-        {
-            MessageBox.Show(this, Translator.Translate("Ürün adı boş olamaz."), Translator.Translate("Hata"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            txtProductName.Focus();
-            return;
-        }
         TextBox invalid = null;
         decimal stock = Read(txtCurrentStock, hcy.mevcutStok, ref invalid);
         decimal minStock = Read(txtMinStock, hcy.asgariStok, ref invalid);
@@ -113,12 +107,8 @@ public sealed partial class StockCardForm
         decimal salePrice2 = Read(txtSalePrice2, hcy.satisFiyati2, ref invalid);
         decimal salePrice3 = Read(txtSalePrice3, hcy.satisFiyati3, ref invalid);
         decimal vat = Read(txtVat, hcy.kdv, ref invalid);
-        if (invalid != null)
-        {
-            MessageBox.Show(this, Translator.Translate("Lütfen geçerli bir sayı girin."), Translator.Translate("Hata"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            invalid.Focus();
+        if (!CanSave(this, txtProductName, invalid))
             return;
-        }
         Kaydet(stock, minStock, purchasePrice, salePrice1, salePrice2, salePrice3, (int)vat);
         isModified = true;
         DialogResult = DialogResult.OK;
@@ -174,15 +164,31 @@ public sealed partial class StockCardForm
     }
 
     private decimal Read(TextBox box, decimal stored, ref TextBox invalid)
+        => shownTexts.TryGetValue(box, out string shown) && shown == box.Text ? stored : Read(box, ref invalid);
+
+    /// <summary>A number box's value: empty reads 0; a box holding no number of at least 0 becomes invalid (the first one is kept).</summary>
+    internal static decimal Read(TextBox box, ref TextBox invalid)
     {
         string text = box.Text.Trim();
-        if (shownTexts.TryGetValue(box, out string shown) && shown == box.Text)
-            return stored;
         if (text.Length == 0)
             return 0m;
         if (decimal.TryParse(text, NumberStyles.Number, ReportViewer.dfr(), out decimal value) && value >= 0m)
             return value;
         invalid = invalid ?? box;
-        return stored;
+        return 0m;
+    }
+
+    /// <summary>
+    /// An empty name, then an invalid number box, is refused with its message and focused; the
+    /// other product entry screens check their boxes the same way before they save.
+    /// </summary>
+    internal static bool CanSave(IWin32Window owner, TextBox name, TextBox invalid)
+    {
+        TextBox refused = name.Text.Trim().Length == 0 ? name : invalid;
+        if (refused == null)
+            return true;
+        MessageBox.Show(owner, Translator.Translate(refused == name ? "Ürün adı boş olamaz." : "Lütfen geçerli bir sayı girin."), Translator.Translate("Hata"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        refused.Focus();
+        return false;
     }
 }

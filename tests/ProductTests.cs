@@ -46,6 +46,24 @@ public class ProductTests
         return product;
     }
 
+    /// <summary>Opens the screen from the main window's entry, as a user does, checks it and closes it.</summary>
+    private static void FromMainWindow<T>(string entry, Action<T> check) where T : Form
+    {
+        using (var main = new MainForm2())
+        {
+            Field<ToolStripItem>(main, entry).PerformClick();
+            T form = Application.OpenForms.OfType<T>().Single();
+            try
+            {
+                check(form);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+    }
+
     // ---- jobs ----
 
     [Fact]
@@ -96,6 +114,68 @@ public class ProductTests
             grid.CurrentCell = grid.Rows[0].Cells[0];
             Assert.Equal("E" + tag, Field<DataGridView>(form, "dGridView2").Rows[0].Cells["barkodNo"].Value);
         }
+    }
+
+    [Fact]
+    public void ProductEntryCountsItsListAndOpensWithNoProductInHand()
+    {
+        AddProduct("Un " + tag, "U" + tag, string.Empty, "KG", "30");
+        FromMainWindow<ProductForm3>("toolButton4", form =>
+        {
+            Label info = Field<Label>(form, "labelInfo");
+            string all = "  " + data.GetProducts().Count + " ürün";
+            PumpUntil(() => info.Text.EndsWith(all));
+            Assert.Null(Field<DataGridView>(form, "dGridView1").CurrentCell);
+            Field<TextBox>(form, "txtProductSearch").Text = "un " + tag;
+            Assert.EndsWith("  1 ürün", info.Text);
+        });
+    }
+
+    [Fact]
+    public void DataEntryStoresTheTypedProductAndEmptiesItsBoxes()
+    {
+        FromMainWindow<DataEntryForm>("toolButton12", form =>
+        {
+            string[] boxes = { "barcodeTextBox", "nameTextBox", "priceTextBox", "stockTextBox", "categoryTextBox", "unitTextBox" };
+            string[] typed = { "V" + tag, "Pirinç " + tag, "42,5", "8", "Bakliyat " + tag, "KG" };
+            for (int i = 0; i < boxes.Length; i++)
+                Field<TextBox>(form, boxes[i]).Text = typed[i];
+            Field<Button>(form, "saveButton").PerformClick();
+            Assert.All(boxes, box => Assert.Equal(string.Empty, Field<TextBox>(form, box).Text));
+        });
+        Clss_Urunler stored = data.GetProducts().Single(p => p.urunAdi == "Pirinç " + tag);
+        Assert.Equal(new object[] { "V" + tag, 42.5m, 8m, "Bakliyat " + tag, "KG" },
+            new object[] { stored.barkodNo, stored.satisFiyati1, stored.mevcutStok, stored.urunGrubu, stored.olcuBirimi });
+    }
+
+    [Fact]
+    public void ProductsScreenStoresItsProductAndCloses()
+    {
+        FromMainWindow<ProductsForm>("toolButton3", form =>
+        {
+            Field<TextBox>(form, "textBox1").Text = "Süt " + tag;
+            Field<TextBox>(form, "textBox2").Text = "T" + tag;
+            Field<TextBox>(form, "textBox3").Text = "24,75";
+            Field<Button>(form, "button1").PerformClick();
+            Assert.True(form.IsDisposed);
+        });
+        Clss_Urunler stored = data.GetProducts().Single(p => p.urunAdi == "Süt " + tag);
+        Assert.Equal(24.75m, stored.satisFiyati1);
+        Assert.Equal(new[] { "T" + tag }, data.GetBarcodes(stored.stokId).Select(b => b.barkodNo));
+    }
+
+    [Fact]
+    public void OtherMenuOpensTheProductListWhichFilters()
+    {
+        AddProduct("Tuz " + tag, "Z" + tag, string.Empty, "Adet", "4");
+        FromMainWindow<ProductPickerForm>("menuItem12", picker =>
+        {
+            DataGridView grid = Field<DataGridView>(picker, "productGrid");
+            PumpUntil(() => grid.Rows.Count >= 1);
+            Assert.False(Field<CheckBox>(picker, "selectionCheckBox").Visible);
+            Field<TextBox>(picker, "searchTextBox").Text = "tuz " + tag;
+            Assert.Equal("Z" + tag, ((Clss_Urunler)grid.Rows.Cast<DataGridViewRow>().Single().DataBoundItem).barkodNo);
+        });
     }
 
     [Fact]
@@ -196,6 +276,7 @@ public class ProductTests
         };
         using (var form = new ProductBarcodesForm(barcodes, product))
         {
+            form.Show();
             DataGridView grid = Field<DataGridView>(form, "dgvBarcodes");
             Assert.Equal(2, grid.Rows.Count);
             Assert.False(grid.Columns["stokId"].Visible);
