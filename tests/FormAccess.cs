@@ -56,4 +56,22 @@ internal static class FormAccess
         }
         Xunit.Assert.True(done());
     }
+
+    /// <summary>Opens the screen from the main window's entry, as a user does, checks it and closes it.</summary>
+    public static void FromMainWindow<T>(string entry, System.Action<T> check) where T : Form
+    {
+        using (var main = new MainForm2())
+        {
+            Field<ToolStripItem>(main, entry).PerformClick();
+            T form = Application.OpenForms.OfType<T>().Single();
+            try
+            {
+                check(form);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+    }
 }

@@ -104,10 +104,8 @@ public class MainWindowTests
     [Fact]
     public void MenuOpensTheLanguageScreenWhichKeepsTheChoice()
     {
-        using (var main = new MainForm2())
+        FromMainWindow<LanguageSelectForm>("toolButton13", form =>
         {
-            Field<ToolStripButton>(main, "toolButton13").PerformClick();
-            LanguageSelectForm form = Application.OpenForms.OfType<LanguageSelectForm>().Single();
             try
             {
                 Field<RadioButton>(form, "radioButton3").Checked = true;
@@ -121,8 +119,7 @@ public class MainWindowTests
                 Clss_UygulamaAyarlari settings = AppPaths.Oku();
                 settings.Dil = "radioButton7";
                 AppPaths.Kaydet(settings);
-                form.Dispose();
             }
-        }
+        });
     }
 }

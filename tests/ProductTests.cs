@@ -46,24 +46,6 @@ public class ProductTests
         return product;
     }
 
-    /// <summary>Opens the screen from the main window's entry, as a user does, checks it and closes it.</summary>
-    private static void FromMainWindow<T>(string entry, Action<T> check) where T : Form
-    {
-        using (var main = new MainForm2())
-        {
-            Field<ToolStripItem>(main, entry).PerformClick();
-            T form = Application.OpenForms.OfType<T>().Single();
-            try
-            {
-                check(form);
-            }
-            finally
-            {
-                form.Dispose();
-            }
-        }
-    }
-
     // ---- jobs ----
 
     [Fact]
