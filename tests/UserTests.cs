@@ -64,6 +64,10 @@ public class UserTests
             form.cqp();
             Assert.False(Find<CheckBox>(form, "cqc").Checked);
             Find<CheckBox>(form, "cqc").Checked = true;
+            Find<TextBox>(form, "cpl").Text = "admin";
+            Assert.Equal(2, form.YetkileriKaydet());
+            Assert.Equal("depocu", user.kullaniciAdi);
+            Find<TextBox>(form, "cpl").Text = "depocu";
             Assert.Equal(0, form.YetkileriKaydet());
         }
 

@@ -24,13 +24,15 @@ public sealed partial class UserEditForm
   }
 
   /// <summary>
-  /// Stores the boxes and the rights in the user; 0 on success, 1 when the name or password is
-  /// empty, 2 when another user has the name.
+  /// Saves the boxes and the rights as the user; 0 on success, 1 when the name or password is
+  /// empty, 2 when another user has the name. A refused save leaves the given user as it was.
   /// </summary>
   internal int YetkileriKaydet()
   {
     if (string.IsNullOrWhiteSpace(this.cpl.Text) || string.IsNullOrEmpty(this.cpt.Text))
       return 1;
+    Clss_Kullanicilar stored = this.cph;
+    this.cph = new Clss_Kullanicilar { pageID = stored.pageID };
     this.cph.kullaniciAdi = this.cpl.Text.Trim();
     this.cph.sifre = this.cpt.Text;
     this.cph.adSoyad = this.cpo.Text.Trim();
@@ -41,7 +43,10 @@ public sealed partial class UserEditForm
     this.cph.statu = this.cqo.Checked ? 1 : 0;
     this.cph.urunGirisi = this.cqc.Checked ? 1 : 0;
     this.cph.satisIslemi = this.cqd.Checked ? 1 : 0;
-    return SessionStore.acu().SaveUser(this.cph) ? 0 : 2;
+    if (SessionStore.acu().SaveUser(this.cph))
+      return 0;
+    this.cph = stored;
+    return 2;
   }
 
   private void UserEditForm_Load(object sender, EventArgs e)
