@@ -112,7 +112,7 @@ public sealed partial class UserManagementForm2 : BaseForm
         YeniKayit = true;
     }
 
-    // Kutulardaki kullanıcıyı yetkileriyle kaydeder; 0 başarılı, 1 eksik bilgi, 2 kullanıcı adı başkasında
+    // Kutulardaki kullanıcıyı yetkileriyle kaydeder; 0 başarılı, 1 eksik bilgi, 2 kullanıcı adı başkasında (tablodaki kullanıcı değişmez)
     internal int KayitIslemi()
     {
         if (string.IsNullOrWhiteSpace(txtKullaniciAdi.Text) || string.IsNullOrEmpty(txtSifre.Text))
@@ -120,6 +120,8 @@ public sealed partial class UserManagementForm2 : BaseForm
             MessageBox.Show("Kullanıcı adı ve şifre boş bırakılamaz.", "Kullanıcılar", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return 1;
         }
+        Clss_Kullanicilar stored = kullanici;
+        kullanici = new Clss_Kullanicilar { pageID = stored.pageID, rol = stored.rol };
         kullanici.kullaniciAdi = txtKullaniciAdi.Text.Trim();
         kullanici.sifre = txtSifre.Text;
         kullanici.adSoyad = txtAdSoyad.Text.Trim();
@@ -131,6 +133,7 @@ public sealed partial class UserManagementForm2 : BaseForm
         kullanici.satisIslemi = chkYetki4.Checked ? 1 : 0;
         if (!veriServisi.SaveUser(kullanici))
         {
+            kullanici = stored;
             MessageBox.Show("Bu kullanıcı adı başka bir kullanıcıda var.", "Kullanıcılar", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return 2;
         }
