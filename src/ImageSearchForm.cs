@@ -221,7 +221,7 @@ internal sealed partial class ImageSearchForm : BaseForm
             }
             await LoadThumbnailsAsync(links, token).ConfigureAwait(true);
         }
-        catch (OperationCanceledException)
+        catch (OperationCanceledException) when (token.IsCancellationRequested)
         {
         }
         catch (Exception ex)
@@ -320,10 +320,10 @@ internal sealed partial class ImageSearchForm : BaseForm
                         statusLabel.Text = Translator.bbx(StringDecoder.bcq(-1572225368), new object[] { loaded });
                     }
                 }
-                catch (OperationCanceledException)
+                catch (OperationCanceledException) when (cancellationToken.IsCancellationRequested)
                 {
                     // Rethrown so the bare catch below cannot swallow it and the loop really
-                    // stops.
+                    // stops; a download that only timed out is skipped like any other failure.
                     throw;
                 }
                 catch

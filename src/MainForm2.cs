@@ -285,9 +285,16 @@ public sealed partial class MainForm2 : BaseForm
         catch (Exception ex)
         {
             // Reminder failures go to a file next to the executable instead of a dialog, because
-            // this runs unattended every hour.
-            File.AppendAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, StringDecoder.bcq(-1572166076)),
-                DateTime.Now.ToString() + StringDecoder.bcq(-1572091254) + ex.Message + Environment.NewLine);
+            // this runs unattended every hour; where that folder cannot be written, the line is
+            // dropped.
+            try
+            {
+                File.AppendAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, StringDecoder.bcq(-1572166076)),
+                    DateTime.Now.ToString() + StringDecoder.bcq(-1572091254) + ex.Message + Environment.NewLine);
+            }
+            catch (Exception)
+            {
+            }
         }
         finally
         {

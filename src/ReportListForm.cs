@@ -62,10 +62,10 @@ public sealed partial class ReportListForm : BaseForm
             if (!hpo() || !this.IsHandleCreated || this.IsDisposed)
                 return;
 
-            // The time combo text must parse as a TimeSpan (for example "08:30"), or Parse throws
-            // inside the tick.
-            TimeSpan starttime = TimeSpan.Parse(startTimeComboBox.Text);
-            TimeSpan endtimess = TimeSpan.Parse(endTimeComboBox.Text);
+            // The time combo text must parse as a TimeSpan (for example "08:30"); while it does
+            // not, as when the user is partway through typing it, the tick loads nothing.
+            if (!TimeSpan.TryParse(startTimeComboBox.Text, out TimeSpan starttime) || !TimeSpan.TryParse(endTimeComboBox.Text, out TimeSpan endtimess))
+                return;
 
             // The date plus time becomes an OLE Automation double: the whole part is the day and
             // 08:30 adds 8.5 / 24 = 0.354166.

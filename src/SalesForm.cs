@@ -498,9 +498,9 @@ public sealed partial class SalesForm : BaseForm
                     }
 
                     // The entered amount must lie strictly between zero and the total. For a total
-                    // of 100, 100 or more is refused. For a total of -100, -100 or less is
-                    // refused.
-                    if (total >= 0 && entered >= total)
+                    // of 100, 100 or more and any negative amount are refused. For a total of -100,
+                    // -100 or less is refused.
+                    if (total >= 0 && (entered >= total || entered < 0))
                     {
                         MessageBox.Show(Translator.bbx(StringDecoder.bcq(-1572187020), new object[] { totalTextBox.Text }), Translator.bby(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
@@ -838,7 +838,7 @@ public sealed partial class SalesForm : BaseForm
                         entered *= -1;
                     }
 
-                    if (total >= 0 && entered >= total)
+                    if (total >= 0 && (entered >= total || entered < 0))
                     {
                         MessageBox.Show(Translator.bbx(StringDecoder.bcq(-1572187020), new object[] { totalTextBox.Text }), Translator.bby(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
@@ -1213,7 +1213,13 @@ public sealed partial class SalesForm : BaseForm
 
             catch
             {
+                // An unavailable scale is reported once as null, so no stale weight stays shown.
+                if (lastWeight.HasValue)
+                {
+                    lastWeight = null;
 
+                    bwp((decimal?)null);
+                }
             }
 
             try

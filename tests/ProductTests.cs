@@ -333,4 +333,45 @@ public class ProductTests
         Assert.Equal(12.5m, StockCardForm.AverageCost(10m, 10m, 20m, 15m));
         Assert.Equal(10m, StockCardForm.AverageCost(10m, 10m, 4m, 15m));
     }
+
+    [Fact]
+    public void ImageSearchSkipsAThumbnailThatTimesOutAndShowsTheNext()
+    {
+        byte[] png;
+        using (var bitmap = new System.Drawing.Bitmap(4, 4))
+        using (var stream = new MemoryStream())
+        {
+            bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+            png = stream.ToArray();
+        }
+        var port = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        port.Start();
+        string address = "http://127.0.0.1:" + ((System.Net.IPEndPoint)port.LocalEndpoint).Port + "/";
+        port.Stop();
+        var listener = new System.Net.HttpListener();
+        listener.Prefixes.Add(address);
+        listener.Start();
+        // The first picture never answers, so its download runs into the 20-second timeout.
+        Task.Run(async () =>
+        {
+            while (listener.IsListening)
+            {
+                var context = await listener.GetContextAsync();
+                if (context.Request.Url.AbsolutePath == "/resim")
+                    context.Response.Close(png, false);
+            }
+        });
+        try
+        {
+            using (var form = new ImageSearchForm("elma"))
+            {
+                Pump((Task)Call(form, "LoadThumbnailsAsync", new List<string> { address + "yavas", address + "resim" }, CancellationToken.None));
+                Assert.Single(Field<FlowLayoutPanel>(form, "resultsPanel").Controls);
+            }
+        }
+        finally
+        {
+            listener.Close();
+        }
+    }
 }
