@@ -47,5 +47,7 @@ public sealed partial class MessageForm : BaseForm
 			components.Dispose();
 		}
 		base.Dispose(isDisposing);
+		if (isDisposing)
+			reportViewer.Dispose();
 	}
 }

@@ -47,5 +47,7 @@ public sealed partial class MessageForm2 : BaseForm
             components.Dispose();
         }
         base.Dispose(disposing);
+        if (disposing)
+            F.Dispose();
     }
 }

@@ -80,7 +80,7 @@ public sealed partial class UserManagementForm2 : BaseForm
             // The sound file is resolved from the executable's folder rather than the current
             // working directory.
             string klasor = AppDomain.CurrentDomain.BaseDirectory;
-            SoundPlayer ses = new SoundPlayer();
+            using SoundPlayer ses = new SoundPlayer();
             ses.SoundLocation = Path.Combine(klasor, StringDecoder.Decode(-1572200916));
             // Load reads the file synchronously. Play then starts playback without waiting for it
             // to finish.
