@@ -47,7 +47,8 @@ public class TillTests
 
     private static object Scalar(string sql)
     {
-        using (var connection = new SQLiteConnection("Data Source=" + DatabaseService.DatabasePath))
+        // It may read while the till books a sale in the background, so it waits for that write.
+        using (var connection = new SQLiteConnection("Data Source=" + DatabaseService.DatabasePath + ";BusyTimeout=5000"))
         using (var command = new SQLiteCommand(sql, connection))
         {
             connection.Open();
