@@ -5,7 +5,8 @@ cd "$(dirname "$0")"
 dotnet build tests/Tests.csproj -nologo -v q || exit 1
 rm -f results.xml
 PKG=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
-xvfb-run -a mono "$PKG/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+# A native crash in the drawing library then ends the run at once instead of hanging in Mono's crash dump.
+MONO_DEBUG=no-gdb-backtrace xvfb-run -a mono "$PKG/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
     tests/bin/Debug/net48/Tests.dll -noshadow -parallel none -xml results.xml
 rc=$?
 awk 'match($0,/<assembly [^>]*>/){a=substr($0,RSTART,RLENGTH);
