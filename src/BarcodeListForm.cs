@@ -31,7 +31,7 @@ public sealed partial class BarcodeListForm : BaseForm
 
 	private ToolStripMenuItem removeMenuItem;
 
-	private IDataService dataService = SessionStore.acu();
+	private IDataService dataService = SessionStore.GetDataService();
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	private List<Clss_Barkodlar> barcodes = new List<Clss_Barkodlar>();
@@ -53,7 +53,7 @@ public sealed partial class BarcodeListForm : BaseForm
 		// Populate is overloaded: the name is set first, and the barcode copy is passed after the
 		// viewer call.
 		Populate(isim);
-		reportViewer.dfr(this, 505.0, 793.0);
+		reportViewer.SetupFormToScreen(this, 505.0, 793.0);
 		Populate(barkodlar.Select((Clss_Barkodlar p) => p).ToList());
 	}
 

@@ -18,7 +18,6 @@ public sealed partial class CartForm
 		set => instance = value;
 	}
 
-	internal static CartForm hcq => Instance;
 
 	internal int hom() => ownerFormId;
 

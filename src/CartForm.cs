@@ -69,7 +69,7 @@ public sealed partial class CartForm : BaseForm
 		LoadCart();
 		cartBindingSource.DataSource = cartItems;
 		cartGrid.DataSource = cartBindingSource;
-		reportViewer.dfr(this, 1300.0, 731.0);
+		reportViewer.SetupFormToScreen(this, 1300.0, 731.0);
 		// isLoaded is set before the two text assignments below, so any TextChanged handlers
 		// already see the form as loaded.
 		isLoaded = true;

@@ -16,6 +16,4 @@ public static partial class ConnectionGuard
     {
         Interlocked.Increment(ref failedChecks);
     }
-
-    public static Task<bool> hhy(bool showWarning) => CheckConnectionAsync(showWarning);
 }

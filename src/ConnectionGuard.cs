@@ -51,7 +51,7 @@ public static partial class ConnectionGuard
         bbb();
         if (showWarning)
         {
-            MessageBox.Show(Translator.bby(StringDecoder.bcq(-1572216107)), Translator.bbz(StringDecoder.bcq(-1572216085)), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(Translator.Translate(StringDecoder.bcq(-1572216107)), Translator.Translate(StringDecoder.bcq(-1572216085)), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
         return false;
     }

@@ -9,7 +9,7 @@ public static partial class CounterState
     /// </summary>
     public static double GetLastDate()
     {
-        string day = ReportViewer.hnr(SessionStore.acu().GetLicenseDay(), StringDecoder.bcq(-1572167043));
+        string day = ReportViewer.hnr(SessionStore.GetDataService().GetLicenseDay(), StringDecoder.bcq(-1572167043));
         return double.TryParse(day, out double value) ? value : 0;
     }
 
@@ -19,9 +19,7 @@ public static partial class CounterState
     /// The connection type from the settings: 0 the local database, 1 a database server, 2 a
     /// database in a chosen folder.
     /// </summary>
-    public static int GetErrorCode() => AppPaths.Oku().BaglantiTuru;
-
-    public static int eei() => GetErrorCode();
+    public static int GetConnectionType() => AppPaths.Oku().BaglantiTuru;
 
     /// <summary>How many records wait to be sent, from the settings; the product screen shows its offline mark while any do.</summary>
     public static int GetCount() => AppPaths.Oku().BekleyenKayitSayisi;

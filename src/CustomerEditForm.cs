@@ -72,12 +72,12 @@ public sealed partial class CustomerEditForm : BaseForm
     {
         this.InitializeComponent();
         // Masks are set on both phone boxes before any customer data is written into them.
-        ReportViewer.Configure(new MaskedTextBox[]
+        ReportViewer.MaskeleriAyarla(new MaskedTextBox[]
         {
             this.phoneMaskedTextBox,
             this.mobileMaskedTextBox
         });
-        this.reportViewer.Configure(this, this.formWidth, this.formHeight);
+        this.reportViewer.SetupFormToScreen(this, this.formWidth, this.formHeight);
         // SetValue is overloaded: the int argument and the bool readOnly below reach different
         // overloads by type.
         this.SetValue(id);

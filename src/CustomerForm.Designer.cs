@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 public sealed partial class CustomerForm
 {
-    private void edg()
+    private void InitializeComponent()
     {
         label13 = new Label();
         label15 = new Label();

@@ -52,7 +52,7 @@ public sealed partial class CustomerForm : BaseForm
 
     #region Değişkenler
 
-    private IDataService dataService = SessionStore.acu();
+    private IDataService dataService = SessionStore.GetDataService();
     private List<Clss_Musteriler> customers = new List<Clss_Musteriler>();
     private Clss_Musteriler selectedCustomer = new Clss_Musteriler();
     private ReportViewer reportViewer = new ReportViewer();
@@ -69,17 +69,17 @@ public sealed partial class CustomerForm : BaseForm
     /// </summary>
     public CustomerForm(int kind)
     {
-        edg();
+        InitializeComponent();
 
         // Both masked boxes are passed together so they get the same setup.
-        ReportViewer.dfr(new MaskedTextBox[] { maskedTextBox1, maskedTextBox2 });
+        ReportViewer.MaskeleriAyarla(new MaskedTextBox[] { maskedTextBox1, maskedTextBox2 });
 
         // The grid binds to the BindingList, so adding or removing customers there updates the
         // rows without rebinding.
         dataGridView1.DataSource = (customerBinding);
         dataGridView1.AllowUserToAddRows = false;
 
-        reportViewer.dfr(this, 1523, 857);
+        reportViewer.SetupFormToScreen(this, 1523, 857);
 
         // eda gets the kind before the captions are set, so it runs the same way for every kind,
         // including unknown ones.
@@ -90,27 +90,26 @@ public sealed partial class CustomerForm : BaseForm
         switch (kind)
         {
             case 1:
-                button6.Text = Translator.bby(StringDecoder.bcq(-1572194084));
-                button9.Text = Translator.bby(StringDecoder.bcq(-1572194070));
-                button3.Text = Translator.bby(StringDecoder.bcq(-1572194043));
-                button2.Text = Translator.bby(StringDecoder.bcq(-1572194028));
-                this.Text = Translator.bby(StringDecoder.bcq(-1572194014));
-                label13.Text = Translator.bby(StringDecoder.bcq(-1572193989));
-                label15.Text = Translator.bby(StringDecoder.bcq(-1572193976));
-                button7.Text = Translator.bby(StringDecoder.bcq(-1572193931));
-                // hcu uses bbz here, unlike the captions, which use bby.
-                hcu = Translator.bbz(StringDecoder.bcq(-1572145775));
+                button6.Text = Translator.Translate(StringDecoder.bcq(-1572194084));
+                button9.Text = Translator.Translate(StringDecoder.bcq(-1572194070));
+                button3.Text = Translator.Translate(StringDecoder.bcq(-1572194043));
+                button2.Text = Translator.Translate(StringDecoder.bcq(-1572194028));
+                this.Text = Translator.Translate(StringDecoder.bcq(-1572194014));
+                label13.Text = Translator.Translate(StringDecoder.bcq(-1572193989));
+                label15.Text = Translator.Translate(StringDecoder.bcq(-1572193976));
+                button7.Text = Translator.Translate(StringDecoder.bcq(-1572193931));
+                hcu = Translator.Translate(StringDecoder.bcq(-1572145775));
                 break;
             case 2:
-                button6.Text = Translator.bby(StringDecoder.bcq(-1572193912));
-                button9.Text = Translator.bby(StringDecoder.bcq(-1572193875));
-                button3.Text = Translator.bby(StringDecoder.bcq(-1572193849));
-                button2.Text = Translator.bby(StringDecoder.bcq(-1572193835));
-                this.Text = Translator.bby(StringDecoder.bcq(-1572193812));
-                label13.Text = Translator.bby(StringDecoder.bcq(-1572193788));
-                label15.Text = Translator.bby(StringDecoder.bcq(-1572193776));
-                button7.Text = Translator.bby(StringDecoder.bcq(-1572193734));
-                hcu = Translator.bbz(StringDecoder.bcq(-1572192755));
+                button6.Text = Translator.Translate(StringDecoder.bcq(-1572193912));
+                button9.Text = Translator.Translate(StringDecoder.bcq(-1572193875));
+                button3.Text = Translator.Translate(StringDecoder.bcq(-1572193849));
+                button2.Text = Translator.Translate(StringDecoder.bcq(-1572193835));
+                this.Text = Translator.Translate(StringDecoder.bcq(-1572193812));
+                label13.Text = Translator.Translate(StringDecoder.bcq(-1572193788));
+                label15.Text = Translator.Translate(StringDecoder.bcq(-1572193776));
+                button7.Text = Translator.Translate(StringDecoder.bcq(-1572193734));
+                hcu = Translator.Translate(StringDecoder.bcq(-1572192755));
                 break;
         }
     }
@@ -144,7 +143,7 @@ public sealed partial class CustomerForm : BaseForm
         {
             return true;
         }
-        var compare = ReportViewer.dfr().CompareInfo;
+        var compare = ReportViewer.GetCulture().CompareInfo;
         return new[] { customer.adSoyad, customer.firmaAdi, customer.kod, customer.telefon, customer.cepTelefonu }
             .Any(value => value != null && compare.IndexOf(value, filterText, System.Globalization.CompareOptions.IgnoreCase) >= 0);
     }

@@ -44,7 +44,7 @@ public sealed partial class DataEntryForm : BaseForm
 	public DataEntryForm()
 	{
 		InitializeComponent();
-		reportViewer.dfr(this, 1304.0, 803.0);
+		reportViewer.SetupFormToScreen(this, 1304.0, 803.0);
 	}
 
 	/// <summary>
@@ -68,7 +68,7 @@ public sealed partial class DataEntryForm : BaseForm
 		decimal stock = StockCardForm.Read(stockTextBox, ref invalid);
 		if (!StockCardForm.CanSave(this, nameTextBox, invalid))
 			return;
-		GarneVel.SessionStore.acu().SaveProduct(new GarneVel.Clss_Urunler { barkodNo = barcodeTextBox.Text.Trim(), urunAdi = nameTextBox.Text.Trim(),
+		GarneVel.SessionStore.GetDataService().SaveProduct(new GarneVel.Clss_Urunler { barkodNo = barcodeTextBox.Text.Trim(), urunAdi = nameTextBox.Text.Trim(),
 			satisFiyati1 = price, mevcutStok = stock, urunGrubu = categoryTextBox.Text.Trim(), olcuBirimi = unitTextBox.Text.Trim() });
 		foreach (TextBox box in new[] { barcodeTextBox, nameTextBox, priceTextBox, stockTextBox, categoryTextBox, unitTextBox, noteTextBox })
 			box.Clear();

@@ -35,7 +35,7 @@ public sealed partial class FilterOptionsForm
 
 	/// <summary>The box's number, or null when it is empty or holds no number.</summary>
 	private static decimal? Number(TextBox box)
-		=> decimal.TryParse(box.Text.Trim(), NumberStyles.Number, ReportViewer.dfr(), out decimal value) ? value : (decimal?)null;
+		=> decimal.TryParse(box.Text.Trim(), NumberStyles.Number, ReportViewer.GetCulture(), out decimal value) ? value : (decimal?)null;
 
 	/// <summary>
 	/// The ranges and order as set now, as a step over a product list: price is the first sale

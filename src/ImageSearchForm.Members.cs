@@ -27,7 +27,7 @@ internal sealed partial class ImageSearchForm
     /// <summary>The status line tells whether there is something to search for.</summary>
     private void dhy(object sender, EventArgs e)
     {
-        statusLabel.Text = string.IsNullOrWhiteSpace(searchTextBox.Text) ? Translator.bby(StringDecoder.bcq(-1572226954)) : Translator.bby(StringDecoder.bcq(-1572226992));
+        statusLabel.Text = string.IsNullOrWhiteSpace(searchTextBox.Text) ? Translator.Translate(StringDecoder.bcq(-1572226954)) : Translator.Translate(StringDecoder.bcq(-1572226992));
     }
 
     /// <summary>Enter in the search box starts the search.</summary>

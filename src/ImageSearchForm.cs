@@ -30,7 +30,7 @@ internal sealed partial class ImageSearchForm : BaseForm
     public ImageSearchForm(string s)
     {
         // --- Form Settings ---
-        Text = Translator.bby(StringDecoder.bcq(-1572227036));
+        Text = Translator.Translate(StringDecoder.bcq(-1572227036));
         StartPosition = FormStartPosition.CenterParent;
         Size = new Size(900, 620);
         MinimizeBox = false;
@@ -74,7 +74,7 @@ internal sealed partial class ImageSearchForm : BaseForm
         {
             Dock = DockStyle.Fill,
             Margin = new Padding(0),
-            Text = Translator.bby(StringDecoder.bcq(-1572227014))
+            Text = Translator.Translate(StringDecoder.bcq(-1572227014))
         };
         searchButton.UseVisualStyleBackColor = true;
         searchButton.Click += dhz;
@@ -90,7 +90,7 @@ internal sealed partial class ImageSearchForm : BaseForm
             Height = 28,
             TextAlign = ContentAlignment.MiddleLeft,
             Padding = new Padding(8, 0, 0, 0),
-            Text = string.IsNullOrWhiteSpace(s) ? Translator.bby(StringDecoder.bcq(-1572226954)) : Translator.bby(StringDecoder.bcq(-1572226992))
+            Text = string.IsNullOrWhiteSpace(s) ? Translator.Translate(StringDecoder.bcq(-1572226954)) : Translator.Translate(StringDecoder.bcq(-1572226992))
         };
 
         // --- FlowLayoutPanel (results area) ---
@@ -147,18 +147,18 @@ internal sealed partial class ImageSearchForm : BaseForm
                 using (Image image = Image.FromStream(stream))
                 {
                     // 204800 bytes is 200 KiB. Files up to that size are used as they are; larger
-                    // files go through ReportViewer.hnu and are decoded again from the result.
+                    // files go through ReportViewer.ToJpegBytes and are decoded again from the result.
                     if (data.Length <= 204800)
                     {
-                        hco = ReportViewer.dfr(image);
+                        hco = ReportViewer.ScaledCopy(image);
                     }
                     else
                     {
-                        byte[] compressed = ReportViewer.hnu(image);
+                        byte[] compressed = ReportViewer.ToJpegBytes(image);
                         using (MemoryStream compressedStream = new MemoryStream(compressed))
                         using (Image compressedImage = Image.FromStream(compressedStream))
                         {
-                            hco = ReportViewer.dfr(compressedImage);
+                            hco = ReportViewer.ScaledCopy(compressedImage);
                         }
                     }
                     DialogResult = DialogResult.OK;
@@ -168,7 +168,7 @@ internal sealed partial class ImageSearchForm : BaseForm
         }
         catch (Exception ex)
         {
-            MessageBox.Show(this, Translator.bbx(StringDecoder.bcq(-1572225286), new object[] { ex.Message }), Translator.bbz(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(this, Translator.Format(StringDecoder.bcq(-1572225286), new object[] { ex.Message }), Translator.Translate(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
             Enabled = true;
             Cursor = Cursors.Default;
         }
@@ -185,7 +185,7 @@ internal sealed partial class ImageSearchForm : BaseForm
         hnx();
         if (string.IsNullOrWhiteSpace(query))
         {
-            MessageBox.Show(this, Translator.bby(StringDecoder.bcq(-1572225494)), Translator.bby(StringDecoder.bcq(-1572166907)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(this, Translator.Translate(StringDecoder.bcq(-1572225494)), Translator.Translate(StringDecoder.bcq(-1572166907)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
 
@@ -205,7 +205,7 @@ internal sealed partial class ImageSearchForm : BaseForm
         searchButton.Enabled = false;
         searchTextBox.Enabled = false;
         Cursor = Cursors.WaitCursor;
-        statusLabel.Text = Translator.bbx(StringDecoder.bcq(-1572225472), new object[] { query });
+        statusLabel.Text = Translator.Format(StringDecoder.bcq(-1572225472), new object[] { query });
 
         try
         {
@@ -215,8 +215,8 @@ internal sealed partial class ImageSearchForm : BaseForm
             token.ThrowIfCancellationRequested();
             if (links.Count == 0)
             {
-                statusLabel.Text = Translator.bbx(StringDecoder.bcq(-1572225434), new object[] { query });
-                MessageBox.Show(this, Translator.bbx(StringDecoder.bcq(-1572225434), new object[] { query }), Translator.bby(StringDecoder.bcq(-1572159736)), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                statusLabel.Text = Translator.Format(StringDecoder.bcq(-1572225434), new object[] { query });
+                MessageBox.Show(this, Translator.Format(StringDecoder.bcq(-1572225434), new object[] { query }), Translator.Translate(StringDecoder.bcq(-1572159736)), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             await LoadThumbnailsAsync(links, token).ConfigureAwait(true);
@@ -226,8 +226,8 @@ internal sealed partial class ImageSearchForm : BaseForm
         }
         catch (Exception ex)
         {
-            statusLabel.Text = Translator.bby(StringDecoder.bcq(-1572225412));
-            MessageBox.Show(this, Translator.bbx(StringDecoder.bcq(-1572225390), new object[] { ex.Message }), Translator.bbz(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            statusLabel.Text = Translator.Translate(StringDecoder.bcq(-1572225412));
+            MessageBox.Show(this, Translator.Format(StringDecoder.bcq(-1572225390), new object[] { ex.Message }), Translator.Translate(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
         finally
         {
@@ -302,7 +302,7 @@ internal sealed partial class ImageSearchForm : BaseForm
                     using (MemoryStream stream = new MemoryStream(data))
                     using (Image image = Image.FromStream(stream))
                     {
-                        Image thumbnail = ReportViewer.dfr(image);
+                        Image thumbnail = ReportViewer.ScaledCopy(image);
                         PictureBox pictureBox = new PictureBox
                         {
                             Width = 140,
@@ -317,7 +317,7 @@ internal sealed partial class ImageSearchForm : BaseForm
                         pictureBox.Click += dib;
                         resultsPanel.Controls.Add(pictureBox);
                         loaded++;
-                        statusLabel.Text = Translator.bbx(StringDecoder.bcq(-1572225368), new object[] { loaded });
+                        statusLabel.Text = Translator.Format(StringDecoder.bcq(-1572225368), new object[] { loaded });
                     }
                 }
                 catch (OperationCanceledException) when (cancellationToken.IsCancellationRequested)
@@ -335,8 +335,8 @@ internal sealed partial class ImageSearchForm : BaseForm
             // gets a message.
             if (loaded == 0)
             {
-                statusLabel.Text = Translator.bby(StringDecoder.bcq(-1572225330));
-                MessageBox.Show(this, Translator.bby(StringDecoder.bcq(-1572225308)), Translator.bby(StringDecoder.bcq(-1572166907)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                statusLabel.Text = Translator.Translate(StringDecoder.bcq(-1572225330));
+                MessageBox.Show(this, Translator.Translate(StringDecoder.bcq(-1572225308)), Translator.Translate(StringDecoder.bcq(-1572166907)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
     }

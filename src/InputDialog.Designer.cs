@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 public sealed partial class InputDialog
 {
-    private void hjd()
+    private void InitializeComponent()
     {
         textBox1 = new TextBox();
         button1 = new Button();

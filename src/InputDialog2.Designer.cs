@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 public sealed partial class InputDialog2
 {
-    private void hqe()
+    private void InitializeComponent()
     {
         label1 = new Label();
         textBox1 = new TextBox();

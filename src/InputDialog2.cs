@@ -21,10 +21,10 @@ public sealed partial class InputDialog2 : BaseForm
     /// </summary>
     public InputDialog2(string title, string message, string value, bool isPassword)
     {
-        hqe();
+        InitializeComponent();
 
         // The form is given its design size of 432 by 223.
-        reportViewer.dfr(this, 432, 223);
+        reportViewer.SetupFormToScreen(this, 432, 223);
 
         Text = title;
         label1.Text = message;

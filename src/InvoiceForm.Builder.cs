@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 public sealed partial class InvoiceForm
 {
-    private void ffy()
+    private void InitializeComponent()
     {
         groupBox1 = new GroupBox();
         lblFaturaNo = new Label();

@@ -12,7 +12,7 @@ public sealed partial class InvoiceForm : BaseForm
     /// </summary>
     public InvoiceForm()
     {
-        ffy();
+        InitializeComponent();
         txtUrunAdi.TextChanged += new EventHandler(ffm);
         txtNot.TextChanged += new EventHandler(ffm);
         txtFaturaTarihi.TextChanged += new EventHandler(ffm);
@@ -20,7 +20,7 @@ public sealed partial class InvoiceForm : BaseForm
         txtFaturaMusteriAdi.TextChanged += new EventHandler(ffm);
         txtFaturaNo.TextChanged += new EventHandler(ffm);
         toplamTutar.TextChanged += new EventHandler(ffm);
-        reportViewer.dfr(this, 1300, 771);
+        reportViewer.SetupFormToScreen(this, 1300, 771);
         jr.fam(txtFaturaTarihi, Color.White, null);
     }
 

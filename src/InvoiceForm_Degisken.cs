@@ -24,7 +24,7 @@ public sealed partial class InvoiceForm : BaseForm
     /// Taken once from SessionStore when the form is created, so the form keeps that service for
     /// its whole lifetime.
     /// </summary>
-    private readonly IDataService dataService = SessionStore.acu();
+    private readonly IDataService dataService = SessionStore.GetDataService();
 
     private Clss_Urunler currentProduct = new Clss_Urunler();
 

@@ -44,7 +44,7 @@ public sealed partial class ItemListForm
         foreach (Clss_Urunler product in products.Where(p => GridHelper.Matches(p, search)
             && Has(p.stokKodu, codeTextBox.Text.Trim()) && Has(p.urunAdi, nameTextBox.Text.Trim()) && Has(GroupOf(p), groupTextBox.Text.Trim())))
         {
-            int row = itemsGrid.Rows.Add(product.stokKodu, product.urunAdi, GroupOf(product), product.satisFiyati1.ToString("n2", ReportViewer.dfr()), ReportViewer.dfr(product.mevcutStok));
+            int row = itemsGrid.Rows.Add(product.stokKodu, product.urunAdi, GroupOf(product), product.satisFiyati1.ToString("n2", ReportViewer.GetCulture()), ReportViewer.FormatQuantity(product.mevcutStok));
             itemsGrid.Rows[row].Tag = product;
         }
         countLabel.Text = itemsGrid.Rows.Count + " kayıt";

@@ -53,7 +53,7 @@ public sealed partial class ItemListForm : BaseForm
     {
         this.InitializeComponent();
         // Gives this form a fixed layout size of 505 by 793.
-        this.reportViewer.Configure(this, 505.0, 793.0);
+        this.reportViewer.SetupFormToScreen(this, 505.0, 793.0);
         this.LoadItems(filter);
         this.RefreshList();
     }

@@ -11,7 +11,7 @@ public sealed partial class KeypadAmountDialog
     }
 
     /// <summary>The program's number culture, the one its amounts are shown in.</summary>
-    private CultureInfo ResolveCulture() => ReportViewer.dfr();
+    private CultureInfo ResolveCulture() => ReportViewer.GetCulture();
 
     private void ApplyButtonStyles()
     {
@@ -54,7 +54,7 @@ public sealed partial class KeypadAmountDialog
         };
         foreach (Button note in new[] { keyButton13, keyButton14, keyButton15, keyButton16, keyButton17, keyButton18, keyButton19, keyButton20, keyButton21, keyButton22 })
         {
-            decimal value = decimal.Parse((string)note.Tag, ReportViewer.dfr());
+            decimal value = decimal.Parse((string)note.Tag, ReportViewer.GetCulture());
             note.Click += (sender, e) => enteredTextBox.Text = (_enteredAmount + value).ToString(_culture);
         }
         functionButton.Click += (sender, e) => enteredTextBox.Text = _totalAmount.ToString(_culture);

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 public sealed partial class LanguageSelectForm
 {
-    private void hqg()
+    private void InitializeComponent()
     {
         label1 = new Label();
         button1 = new Button();

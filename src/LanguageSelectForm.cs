@@ -33,8 +33,8 @@ public sealed partial class LanguageSelectForm : BaseForm
 
     public LanguageSelectForm()
     {
-        hqg();
-        reportViewer.dfr(this, 688, 805);
+        InitializeComponent();
+        reportViewer.SetupFormToScreen(this, 688, 805);
 
         bool found = false;
 

@@ -26,7 +26,7 @@ public sealed partial class MainForm : BaseForm
 
     public MainForm()
     {
-        pr();
+        InitializeComponent();
     }
 
     protected override void Dispose(bool disposing)
@@ -41,7 +41,7 @@ public sealed partial class MainForm : BaseForm
         base.Dispose(disposing);
     }
 
-    private void pr()
+    private void InitializeComponent()
     {
         label1 = new Label();
         label2 = new Label();

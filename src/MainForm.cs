@@ -25,7 +25,7 @@ public sealed partial class MainForm
     /// </summary>
     internal bool GirisYap(string kullaniciAdi, string sifre)
     {
-        Clss_Kullanicilar user = SessionStore.acu().Login(kullaniciAdi.Trim(), sifre);
+        Clss_Kullanicilar user = SessionStore.GetDataService().Login(kullaniciAdi.Trim(), sifre);
         if (user == null)
             return false;
         SessionHolder.SetUser(user);

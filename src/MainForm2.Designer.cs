@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 public sealed partial class MainForm2
 {
-    private void ckw()
+    private void InitializeComponent()
     {
         components = new System.ComponentModel.Container();
         reminderTimer = new System.Windows.Forms.Timer(components);

@@ -69,7 +69,7 @@ public sealed partial class MainForm2 : BaseForm
     private TextBox textBox5;
     private ToolStripMenuItem menuItem13;
 
-    private IDataService dataService = SessionStore.acu();
+    private IDataService dataService = SessionStore.GetDataService();
     private ReportViewer reportViewer = new ReportViewer();
     private bool reminderRunning = false;
     private bool checkRunning = false;
@@ -85,7 +85,7 @@ public sealed partial class MainForm2 : BaseForm
 
     public MainForm2()
     {
-        ckw();
+        InitializeComponent();
 
         int w = 1689, h = 950;
         if (!string.Equals(UpdateChecker2.elr(), StringDecoder.bcq(-1572107996), StringComparison.OrdinalIgnoreCase))
@@ -94,7 +94,7 @@ public sealed partial class MainForm2 : BaseForm
             menuItem11.Visible = false;
         }
 
-        reportViewer.dfr(this, w, h);
+        reportViewer.SetupFormToScreen(this, w, h);
         hlr();
     }
 
@@ -114,12 +114,12 @@ public sealed partial class MainForm2 : BaseForm
 
         try
         {
-            IDataService client = SessionStore.acu();
+            IDataService client = SessionStore.GetDataService();
             await Task.Run(() => client.__n18ed59b64755d5c6ecd30023());
         }
         catch (Exception ex)
         {
-            MessageBox.Show(ex.Message, Translator.bby(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(ex.Message, Translator.Translate(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
         finally
         {
@@ -197,7 +197,7 @@ public sealed partial class MainForm2 : BaseForm
                                     }
                                     catch (Exception ex)
                                     {
-                                        MessageBox.Show(Translator.bbx(StringDecoder.bcq(-1572166161), new object[] { ex.Message }), Translator.bbz(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                        MessageBox.Show(Translator.Format(StringDecoder.bcq(-1572166161), new object[] { ex.Message }), Translator.Translate(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     }
                                 }
                             }
@@ -222,7 +222,7 @@ public sealed partial class MainForm2 : BaseForm
                                 }
                                 catch (Exception ex)
                                 {
-                                    MessageBox.Show(Translator.bbx(StringDecoder.bcq(-1572166161), new object[] { ex.Message }), Translator.bbz(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    MessageBox.Show(Translator.Format(StringDecoder.bcq(-1572166161), new object[] { ex.Message }), Translator.Translate(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                             }
                         }
@@ -389,7 +389,7 @@ public sealed partial class MainForm2 : BaseForm
                 DocumentState state = await NetworkTimeHelper.hxc(dataService, this, 2, 5, 30);
                 if (!state.elj())
                 {
-                    MessageBox.Show(this, state.hql(), Translator.bbz(StringDecoder.bcq(-1572166055)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(this, state.hql(), Translator.Translate(StringDecoder.bcq(-1572166055)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     readySource.TrySetResult(false);
                     Close();
                     return;
@@ -404,7 +404,7 @@ public sealed partial class MainForm2 : BaseForm
 
             // No session or a form already disposed means no logged-in user; waiters are released
             // with false.
-            if (SessionHolder.chj() == null || IsDisposed)
+            if (SessionHolder.GetUser() == null || IsDisposed)
             {
                 readySource.TrySetResult(false);
                 return;
@@ -479,7 +479,7 @@ public sealed partial class MainForm2 : BaseForm
     /// </summary>
     private void cjy(Exception ex)
     {
-        MessageBox.Show(this, ex.Message, Translator.bby(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
+        MessageBox.Show(this, ex.Message, Translator.Translate(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
     }
 
     /// <summary>
@@ -527,7 +527,7 @@ public sealed partial class MainForm2 : BaseForm
     /// </summary>
     private void clc()
     {
-        ConnectionGuard.hhy(false).GetAwaiter().GetResult();
+        ConnectionGuard.CheckConnectionAsync(false).GetAwaiter().GetResult();
     }
 
     /// <summary>

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 public sealed partial class MessageDialog
 {
-    private void eey()
+    private void InitializeComponent()
     {
         messageLabel = new Label();
         okButton = new Button();

@@ -15,7 +15,7 @@ public sealed partial class MessageDialog : BaseForm
     /// </summary>
     public MessageDialog(string title, string message, bool infoOnly)
     {
-        eey();
+        InitializeComponent();
 
         Text = title;
 
@@ -24,9 +24,9 @@ public sealed partial class MessageDialog : BaseForm
         if (infoOnly)
         {
             cancelButton.Visible = false;
-            okButton.Text = Translator.bby("Tamam");
+            okButton.Text = Translator.Translate("Tamam");
             okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
-            // Centers OK horizontally from the client width after eey has laid out the form.
+            // Centers OK horizontally from the client width after InitializeComponent has laid out the form.
             okButton.Left = (this.ClientSize.Width - okButton.Width) / 2;
 
             // Making OK the cancel button means Esc also closes the dialog with OK.

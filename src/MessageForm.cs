@@ -29,15 +29,15 @@ public sealed partial class MessageForm : BaseForm
 	private System.ComponentModel.IContainer components = null;
 
 	/// <summary>
-	/// Both strings pass through Translator.bbz; fiyatPano sets both the window caption and the
+	/// Both strings pass through Translator.Translate; fiyatPano sets both the window caption and the
 	/// title label.
 	/// </summary>
 	public MessageForm(string fiyatPano, string fiyatListe)
 	{
 		InitializeComponent();
-		Text = Translator.bbz(fiyatPano);
-		titleLabel.Text = Translator.bbz(fiyatPano);
-		listButton.Text = Translator.bbz(fiyatListe);
+		Text = Translator.Translate(fiyatPano);
+		titleLabel.Text = Translator.Translate(fiyatPano);
+		listButton.Text = Translator.Translate(fiyatListe);
 	}
 
 	protected override void Dispose(bool isDisposing)

@@ -46,7 +46,7 @@ public sealed partial class PaymentForm : BaseForm
     public PaymentForm(int id, string ad, string Tutar, int tip)
     {
         InitializeComponent();
-        crs.ApplyLayout(this, 580, 708);
+        crs.SetupFormToScreen(this, 580, 708);
 
         BukuApi(id);
         dlTipC(tip);
@@ -143,9 +143,9 @@ public sealed partial class PaymentForm : BaseForm
 
                 // The error text is chosen from the code held in CounterState; any value other
                 // than 1 or 2 falls to the last message.
-                if (CounterState.GetErrorCode() == 1)
+                if (CounterState.GetConnectionType() == 1)
                 { kds = "Veritabanı sunucusuna ulaşılamadı. Lütfen bağlantı sırasında seçtiğiniz seçenekleri kontrol ediniz. Çözüm hakkında daha fazla yardım için ilgili departmanla irtibata geçiniz"; }
-                else if (CounterState.GetErrorCode() == 2)
+                else if (CounterState.GetConnectionType() == 2)
                 { kds = "Veritabanı oluşturulamadı. Lütfen veri dizininin yolunu kontrol ediniz. Çözüm hakkında daha fazla yardım için ilgili departmanla irtibata geçiniz"; }
                 else
                 { kds = "Veritabanı tablolarının SQLite veritabanına eklenmesi sırasında bir hata oluştu. Lütfen program yöneticisine başvurunuz."; }

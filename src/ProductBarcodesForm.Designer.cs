@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 public sealed partial class ProductBarcodesForm
 {
-    private void geo()
+    private void InitializeComponent()
     {
         grpBarcodes = new GroupBox();
         dgvBarcodes = new DataGridView();

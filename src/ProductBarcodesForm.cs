@@ -23,7 +23,7 @@ public sealed partial class ProductBarcodesForm : BaseForm
         {
             // Controls must be created before the grid is touched below, or dgvBarcodes is still
             // null.
-            geo();
+            InitializeComponent();
 
             // Clearing the source first forces the grid to rebind even if the same list instance
             // was set before.

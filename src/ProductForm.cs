@@ -38,7 +38,7 @@ public sealed partial class ProductForm : BaseForm
         // Blocks the empty new-row line, so every grid row stays a real Clss_Urunler.
         guncelurunlistesi.AllowUserToAddRows = false;
 
-        fncfrmyukseklikgenislik.ResizeForm(this, 1300, 731);
+        fncfrmyukseklikgenislik.SetupFormToScreen(this, 1300, 731);
     }
 
     protected override void OnActivated(EventArgs e)

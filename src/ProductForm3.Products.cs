@@ -298,7 +298,7 @@ public sealed partial class ProductForm3
         confirmed = false;
         if (SessionHolder.GetUser()?.admin != 1)
         {
-            messages.Add(Translator.Diller(TableNames.YouDoNotHaveAuthorityTogGiveProduct));
+            messages.Add(Translator.Translate(TableNames.YouDoNotHaveAuthorityTogGiveProduct));
             return false;
         }
         var c = ExcelColumns;
@@ -364,7 +364,7 @@ public sealed partial class ProductForm3
             return true;
         }
         string text = cell.GetString().Trim();
-        return decimal.TryParse(text, NumberStyles.Number, ReportViewer.dfr(), out value)
+        return decimal.TryParse(text, NumberStyles.Number, ReportViewer.GetCulture(), out value)
             || decimal.TryParse(text, NumberStyles.Number, CultureInfo.InvariantCulture, out value);
     }
 }

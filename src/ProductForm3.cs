@@ -15,7 +15,7 @@ public sealed partial class ProductForm3 : BaseForm
     Clss_Urunler product = new Clss_Urunler();
     private List<Clss_Urunler> Products = new List<Clss_Urunler>();
     private List<Clss_Barkodlar> productBarcodes = new List<Clss_Barkodlar>();
-    IDataService data = SessionStore.data();
+    IDataService data = SessionStore.GetDataService();
     private ReportViewer functionLibrary = new ReportViewer();
     private readonly BindingList<Clss_Urunler> productsBinding = new BindingList<Clss_Urunler>();
     private readonly BindingList<Clss_Barkodlar> productBarcodeBinding = new BindingList<Clss_Barkodlar>();
@@ -189,7 +189,7 @@ public sealed partial class ProductForm3 : BaseForm
         // file dialog appears.
         if (Products == null || !Products.Any())
         {
-            MessageBox.Show(Translator.Diller(TableNames.ThereIsNoRegisteredProductInTheTable), Translator.Diller(TableNames.Error), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(Translator.Translate(TableNames.ThereIsNoRegisteredProductInTheTable), Translator.Translate(TableNames.Error), MessageBoxButtons.OK, MessageBoxIcon.Error);
             txtProductSearch.Focus();
             return;
         }
@@ -233,7 +233,7 @@ public sealed partial class ProductForm3 : BaseForm
         // before a file is chosen.
         if (SessionHolder.GetUser().admin != 1)
         {
-            MessageBox.Show(Translator.Diller(TableNames.YouDoNotHaveAuthorityTogGiveProduct), Translator.Translate(TableNames.AccessDenied), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(Translator.Translate(TableNames.YouDoNotHaveAuthorityTogGiveProduct), Translator.Translate(TableNames.AccessDenied), MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
         }
 
@@ -266,7 +266,7 @@ public sealed partial class ProductForm3 : BaseForm
             {
                 messageText = messageText + Environment.NewLine + $"... (total {messages.Count} messages)";
             }
-            MessageBox.Show(messageText, Translator.Diller("ImportWarnings"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(messageText, Translator.Translate("ImportWarnings"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         // Warnings can appear without any product being imported; in that case the form is not
@@ -274,7 +274,7 @@ public sealed partial class ProductForm3 : BaseForm
         if (importedProducts == null || !importedProducts.Any())
             return;
 
-        MessageBox.Show(Translator.Diller("ImportCompleted"), Translator.Diller("Information"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+        MessageBox.Show(Translator.Translate("ImportCompleted"), Translator.Translate("Information"), MessageBoxButtons.OK, MessageBoxIcon.Information);
         // The screen reloads by opening a fresh instance and closing this one, so all grids and
         // filters are rebuilt from the data source.
         Form newForm = new ProductForm3();
@@ -314,13 +314,13 @@ public sealed partial class ProductForm3 : BaseForm
         comboBoxType.ValueMember = TableNames.Value;
 
         comboBoxType.Items.Clear();
-        comboBoxType.Items.Add(new ComboItem(TableNames.NOTCOUNT, Translator.Diller(TableNames.NOTCOUNT)));
-        comboBoxType.Items.Add(new ComboItem(TableNames.SERVICE, Translator.Diller(TableNames.SERVIC)));
-        comboBoxType.Items.Add(new ComboItem(TableNames.PRODUCTIONMATERIAL, Translator.Diller(TableNames.PRODUCTIONMATERIAL)));
-        comboBoxType.Items.Add(new ComboItem(TableNames.SELLINGMATERIAL, Translator.Diller(TableNames.SELLINGMATERIAL)));
-        comboBoxType.Items.Add(new ComboItem(TableNames.INVENTORYITEM, Translator.Diller(TableNames.INVENTORYITEM)));
+        comboBoxType.Items.Add(new ComboItem(TableNames.NOTCOUNT, Translator.Translate(TableNames.NOTCOUNT)));
+        comboBoxType.Items.Add(new ComboItem(TableNames.SERVICE, Translator.Translate(TableNames.SERVIC)));
+        comboBoxType.Items.Add(new ComboItem(TableNames.PRODUCTIONMATERIAL, Translator.Translate(TableNames.PRODUCTIONMATERIAL)));
+        comboBoxType.Items.Add(new ComboItem(TableNames.SELLINGMATERIAL, Translator.Translate(TableNames.SELLINGMATERIAL)));
+        comboBoxType.Items.Add(new ComboItem(TableNames.INVENTORYITEM, Translator.Translate(TableNames.INVENTORYITEM)));
         comboBoxType.Items.Add(new ComboItem(TableNames.SELLINGPRODUCT, Translator.Translate(TableNames.SELLINGPRODUCT)));
-        comboBoxType.Items.Add(new ComboItem(TableNames.GROUP, Translator.Diller(TableNames.GROUP)));
+        comboBoxType.Items.Add(new ComboItem(TableNames.GROUP, Translator.Translate(TableNames.GROUP)));
 
         // Choosing index 0 can raise SelectedIndexChanged on the type box while the group boxes
         // are still showing their placeholder text.

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 public sealed partial class ProductListForm
 {
-    private void fio()
+    private void InitializeComponent()
     {
         panel3 = new GroupBox();
         lblMarkaGrubu = new Label();

@@ -64,7 +64,7 @@ public sealed partial class ProductListForm
         if (miktar <= 0m)
             return "Miktar sıfırdan büyük olmalı.";
         if (miktar > stok)
-            return "Stokta " + ReportViewer.dfr(stok) + " var, daha fazlası aktarılamaz.";
+            return "Stokta " + ReportViewer.FormatQuantity(stok) + " var, daha fazlası aktarılamaz.";
         return null;
     }
 
@@ -98,7 +98,7 @@ public sealed partial class ProductListForm
             aktarimMiktarlari[kalem] = toplam;
             transferList.ResetItem(transferList.IndexOf(kalem));
         }
-        lblBilgi.Text = urun.urunAdi + ": " + ReportViewer.dfr(toplam);
+        lblBilgi.Text = urun.urunAdi + ": " + ReportViewer.FormatQuantity(toplam);
         return true;
     }
 
@@ -108,7 +108,7 @@ public sealed partial class ProductListForm
         if (bunifDataGridView4.Columns[e.ColumnIndex].Name == "Miktar" && e.RowIndex >= 0 && e.RowIndex < transferList.Count
             && aktarimMiktarlari.TryGetValue(transferList[e.RowIndex], out decimal miktar))
         {
-            e.Value = ReportViewer.dfr(miktar);
+            e.Value = ReportViewer.FormatQuantity(miktar);
             e.FormattingApplied = true;
         }
     }
@@ -120,7 +120,7 @@ public sealed partial class ProductListForm
             return;
         ProductItem kalem = transferList[e.RowIndex];
         Clss_Urunler urun = stokKartlari.FirstOrDefault(u => u.stokId.ToString() == kalem.stokId);
-        string hata = !decimal.TryParse(Convert.ToString(e.FormattedValue), NumberStyles.Number, ReportViewer.dfr(), out decimal miktar)
+        string hata = !decimal.TryParse(Convert.ToString(e.FormattedValue), NumberStyles.Number, ReportViewer.GetCulture(), out decimal miktar)
             ? "Miktar bir sayı olmalı."
             : MiktarHatasi(miktar, urun != null ? urun.mevcutStok : 0m);
         if (hata != null)

@@ -12,7 +12,7 @@ public sealed partial class ProductListForm : BaseForm
 {
     public ProductListForm()
     {
-        fio();
+        InitializeComponent();
         // Both grids bind straight to BindingLists, so adding or removing list items updates the
         // grids without rebinding.
         dgwStoklar.DataSource = stockList;
@@ -20,7 +20,7 @@ public sealed partial class ProductListForm : BaseForm
         dgwStoklar.AllowUserToAddRows = false;
         bunifDataGridView4.DataSource = transferList;
         bunifDataGridView4.AllowUserToAddRows = false;
-        reportViewer.dfr(this, 1300, 950);
+        reportViewer.SetupFormToScreen(this, 1300, 950);
     }
 
     protected override void OnActivated(EventArgs e)
@@ -56,8 +56,8 @@ public sealed partial class ProductListForm : BaseForm
         // boxes only; deeper controls get none.
         foreach (Control control in Controls)
         {
-            control.MouseEnter += new EventHandler(reportViewer.dfr);
-            control.MouseLeave += new EventHandler(reportViewer.dfs);
+            control.MouseEnter += new EventHandler(reportViewer.Control_MouseEnter);
+            control.MouseLeave += new EventHandler(reportViewer.Control_MouseLeave);
             GroupBox groupBox = control as GroupBox;
             if (groupBox != null)
             {
@@ -66,8 +66,8 @@ public sealed partial class ProductListForm : BaseForm
                     Button button = child as Button;
                     if (button != null)
                     {
-                        button.MouseEnter += new EventHandler(reportViewer.dfr);
-                        button.MouseLeave += new EventHandler(reportViewer.dfs);
+                        button.MouseEnter += new EventHandler(reportViewer.Control_MouseEnter);
+                        button.MouseLeave += new EventHandler(reportViewer.Control_MouseLeave);
                     }
                 }
             }
@@ -102,8 +102,8 @@ public sealed partial class ProductListForm : BaseForm
                 cmbUrunGrubu.Items.Add(group.grupAdi);
             }
         }
-        cmbMarkaGrubu.Text = Translator.bby(StringDecoder.bcq(-1572100209));
-        cmbUrunGrubu.Text = Translator.bby(StringDecoder.bcq(-1572100209));
+        cmbMarkaGrubu.Text = Translator.Translate(StringDecoder.bcq(-1572100209));
+        cmbUrunGrubu.Text = Translator.Translate(StringDecoder.bcq(-1572100209));
         // Handlers are attached after the default text is set, so filling the boxes does not
         // trigger fim; each extra call adds another subscription.
         cmbMarkaGrubu.SelectedIndexChanged += new EventHandler(fim);

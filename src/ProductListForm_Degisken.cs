@@ -7,7 +7,7 @@ public sealed partial class ProductListForm : BaseForm
 {
     private List<ProductItem> productItems = new List<ProductItem>();
 
-    private IDataService dataService = SessionStore.acu();
+    private IDataService dataService = SessionStore.GetDataService();
 
     private ReportViewer reportViewer = new ReportViewer();
 

@@ -25,7 +25,7 @@ public sealed partial class ProductPickerForm : BaseForm
 
 	private BindingList<Clss_Urunler> filteredProducts = new BindingList<Clss_Urunler>();
 
-	private IDataService dataService = SessionStore.acu();
+	private IDataService dataService = SessionStore.GetDataService();
 
 	private ReportViewer reportViewer = new ReportViewer();
 
@@ -59,7 +59,7 @@ public sealed partial class ProductPickerForm : BaseForm
 		// Stops the grid from showing a blank row for a new product.
 		productGrid.AllowUserToAddRows = false;
 		productGrid.DataBindingComplete += ProductGrid_DataBindingComplete;
-		reportViewer.dfr(this, 1186.0, 667.0);
+		reportViewer.SetupFormToScreen(this, 1186.0, 667.0);
 	}
 
 	/// <summary>

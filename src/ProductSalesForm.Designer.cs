@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 public sealed partial class ProductSalesForm
 {
-    private void bap()
+    private void InitializeComponent()
     {
         groupBox1 = new GroupBox();
         label3 = new Label();

@@ -63,7 +63,7 @@ public sealed partial class ProductSalesForm : BaseForm
 
     private BindingList<ProductItem> productItems = new BindingList<ProductItem>();
 
-    private IDataService dataService = SessionStore.acu();
+    private IDataService dataService = SessionStore.GetDataService();
 
     private ReportViewer reportViewer = new ReportViewer();
 
@@ -71,7 +71,7 @@ public sealed partial class ProductSalesForm : BaseForm
 
     public ProductSalesForm()
     {
-        bap();
+        InitializeComponent();
         // Bound before any rows exist so the grid tracks later Add and Clear calls on the list
         // without rebinding.
         productsGrid.DataSource = products;
@@ -80,7 +80,7 @@ public sealed partial class ProductSalesForm : BaseForm
         productsGrid.AllowUserToAddRows = false;
         productItemsGrid.DataSource = productItems;
         productItemsGrid.AllowUserToAddRows = false;
-        reportViewer.dfr(this, 1300.0, 731.0);
+        reportViewer.SetupFormToScreen(this, 1300.0, 731.0);
     }
 
     protected override void OnActivated(EventArgs e)
@@ -109,8 +109,8 @@ public sealed partial class ProductSalesForm : BaseForm
         // deeper nesting is not walked.
         foreach (Control item in controls)
         {
-            item.MouseEnter += reportViewer.dfr;
-            item.MouseLeave += reportViewer.dfs;
+            item.MouseEnter += reportViewer.Control_MouseEnter;
+            item.MouseLeave += reportViewer.Control_MouseLeave;
             GroupBox groupBox = item as GroupBox;
             if (groupBox != null)
             {
@@ -120,8 +120,8 @@ public sealed partial class ProductSalesForm : BaseForm
                     Button button = item2 as Button;
                     if (button != null)
                     {
-                        button.MouseEnter += reportViewer.dfr;
-                        button.MouseLeave += reportViewer.dfs;
+                        button.MouseEnter += reportViewer.Control_MouseEnter;
+                        button.MouseLeave += reportViewer.Control_MouseLeave;
                     }
                 }
             }
@@ -171,8 +171,8 @@ public sealed partial class ProductSalesForm : BaseForm
         }
         // The placeholder text is set before the handlers are attached, so setting it does not
         // trigger bao.
-        mainGroupComboBox.Text = Translator.bby(StringDecoder.bcq(-1572100209));
-        subGroupComboBox.Text = Translator.bby(StringDecoder.bcq(-1572100209));
+        mainGroupComboBox.Text = Translator.Translate(StringDecoder.bcq(-1572100209));
+        subGroupComboBox.Text = Translator.Translate(StringDecoder.bcq(-1572100209));
         // A second call would attach bao again, so a single selection change would run it more
         // than once.
         mainGroupComboBox.SelectedIndexChanged += bao;

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 public sealed partial class ProductsForm
 {
-    private void hoa()
+    private void InitializeComponent()
     {
         panel1 = new Panel();
         label4 = new Label();

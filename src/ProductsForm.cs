@@ -30,8 +30,8 @@ public sealed partial class ProductsForm : BaseForm
     // ===================== CTOR =====================
     public ProductsForm()
     {
-        // hoa runs before any other code in this form, so every field is set before it is used.
-        hoa();
+        // InitializeComponent runs before any other code in this form, so every field is set before it is used.
+        InitializeComponent();
     }
 
 
@@ -48,7 +48,7 @@ public sealed partial class ProductsForm : BaseForm
         currentProduct.urunAdi = textBox1.Text.Trim();
         currentProduct.barkodNo = textBox2.Text.Trim();
         currentProduct.satisFiyati1 = price;
-        GarneVel.SessionStore.acu().SaveProduct(currentProduct);
+        GarneVel.SessionStore.GetDataService().SaveProduct(currentProduct);
         Close();
     }
 

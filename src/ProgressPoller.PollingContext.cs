@@ -12,7 +12,7 @@ public static partial class ProgressPoller
         {
             if (string.IsNullOrEmpty(code) || !BarcodePattern.IsMatch(code))
                 return new PollResult(false, false, "Geçersiz barkod: " + code);
-            bool stored = SessionStore.acu().GetProducts().Any(product => product.barkodNo == code);
+            bool stored = SessionStore.GetDataService().GetProducts().Any(product => product.barkodNo == code);
             return stored ? new PollResult(true, false, name) : new PollResult(false, true, "Ürün bekleniyor: " + name);
         }
     }

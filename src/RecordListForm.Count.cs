@@ -18,7 +18,7 @@ public sealed partial class RecordListForm
 
     private void button1_Click(object sender, EventArgs e)
     {
-        if (!decimal.TryParse(textBox2.Text.Trim(), NumberStyles.Number, ReportViewer.dfr(), out decimal sayilan))
+        if (!decimal.TryParse(textBox2.Text.Trim(), NumberStyles.Number, ReportViewer.GetCulture(), out decimal sayilan))
         {
             label3.Text = Translator.Translate("Sayılan miktar bir sayı olmalı.");
             return;
@@ -61,8 +61,8 @@ public sealed partial class RecordListForm
         row.sayilanStok += sayilan;
         row.fark = Fark(row);
         gsc.ResetItem(gsc.IndexOf(row));
-        label3.Text = row.urunAdi + ": " + Translator.Translate("sayılan") + " " + ReportViewer.dfr(row.sayilanStok)
-            + ", " + Translator.Translate("fark") + " " + ReportViewer.dfr(row.fark);
+        label3.Text = row.urunAdi + ": " + Translator.Translate("sayılan") + " " + ReportViewer.FormatQuantity(row.sayilanStok)
+            + ", " + Translator.Translate("fark") + " " + ReportViewer.FormatQuantity(row.fark);
         return true;
     }
 
@@ -84,7 +84,7 @@ public sealed partial class RecordListForm
         }
         int sayimId = fdr.SaveStockCount(gsc.ToList(), SessionHolder.GetUser()?.kullaniciAdi);
         label3.Text = Translator.Translate("Sayım kaydedildi") + ": " + gsc.Count + " " + Translator.Translate("ürün") + ", "
-            + Translator.Translate("toplam fark") + " " + ReportViewer.dfr(gsc.Sum(r => r.fark));
+            + Translator.Translate("toplam fark") + " " + ReportViewer.FormatQuantity(gsc.Sum(r => r.fark));
         gsc.Clear();
         sayi = 0;
         return sayimId;

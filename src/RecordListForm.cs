@@ -29,7 +29,7 @@ public sealed partial class RecordListForm : BaseForm
     {
         InitializeComponent();
         // Lays the form out at 1184 by 874 through the shared viewer.
-        crs.ApplyLayout(this, 1184, 874);
+        crs.SetupFormToScreen(this, 1184, 874);
     }
 
 

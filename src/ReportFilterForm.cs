@@ -51,7 +51,7 @@ public sealed partial class ReportFilterForm : BaseForm
     {
         this.InitializeComponent();
         // Gives this form a fixed layout size of 500 by 525.
-        this.reportViewer.Configure(this, 500.0, 525.0);
+        this.reportViewer.SetupFormToScreen(this, 500.0, 525.0);
         this.Report = selectedReport;
         this.LoadReport();
         // These handlers are attached after LoadReport, so filling the discount and tax boxes

@@ -27,7 +27,7 @@ public sealed partial class ReportForm
         => dataService.dgp(balance, total, reportDate, userGroup, groupType, userName, searchText);
 
     /// <summary>An administrator's choice in the user box (none: every user); anyone else sees their own sales.</summary>
-    public string GetSelectedUser() => SessionHolder.IsAdmin() ? userComboBox.SelectedValue?.ToString() ?? string.Empty : SessionHolder.hkz();
+    public string GetSelectedUser() => SessionHolder.IsAdmin() ? userComboBox.SelectedValue?.ToString() ?? string.Empty : SessionHolder.GetUserId();
 
     /// <summary>Today from midnight to its last minute, every category, supplier and user (others: their own), no search.</summary>
     public void ResetFilters()
@@ -40,7 +40,7 @@ public sealed partial class ReportForm
         if (SessionHolder.IsAdmin())
             userComboBox.SelectedIndex = -1;
         else if (users.Count > 0)
-            userComboBox.SelectedValue = SessionHolder.GetCurrentUser().pageID;
+            userComboBox.SelectedValue = SessionHolder.GetUser().pageID;
     }
 
     /// <summary>A changed filter (re)starts the debounce, so a burst of changes reloads once.</summary>

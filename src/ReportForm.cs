@@ -193,7 +193,7 @@ public sealed partial class ReportForm : BaseForm
         filterTimer.Interval = 400;
         filterTimer.Tick += OnFilterTimerTick;
         LoadListsAsync();
-        reportViewer.Attach(this, 1664, 950);
+        reportViewer.SetupFormToScreen(this, 1664, 950);
         // Rights and the first load wait for Shown, where the handle exists; LoadReportAsync does
         // nothing without one.
         Shown += async delegate
@@ -202,7 +202,7 @@ public sealed partial class ReportForm : BaseForm
             {
                 button4.Visible = false;
             }
-            Clss_Kullanicilar cCKullanicilar = SessionHolder.GetCurrentUser();
+            Clss_Kullanicilar cCKullanicilar = SessionHolder.GetUser();
             // A right stored as zero disables the matching report type; any non-zero value enables
             // it.
             productEntryRadioButton.Enabled = cCKullanicilar.urunGirisi != 0;

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 public sealed partial class ReportForm3
 {
-    private void bmz()
+    private void InitializeComponent()
     {
         label9 = new Label();
         comboBox1 = new ComboBox();

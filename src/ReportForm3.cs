@@ -37,7 +37,7 @@ public sealed partial class ReportForm3 : BaseForm
     /// </summary>
     private List<Clss_Raporlar> reportList = new List<Clss_Raporlar>();
 
-    private IDataService dataService = SessionStore.acu();
+    private IDataService dataService = SessionStore.GetDataService();
 
     /// <summary>
     /// A blank report object exists from construction, so currentReport is non-null before any row
@@ -140,8 +140,8 @@ public sealed partial class ReportForm3 : BaseForm
     /// </summary>
     public ReportForm3(string gelenHesapCinsi)
     {
-        // bmz must run first, because it creates reportsGrid, which the following lines use.
-        bmz();
+        // InitializeComponent must run first, because it creates reportsGrid, which the following lines use.
+        InitializeComponent();
         // The grid is bound to the binding list, so adding or clearing its items updates the rows
         // on screen.
         reportsGrid.DataSource = reportBindingList;
@@ -149,7 +149,7 @@ public sealed partial class ReportForm3 : BaseForm
         reportsGrid.AllowUserToAddRows = false;
         // This reportViewer overload takes the form and its width and height; ProductSalesForm
         // passes 1300 by 731.
-        reportViewer.dfr(this, 1567.0, 950.0);
+        reportViewer.SetupFormToScreen(this, 1567.0, 950.0);
         hck = gelenHesapCinsi;
         // hio runs inside the constructor, before the form is shown and before any Load handler.
         hio();
@@ -313,12 +313,12 @@ public sealed partial class InputDialog : BaseForm
     private IContainer components = null;
 
     /// <summary>
-    /// hjd builds the dialog's controls; inputText is not set here and stays null until something
+    /// InitializeComponent builds the dialog's controls; inputText is not set here and stays null until something
     /// assigns it.
     /// </summary>
     public InputDialog()
     {
-        hjd();
+        InitializeComponent();
     }
 
     protected override void Dispose(bool disposing)

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 public sealed partial class ReportForm5
 {
-    private void hol()
+    private void InitializeComponent()
     {
         panel1 = new Panel();
         titleLabel = new Label();

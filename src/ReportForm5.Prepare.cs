@@ -29,6 +29,6 @@ public sealed partial class ReportForm5
             flag = false;
             secondText = ex.Message;
         }
-        Translator.bbx(label2, secondText);
+        Translator.SetText(label2, secondText);
     }
 }

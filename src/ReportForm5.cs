@@ -18,7 +18,7 @@ public sealed partial class ReportForm5 : BaseForm
     bool flag = true;
     private List<GarneVel.Clss_Raporlar> reports = new List<GarneVel.Clss_Raporlar>();
     private GarneVel.Clss_Raporlar currentReport = new GarneVel.Clss_Raporlar();
-    private IDataService dataService = SessionStore.acu();
+    private IDataService dataService = SessionStore.GetDataService();
     private ReportViewer reportViewer = new ReportViewer();
     private DataGridView reportsGrid;
     private TextBox reportPathTextBox;
@@ -39,19 +39,19 @@ public sealed partial class ReportForm5 : BaseForm
     // ===================== CTOR =====================
     public ReportForm5(int mActiveRaporRef, string mActiveRaporAdi, string mActiveRaporYol, int mActiveRaporSira, string sSkmainMenuAcilisYazisi)
     {
-        // hol must run first because it creates the grid, title label, path box and date pickers
+        // InitializeComponent must run first because it creates the grid, title label, path box and date pickers
         // used below.
-        hol();
+        InitializeComponent();
         // Binding to a BindingList lets the grid follow rows that are added or removed later.
         reportsGrid.DataSource = reportBindingList;
         // Rows come only from the bound list, so the grid's new-row line is turned off.
         reportsGrid.AllowUserToAddRows = false;
         // The size is passed as width 1300 and height 731.
-        reportViewer.dfr(this, 1300, 731);
+        reportViewer.SetupFormToScreen(this, 1300, 731);
         dms(mActiveRaporRef);
         dmt(mActiveRaporSira);
-        Translator.bbx(this, mActiveRaporAdi);
-        Translator.bbx(this.titleLabel, Translator.bbz(sSkmainMenuAcilisYazisi) + StringDecoder.bcq(-1572197958) + mActiveRaporAdi);
+        Translator.SetText(this, mActiveRaporAdi);
+        Translator.SetText(this.titleLabel, Translator.Translate(sSkmainMenuAcilisYazisi) + StringDecoder.bcq(-1572197958) + mActiveRaporAdi);
 
         this.reportPathTextBox.Text = mActiveRaporYol;
         // The default range runs from 1 January of the current year to now.

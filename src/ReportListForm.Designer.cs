@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 public sealed partial class ReportListForm
 {
-    private void hpv()
+    private void InitializeComponent()
     {
         label5 = new Label();
         startDatePicker = new DateTimePicker();

@@ -51,14 +51,14 @@ public sealed partial class ReportListForm
         endTimeComboBox.Text = "23:59";
         Load += (sender, e) =>
         {
-            string all = Translator.bby("-1");
+            string all = Translator.Translate("-1");
             userComboBox.DataSource = users;
             userComboBox.ValueMember = "pageID";
             userComboBox.DisplayMember = "kullaniciAdi";
             userComboBox.SelectedIndex = users.FindIndex(u => u.pageID.ToString() == userFilter);
             if (userComboBox.SelectedIndex < 0)
                 userComboBox.Text = all;
-            userComboBox.Enabled = SessionHolder.hky();
+            userComboBox.Enabled = SessionHolder.IsAdmin();
             groupComboBox.Items.AddRange(ReportViewer.GrupAdlari(groups, "Kategori", all));
             typeComboBox.Items.AddRange(ReportViewer.GrupAdlari(groups, "Tedarikçi", all));
             groupComboBox.Text = string.IsNullOrEmpty(groupFilter) ? all : groupFilter;

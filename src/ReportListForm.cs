@@ -31,7 +31,7 @@ public sealed partial class ReportListForm : BaseForm
     private List<Clss_Raporlar> reports = new List<Clss_Raporlar>();
     private List<GroupInfo> groups = new List<GroupInfo>();
     private List<Clss_Kullanicilar> users = new List<Clss_Kullanicilar>();
-    private IDataService dataService = SessionStore.acu();
+    private IDataService dataService = SessionStore.GetDataService();
     private Clss_Raporlar selectedReport = new Clss_Raporlar();
     private BindingList<Clss_Raporlar> reportBinding = new BindingList<Clss_Raporlar>();
     private ReportViewer reportViewer = new ReportViewer();
@@ -48,7 +48,7 @@ public sealed partial class ReportListForm : BaseForm
     public ReportListForm(DateTimePicker startPicker, DateTimePicker endPicker, List<Clss_Kullanicilar> userList, List<GroupInfo> groupList,
        string userValue, string groupValue, string typeValue, string reportNoValue, List<Clss_Raporlar> reportList)
     {
-        hpv();
+        InitializeComponent();
 
         dataGridView1.DataSource = reportBinding;
         dataGridView1.AllowUserToAddRows = false;
@@ -71,12 +71,12 @@ public sealed partial class ReportListForm : BaseForm
             // 08:30 adds 8.5 / 24 = 0.354166.
             dzj(startDatePicker.Value.Date.Add(starttime).ToOADate());
             dzk(endDatePicker.Value.Date.Add(endtimess).ToOADate());
-            dzm(groupComboBox.Text == Translator.bby("-1") ? string.Empty : groupComboBox.Text);
-            // If hky() is true the user combo is used ("-1" text means no filter); otherwise the
-            // user is always the one from hkz().
-            dzq(SessionHolder.hky() ? userComboBox.Text == Translator.bby("-1") ? string.Empty : userComboBox.SelectedValue?.ToString() ?? string.Empty : SessionHolder.hkz());
-            dzn(typeComboBox.Text == Translator.bby("-1") ? string.Empty : typeComboBox.Text);
-            dzp(ReportViewer.dfr(reportNoTextBox.Text));
+            dzm(groupComboBox.Text == Translator.Translate("-1") ? string.Empty : groupComboBox.Text);
+            // If IsAdmin() is true the user combo is used ("-1" text means no filter); otherwise the
+            // user is always the one from GetUserId().
+            dzq(SessionHolder.IsAdmin() ? userComboBox.Text == Translator.Translate("-1") ? string.Empty : userComboBox.SelectedValue?.ToString() ?? string.Empty : SessionHolder.GetUserId());
+            dzn(typeComboBox.Text == Translator.Translate("-1") ? string.Empty : typeComboBox.Text);
+            dzp(ReportViewer.Normalize(reportNoTextBox.Text));
 
             string userName = dzl();
             string groupName = dzm();
@@ -109,7 +109,7 @@ public sealed partial class ReportListForm : BaseForm
         // must be kept.
         dzj(false);
 
-        reportViewer.dfr(this, 1655, 950);
+        reportViewer.SetupFormToScreen(this, 1655, 950);
 
         startDatePicker.Value = startPicker.Value;
         endDatePicker.Value = endPicker.Value;

@@ -9,8 +9,6 @@ public sealed partial class ReportViewer
     /// <summary>A search box's text without the spaces, tabs and wildcards around it.</summary>
     public static string Normalize(string text) => (text ?? string.Empty).Trim(trimCharacters);
 
-    public static string dfr(string text) => Normalize(text);
-
     /// <summary>The (translated) caption kept under the key.</summary>
     public static string GetCaption(string key) => Translator.Translate(key);
 

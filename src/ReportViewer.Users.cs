@@ -9,7 +9,7 @@ public sealed partial class ReportViewer
     /// </summary>
     public async Task TabloyuDoldurAsync(DataGridView grid)
     {
-        List<Clss_Kullanicilar> users = await Task.Run(() => SessionStore.acu().GetUsers());
+        List<Clss_Kullanicilar> users = await Task.Run(() => SessionStore.GetDataService().GetUsers());
         grid.DataSource = users;
     }
 }

@@ -15,7 +15,7 @@ public sealed partial class ReportViewer
     /// Gives the form its design size, shrunk with its controls where the screen is smaller, and
     /// centres it.
     /// </summary>
-    public void dfr(Form form, double width, double height)
+    public void SetupFormToScreen(Form form, double width, double height)
     {
         Rectangle area = Screen.PrimaryScreen.WorkingArea;
         double scale = Math.Min(1.0, Math.Min(area.Width / width, area.Height / height));
@@ -26,20 +26,8 @@ public sealed partial class ReportViewer
             form.Scale(new SizeF((float)scale, (float)scale));
     }
 
-    public void Configure(Form form, double width, double height) => dfr(form, width, height);
-
-    public void ApplyLayout(Form form, int width, int height) => dfr(form, width, height);
-
-    public void ResizeForm(Form form, int width, int height) => dfr(form, width, height);
-
-    public void SetupFormToScreen(Form form, int width, int height) => dfr(form, width, height);
-
-    public void Attach(Form form, int width, int height) => dfr(form, width, height);
-
-    public void BoyutlariBelirle(Form form, int width, int height) => dfr(form, width, height);
-
     /// <summary>Colours the control the mouse enters.</summary>
-    public void dfr(object sender, EventArgs e)
+    public void Control_MouseEnter(object sender, EventArgs e)
     {
         if (sender is Control control)
         {
@@ -50,7 +38,7 @@ public sealed partial class ReportViewer
     }
 
     /// <summary>Gives the control the mouse leaves its colour back.</summary>
-    public void dfs(object sender, EventArgs e)
+    public void Control_MouseLeave(object sender, EventArgs e)
     {
         if (sender is Control control && hoverColors.TryGetValue(control, out Color color))
         {
@@ -59,21 +47,13 @@ public sealed partial class ReportViewer
         }
     }
 
-    public void Control_MouseEnter(object sender, EventArgs e) => dfr(sender, e);
-
-    public void Control_MouseLeave(object sender, EventArgs e) => dfs(sender, e);
-
     /// <summary>Sets the phone number mask on the boxes.</summary>
-    public static void dfr(MaskedTextBox[] boxes)
+    public static void MaskeleriAyarla(MaskedTextBox[] boxes)
     {
         foreach (MaskedTextBox box in boxes)
             box.Mask = "(000) 000 00 00";
     }
 
-    public static void Configure(MaskedTextBox[] boxes) => dfr(boxes);
-
-    public static void MaskeleriAyarla(MaskedTextBox[] boxes) => dfr(boxes);
-
     /// <summary>The program's culture, Turkish.</summary>
-    public static CultureInfo dfr() => CultureInfo.GetCultureInfo("tr-TR");
+    public static CultureInfo GetCulture() => CultureInfo.GetCultureInfo("tr-TR");
 }

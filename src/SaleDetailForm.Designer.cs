@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 public sealed partial class SaleDetailForm
 {
-    private void egi()
+    private void InitializeComponent()
     {
         label5 = new Label();
         dateTimePicker1 = new DateTimePicker();

@@ -32,7 +32,7 @@ public sealed partial class SaleDetailForm : BaseForm
     #region Değişkenler
 
     private BindingList<Clss_Raporlar> reportBinding = new BindingList<Clss_Raporlar>();
-    private IDataService dataService = SessionStore.acu();
+    private IDataService dataService = SessionStore.GetDataService();
     private ReportViewer reportViewer = new ReportViewer();
     private double? discountValue;
     private double? totalValue;
@@ -51,9 +51,9 @@ public sealed partial class SaleDetailForm : BaseForm
     /// </summary>
     public SaleDetailForm()
     {
-        egi();
+        InitializeComponent();
 
-        reportViewer.dfr(this, 1234, 619);
+        reportViewer.SetupFormToScreen(this, 1234, 619);
 
         dataGridView1.DataSource = reportBinding;
         dataGridView1.AllowUserToAddRows = false;

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 public sealed partial class SalesForm
 {
-    private void bxw()
+    private void InitializeComponent()
     {
         components = new System.ComponentModel.Container();
         label1 = new Label();

@@ -26,7 +26,7 @@ public sealed partial class SalesForm
         {
             try
             {
-                return SessionStore.acu().SendPaymentRequest();
+                return SessionStore.GetDataService().SendPaymentRequest();
             }
             catch (Exception exception)
             {
@@ -191,7 +191,7 @@ public sealed partial class SalesForm
     /// <summary>Shows this till's cart on the customer display, when one is open.</summary>
     private void bwx()
     {
-        var cartForm = CartForm.hcq;
+        var cartForm = CartForm.Instance;
         if (cartForm != null && !cartForm.IsDisposed)
         {
             cartForm.ShowCart(formId, cartItems, totalTextBox.Text);
@@ -308,7 +308,7 @@ public sealed partial class SalesForm
     /// <summary>Opens the customer display (one for all tills), showing this till's cart.</summary>
     private void CartDisplayButton_Click(object sender, EventArgs e)
     {
-        if (CartForm.hcq == null || CartForm.hcq.IsDisposed)
+        if (CartForm.Instance == null || CartForm.Instance.IsDisposed)
         {
             new CartForm().Show();
         }

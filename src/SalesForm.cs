@@ -51,7 +51,7 @@ public sealed partial class SalesForm : BaseForm
 
     public SalesForm()
     {
-        bxw();
+        InitializeComponent();
 
         int panelWidth, panelHeight;
 
@@ -96,7 +96,7 @@ public sealed partial class SalesForm : BaseForm
 
         hjh();
 
-        reportViewer.dfr(this, panelWidth, panelHeight);
+        reportViewer.SetupFormToScreen(this, panelWidth, panelHeight);
 
         bxn();
     }
@@ -217,7 +217,7 @@ public sealed partial class SalesForm : BaseForm
 
         base.OnFormClosed(e);
 
-        var cartForm = CartForm.hcq;
+        var cartForm = CartForm.Instance;
 
         if (cartForm == null || cartForm.hom() != formId)
         {
@@ -434,7 +434,7 @@ public sealed partial class SalesForm : BaseForm
     }
 
     private ReportViewer reportViewer = new ReportViewer();
-    IDataService dataService = SessionStore.acu();
+    IDataService dataService = SessionStore.GetDataService();
 
     Clss_Musteriler customer = new Clss_Musteriler();
     Clss_Urunler product = new Clss_Urunler();
@@ -475,12 +475,12 @@ public sealed partial class SalesForm : BaseForm
 
             if (mixedSigns)
             {
-                MessageBox.Show(Translator.bbx(StringDecoder.bcq(-1572187080), new object[] { Environment.NewLine, Environment.NewLine }), Translator.bby(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Translator.Format(StringDecoder.bcq(-1572187080), new object[] { Environment.NewLine, Environment.NewLine }), Translator.Translate(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 return;
             }
 
-            AmountDialog amountDialog = new AmountDialog(Translator.bby(StringDecoder.bcq(-1572187042)), Translator.bby(StringDecoder.bcq(-1572144217)), totalTextBox.Text, Translator.bby(StringDecoder.bcq(-1572144255)));
+            AmountDialog amountDialog = new AmountDialog(Translator.Translate(StringDecoder.bcq(-1572187042)), Translator.Translate(StringDecoder.bcq(-1572144217)), totalTextBox.Text, Translator.Translate(StringDecoder.bcq(-1572144255)));
 
             try
             {
@@ -502,14 +502,14 @@ public sealed partial class SalesForm : BaseForm
                     // -100 or less is refused.
                     if (total >= 0 && (entered >= total || entered < 0))
                     {
-                        MessageBox.Show(Translator.bbx(StringDecoder.bcq(-1572187020), new object[] { totalTextBox.Text }), Translator.bby(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(Translator.Format(StringDecoder.bcq(-1572187020), new object[] { totalTextBox.Text }), Translator.Translate(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                         return;
                     }
 
                     if (total < 0 && entered <= total)
                     {
-                        MessageBox.Show(Translator.bby(StringDecoder.bcq(-1572185373)), Translator.bby(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(Translator.Translate(StringDecoder.bcq(-1572185373)), Translator.Translate(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                         return;
                     }
@@ -531,7 +531,7 @@ public sealed partial class SalesForm : BaseForm
                         {
                             // Counter mode 0 records the payment directly. Any other mode stores
                             // the ratios and waits for the device to confirm.
-                            if (CounterState.eei() == 0)
+                            if (CounterState.GetConnectionType() == 0)
                             {
                                 await bwp(StringDecoder.bcq(-1572144328), enteredRatio, remainderRatio, 0, 0);
                             }
@@ -558,7 +558,7 @@ public sealed partial class SalesForm : BaseForm
 
                     else
                     {
-                        MessageBox.Show(Translator.bby(StringDecoder.bcq(-1572186998)), Translator.bby(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(Translator.Translate(StringDecoder.bcq(-1572186998)), Translator.Translate(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
                 }
@@ -591,7 +591,7 @@ public sealed partial class SalesForm : BaseForm
             return;
         }
 
-        if (CounterState.eei() == 0)
+        if (CounterState.GetConnectionType() == 0)
         {
             await bwp(StringDecoder.bcq(-1572144347), 0, 1, 0, 0);
         }
@@ -626,7 +626,7 @@ public sealed partial class SalesForm : BaseForm
         {
             deviceMessageLabel.Text = status.Item2;
 
-            messageLabel.Text = Translator.bbx(StringDecoder.bcq(-1572198420), new object[] { status.Item2, totalTextBox.Text });
+            messageLabel.Text = Translator.Format(StringDecoder.bcq(-1572198420), new object[] { status.Item2, totalTextBox.Text });
 
             return;
         }
@@ -643,7 +643,7 @@ public sealed partial class SalesForm : BaseForm
 
                 hka();
 
-                deviceMessageLabel.Text = Translator.bby(StringDecoder.bcq(-1572186831));
+                deviceMessageLabel.Text = Translator.Translate(StringDecoder.bcq(-1572186831));
 
                 // HideStatusAfter is not awaited, so the label hides itself later while this
                 // handler returns.
@@ -679,7 +679,7 @@ public sealed partial class SalesForm : BaseForm
 
             hjw(false);
 
-            messageLabel.Text = Translator.bbx(StringDecoder.bcq(-1572187109), new object[] { Environment.NewLine, expiryDate, Environment.NewLine, daysLeft, Environment.NewLine, Environment.NewLine });
+            messageLabel.Text = Translator.Format(StringDecoder.bcq(-1572187109), new object[] { Environment.NewLine, expiryDate, Environment.NewLine, daysLeft, Environment.NewLine, Environment.NewLine });
 
             await Task.Delay(5000);
 
@@ -703,7 +703,7 @@ public sealed partial class SalesForm : BaseForm
             return;
         }
 
-        if (CounterState.eei() == 0)
+        if (CounterState.GetConnectionType() == 0)
         {
             await bwp(StringDecoder.bcq(-1572087501), 1, 0, 0, 0);
         }
@@ -749,7 +749,7 @@ public sealed partial class SalesForm : BaseForm
             return;
         }
 
-        if (CounterState.eei() == 0)
+        if (CounterState.GetConnectionType() == 0)
         {
             await bwp(StringDecoder.bcq(-1572087449), 0, 0, 0, 1);
 
@@ -773,7 +773,7 @@ public sealed partial class SalesForm : BaseForm
     /// </summary>
     private async void PayThirdType()
     {
-        if (CounterState.eei() == 0)
+        if (CounterState.GetConnectionType() == 0)
         {
             await bwp(StringDecoder.bcq(-1572087466), 0, 0, 1, 0);
         }
@@ -805,7 +805,7 @@ public sealed partial class SalesForm : BaseForm
 
         if (customer.idNo == 0)
         {
-            MessageBox.Show(Translator.bby(StringDecoder.bcq(-1572186962)), Translator.bby(StringDecoder.bcq(-1572186929)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(Translator.Translate(StringDecoder.bcq(-1572186962)), Translator.Translate(StringDecoder.bcq(-1572186929)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
             bxj();
 
@@ -818,12 +818,12 @@ public sealed partial class SalesForm : BaseForm
 
             if (mixedSigns)
             {
-                MessageBox.Show(Translator.bbx(StringDecoder.bcq(-1572186905), new object[] { Environment.NewLine, Environment.NewLine }), Translator.bby(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Translator.Format(StringDecoder.bcq(-1572186905), new object[] { Environment.NewLine, Environment.NewLine }), Translator.Translate(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 return;
             }
 
-            AmountDialog amountDialog = new AmountDialog(Translator.bby(StringDecoder.bcq(-1572186883)), Translator.bby(StringDecoder.bcq(-1572144217)), totalTextBox.Text, Translator.bby(StringDecoder.bcq(-1572144277)));
+            AmountDialog amountDialog = new AmountDialog(Translator.Translate(StringDecoder.bcq(-1572186883)), Translator.Translate(StringDecoder.bcq(-1572144217)), totalTextBox.Text, Translator.Translate(StringDecoder.bcq(-1572144277)));
 
             try
             {
@@ -840,14 +840,14 @@ public sealed partial class SalesForm : BaseForm
 
                     if (total >= 0 && (entered >= total || entered < 0))
                     {
-                        MessageBox.Show(Translator.bbx(StringDecoder.bcq(-1572187020), new object[] { totalTextBox.Text }), Translator.bby(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(Translator.Format(StringDecoder.bcq(-1572187020), new object[] { totalTextBox.Text }), Translator.Translate(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                         return;
                     }
 
                     if (total < 0 && entered <= total)
                     {
-                        MessageBox.Show(Translator.bby(StringDecoder.bcq(-1572185373)), Translator.bby(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(Translator.Translate(StringDecoder.bcq(-1572185373)), Translator.Translate(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                         return;
                     }
@@ -882,7 +882,7 @@ public sealed partial class SalesForm : BaseForm
 
                                 else
                                 {
-                                    var answer = MessageBox.Show(Translator.bby(StringDecoder.bcq(-1572186861)), Translator.bby(StringDecoder.bcq(-1572186929)), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                                    var answer = MessageBox.Show(Translator.Translate(StringDecoder.bcq(-1572186861)), Translator.Translate(StringDecoder.bcq(-1572186929)), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
                                     if (answer == DialogResult.Yes)
                                     {
@@ -901,7 +901,7 @@ public sealed partial class SalesForm : BaseForm
                         // paths record the same split.
                         async void PayRest()
                         {
-                            if (CounterState.eei() == 0)
+                            if (CounterState.GetConnectionType() == 0)
                             {
                                 await bwp(StringDecoder.bcq(-1572144735), enteredRatio, 0, accountRatio, 0);
                             }
@@ -921,7 +921,7 @@ public sealed partial class SalesForm : BaseForm
 
                     else
                     {
-                        MessageBox.Show(Translator.bby(StringDecoder.bcq(-1572186998)), Translator.bby(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(Translator.Translate(StringDecoder.bcq(-1572186998)), Translator.Translate(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
@@ -991,7 +991,7 @@ public sealed partial class SalesForm : BaseForm
 
         if (customer.idNo == 0)
         {
-            MessageBox.Show(Translator.bby(StringDecoder.bcq(-1572186962)), Translator.bby(StringDecoder.bcq(-1572186929)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(Translator.Translate(StringDecoder.bcq(-1572186962)), Translator.Translate(StringDecoder.bcq(-1572186929)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
             bxj();
 
@@ -1016,7 +1016,7 @@ public sealed partial class SalesForm : BaseForm
 
             else
             {
-                var answer = MessageBox.Show(Translator.bby(StringDecoder.bcq(-1572186861)), Translator.bby(StringDecoder.bcq(-1572186929)), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                var answer = MessageBox.Show(Translator.Translate(StringDecoder.bcq(-1572186861)), Translator.Translate(StringDecoder.bcq(-1572186929)), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
                 if (answer == DialogResult.Yes)
                 {
@@ -1039,7 +1039,7 @@ public sealed partial class SalesForm : BaseForm
             return;
         }
 
-        if (!await ConnectionGuard.hhy(true))
+        if (!await ConnectionGuard.CheckConnectionAsync(true))
         {
             return;
         }
@@ -1060,7 +1060,7 @@ public sealed partial class SalesForm : BaseForm
                 return;
             }
 
-            messageLabel.Text = Translator.bbx(StringDecoder.bcq(-1572198723), new object[] { Environment.NewLine, expiryDate, Environment.NewLine, Environment.NewLine });
+            messageLabel.Text = Translator.Format(StringDecoder.bcq(-1572198723), new object[] { Environment.NewLine, expiryDate, Environment.NewLine, Environment.NewLine });
 
             await Task.Delay(6000);
 
@@ -1080,7 +1080,7 @@ public sealed partial class SalesForm : BaseForm
         {
             var searchState = new SearchState();
 
-            messageLabel.Text = Translator.bbx(StringDecoder.bcq(-1572185150), new object[] { totalTextBox.Text });
+            messageLabel.Text = Translator.Format(StringDecoder.bcq(-1572185150), new object[] { totalTextBox.Text });
 
             // The short delay lets the message label repaint before the send work runs.
             await Task.Delay(100);
@@ -1113,18 +1113,18 @@ public sealed partial class SalesForm : BaseForm
 
             else
             {
-                messageLabel.Text = Translator.bby(StringDecoder.bcq(-1572198597));
+                messageLabel.Text = Translator.Translate(StringDecoder.bcq(-1572198597));
 
                 deviceMessageLabel.Visible = false;
 
                 var deviceMessage = string.Empty;
 
-                if (CounterState.eei() == 1)
+                if (CounterState.GetConnectionType() == 1)
                 {
                     deviceMessage = StringDecoder.bcq(-1572198575);
                 }
 
-                else if (CounterState.eei() == 2)
+                else if (CounterState.GetConnectionType() == 2)
                 {
                     deviceMessage = StringDecoder.bcq(-1572198551);
                 }

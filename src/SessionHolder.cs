@@ -7,17 +7,10 @@ public static class SessionHolder
 
     public static void SetUser(Clss_Kullanicilar user) => currentUser = user;
 
-    public static Clss_Kullanicilar chj() => currentUser;
-
     public static Clss_Kullanicilar GetUser() => currentUser;
-
-    public static Clss_Kullanicilar GetCurrentUser() => GetUser();
 
     public static bool IsAdmin() => currentUser != null && currentUser.admin == 1;
 
-    /// <summary>Whether the user may pick any user in the report filters.</summary>
-    public static bool hky() => IsAdmin();
-
     /// <summary>The logged-in user's id, the value of the user filter.</summary>
-    public static string hkz() => currentUser == null ? string.Empty : currentUser.pageID.ToString();
+    public static string GetUserId() => currentUser == null ? string.Empty : currentUser.pageID.ToString();
 }

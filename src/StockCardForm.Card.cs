@@ -26,8 +26,8 @@ public sealed partial class StockCardForm
         {
             if (control is Button)
             {
-                control.MouseEnter += reportViewer.dfr;
-                control.MouseLeave += reportViewer.dfs;
+                control.MouseEnter += reportViewer.Control_MouseEnter;
+                control.MouseLeave += reportViewer.Control_MouseLeave;
             }
         }
     }
@@ -56,7 +56,7 @@ public sealed partial class StockCardForm
         if (key != null && key.KeyCode >= Keys.A && key.KeyCode <= Keys.Z)
         {
             string letter = ((char)key.KeyCode).ToString();
-            typed = (key.Shift ? letter : letter.ToLower(ReportViewer.dfr()))[0];
+            typed = (key.Shift ? letter : letter.ToLower(ReportViewer.GetCulture()))[0];
         }
         else if (key != null && key.KeyCode >= Keys.D0 && key.KeyCode <= Keys.D9)
             typed = (char)('0' + (key.KeyCode - Keys.D0));
@@ -117,7 +117,7 @@ public sealed partial class StockCardForm
 
     private void Kaydet(decimal stock, decimal minStock, decimal purchasePrice, decimal salePrice1, decimal salePrice2, decimal salePrice3, int vat)
     {
-        hcy.barkodNo = inputBarcode.Text.Trim().ToUpper(ReportViewer.dfr());
+        hcy.barkodNo = inputBarcode.Text.Trim().ToUpper(ReportViewer.GetCulture());
         hcy.urunAdi = txtProductName.Text.Trim();
         hcy.stokKodu = txtStockCode.Text.Trim();
         hcy.urunGrubu = ComboValue(cmbGroup, hcy.urunGrubu);
@@ -172,7 +172,7 @@ public sealed partial class StockCardForm
         string text = box.Text.Trim();
         if (text.Length == 0)
             return 0m;
-        if (decimal.TryParse(text, NumberStyles.Number, ReportViewer.dfr(), out decimal value) && value >= 0m)
+        if (decimal.TryParse(text, NumberStyles.Number, ReportViewer.GetCulture(), out decimal value) && value >= 0m)
             return value;
         invalid = invalid ?? box;
         return 0m;

@@ -90,7 +90,7 @@ public sealed partial class StockCardForm : BaseForm
         barcodes = new List<Clss_Barkodlar>();
         pendingBarcodes = new List<Clss_Barkodlar>();
         deletedBarcodes = new List<Clss_Barkodlar>();
-        dataService = SessionStore.acu();
+        dataService = SessionStore.GetDataService();
         products = new List<Clss_Urunler>();
         groups = new List<GroupInfo>();
         selectedProduct = new Clss_Urunler();
@@ -99,7 +99,7 @@ public sealed partial class StockCardForm : BaseForm
         components = null;
 
         InitializeComponent();
-        reportViewer.dfr(this, 734, 678);
+        reportViewer.SetupFormToScreen(this, 734, 678);
 
         // The barcode box is editable only when the product has no barcode yet or already has a
         // stock id; otherwise it keeps its designer setting.
@@ -115,9 +115,9 @@ public sealed partial class StockCardForm : BaseForm
         originalBarcode = urunBilgileri.barkodNo;
         hcz = barkodNo;
         hda = e;
-        Text = Translator.bbz(urunAdi);
+        Text = Translator.Translate(urunAdi);
         productImage = renksiz;
-        lblProductName.Text = Translator.bbz(urunAdi);
+        lblProductName.Text = Translator.Translate(urunAdi);
         lblTemplateNo.Text = ControlNames.cqz();
         btn_BarkodSil.Visible = durum;
     }
@@ -130,7 +130,7 @@ public sealed partial class StockCardForm : BaseForm
         {
             beden = string.Empty,
             renk = string.Empty,
-            barkodNo = inputBarcode.Text.ToUpper(ReportViewer.dfr()),
+            barkodNo = inputBarcode.Text.ToUpper(ReportViewer.GetCulture()),
             stokId = string.Empty
         });
 
@@ -139,7 +139,7 @@ public sealed partial class StockCardForm : BaseForm
         txtStockCode.Text = hcy.stokKodu;
         txtShelfNo.Text = hcy.rafNo;
         txtSectionNo.Text = hcy.kisimNo;
-        txtCurrentStock.Text = ReportViewer.dfr(hcy.mevcutStok);
+        txtCurrentStock.Text = ReportViewer.FormatQuantity(hcy.mevcutStok);
         // Zero quantities and prices show as an empty box rather than "0", so a blank field and
         // zero look the same to the user.
         txtMinStock.Text = hcy.asgariStok != 0m ? hcy.asgariStok.ToString() : string.Empty;

@@ -53,7 +53,7 @@ public sealed partial class StockReportForm
         GridHelper.Refill(urunler, liste);
         var listelenen = new HashSet<string>(liste.Select(u => u.stokId.ToString()));
         GridHelper.Refill(kalemler, tumkalemler.Where(k => listelenen.Contains(k.stokId)));
-        label4.Text = Translator.Translate("Toplam stok") + ": " + ReportViewer.dfr(liste.Sum(u => u.mevcutStok));
+        label4.Text = Translator.Translate("Toplam stok") + ": " + ReportViewer.FormatQuantity(liste.Sum(u => u.mevcutStok));
     }
 
     /// <summary>Opens the filter options; what is applied there filters and orders the list.</summary>

@@ -54,7 +54,7 @@ public sealed partial class StockReportForm : BaseForm
         stoklistesi.DataSource = kalemler;
         stoklistesi.AllowUserToAddRows = false;
 
-        fncfrmyukseklikgenislik.ResizeForm(this, 1690, 950);
+        fncfrmyukseklikgenislik.SetupFormToScreen(this, 1690, 950);
     }
 
     protected override void OnActivated(EventArgs e)

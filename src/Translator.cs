@@ -15,20 +15,10 @@ public static partial class Translator
         }
     }
 
-    public static string bby(string text) => Translate(text);
-
-    public static string bbz(string text) => Translate(text);
-
-    public static string TranslateMessage(string text) => Translate(text);
-
-    public static string Diller(string text) => Translate(text);
-
     public static string Format(string format, object[] args) => string.Format(Translate(format), args);
 
-    public static string bbx(string format, object[] args) => Format(format, args);
-
     /// <summary>Shows the text, translated, on the control.</summary>
-    public static void bbx(Control control, string text)
+    public static void SetText(Control control, string text)
     {
         control.Text = Translate(text);
         lock (syncRoot)
@@ -55,7 +45,7 @@ public static partial class Translator
     internal static void Apply(Control control)
     {
         if (!(control is DateTimePicker))
-            bbx(control, control.Text);
+            SetText(control, control.Text);
         foreach (Control child in control.Controls)
             Apply(child);
     }

@@ -9,7 +9,7 @@ public sealed partial class UserManagementForm : BaseForm
 	/// </summary>
 	private List<Clss_Kullanicilar> users = new List<Clss_Kullanicilar>();
 
-	private IDataService dataService = SessionStore.acu();
+	private IDataService dataService = SessionStore.GetDataService();
 
 	private ReportViewer reportViewer = new ReportViewer();
 
@@ -48,7 +48,7 @@ public sealed partial class UserManagementForm : BaseForm
 	public UserManagementForm()
 	{
 		InitializeComponent();
-		reportViewer.dfr(this, 543.0, 362.0);
+		reportViewer.SetupFormToScreen(this, 543.0, 362.0);
 	}
 
 	private void UserManagementForm_Load(object sender, System.EventArgs e)

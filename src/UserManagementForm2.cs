@@ -63,7 +63,7 @@ public sealed partial class UserManagementForm2 : BaseForm
         FormuHazirla();
 
         // Form boyutunu otomatik ayarlar
-        F.BoyutlariBelirle(this, 1300, 731);
+        F.SetupFormToScreen(this, 1300, 731);
     }
 
     // İşlem başarılıysa bildirim sesi çalınır ve kullanıcı listesi yenilenir

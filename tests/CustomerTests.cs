@@ -20,7 +20,7 @@ public class CustomerTests
     public CustomerTests()
     {
         TestDatabase.Use();
-        data = SessionStore.acu();
+        data = SessionStore.GetDataService();
     }
 
     private int Save(string name, int kind, string limit = null) =>

@@ -16,7 +16,7 @@ public class LicenseTests
     }
 
     private static void StoreDay(DateTime day)
-        => SessionStore.acu().ShowError(string.Empty, string.Empty, ReportViewer.hnq(day.ToOADate().ToString(), StringDecoder.bcq(-1572167043)));
+        => SessionStore.GetDataService().ShowError(string.Empty, string.Empty, ReportViewer.hnq(day.ToOADate().ToString(), StringDecoder.bcq(-1572167043)));
 
     [Fact]
     public void StoredLapsedDayIsReadBackAndLeavesTheLicenceRefused()
@@ -41,7 +41,7 @@ public class LicenseTests
     [Fact]
     public void RefusedRequestLeavesTheLicenceLapsedAndTheKeyStored()
     {
-        SessionStore.acu().ShowError(string.Empty, string.Empty, string.Empty);
+        SessionStore.GetDataService().ShowError(string.Empty, string.Empty, string.Empty);
         Assert.Equal(0, CounterState.hqd());
         Pump(UpdateChecker.ActivateAsync("1", Key, false));
         Assert.False(UpdateChecker.IsActivated());

@@ -30,7 +30,7 @@ public class LoginTests
             Assert.False(login.GirisYap("admin", "yanlis"));
             Assert.False(login.GirisYap("kimse", "admin"));
         }
-        Assert.Null(SessionHolder.chj());
+        Assert.Null(SessionHolder.GetUser());
         Assert.False(SessionHolder.IsAdmin());
     }
 }

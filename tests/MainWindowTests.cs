@@ -64,7 +64,7 @@ public class MainWindowTests
     [Fact]
     public void ArchiveKeepsADatedCopyOfTheData()
     {
-        SessionStore.acu().ArchiveByDate(new DateTime(2026, 1, 31));
+        SessionStore.GetDataService().ArchiveByDate(new DateTime(2026, 1, 31));
         string archive = Path.Combine(Path.GetDirectoryName(DatabaseService.DatabasePath), "arsiv-20260131.db");
         Assert.True(File.Exists(archive));
         Assert.True(new FileInfo(archive).Length > 0);

@@ -22,7 +22,7 @@ public class ProductTests
     public ProductTests()
     {
         TestDatabase.Use();
-        data = SessionStore.acu();
+        data = SessionStore.GetDataService();
         SessionHolder.SetUser(new Clss_Kullanicilar { kullaniciAdi = "admin", admin = 1 });
     }
 

@@ -18,7 +18,7 @@ public class ReportTests
     public ReportTests()
     {
         TestDatabase.Use();
-        data = SessionStore.acu();
+        data = SessionStore.GetDataService();
         SessionHolder.SetUser(new Clss_Kullanicilar { pageID = 1, kullaniciAdi = "admin", admin = 1, urunGirisi = 1, satisIslemi = 1 });
     }
 

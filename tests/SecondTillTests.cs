@@ -21,7 +21,7 @@ public class SecondTillTests
     public SecondTillTests()
     {
         TestDatabase.Use();
-        data = SessionStore.acu();
+        data = SessionStore.GetDataService();
         SessionHolder.SetUser(new Clss_Kullanicilar { kullaniciAdi = "admin", admin = 1, rol = "Yönetici" });
     }
 
@@ -46,7 +46,7 @@ public class SecondTillTests
             TextBox total = Field<TextBox>(till, "txtTotal");
             PumpUntil(() => total.ForeColor == Color.Green);
 
-            Assert.Equal(0m.ToString("n2", ReportViewer.dfr()), total.Text);
+            Assert.Equal(0m.ToString("n2", ReportViewer.GetCulture()), total.Text);
             Assert.Equal(Color.White, total.BackColor);
             Assert.Equal("1", Field<TextBox>(till, "txtQuantity").Text);
             Assert.False(Field<TextBox>(till, "txtQuantity").Enabled);
@@ -99,13 +99,13 @@ public class SecondTillTests
             Pump((Task)Call(till, "RefreshTotalsAsync"));
             Assert.Equal("B" + tag, Field<TextBox>(till, "txtBarcode").Text);
             Assert.True(Field<TextBox>(till, "txtQuantity").Enabled);
-            Assert.Equal(25m.ToString("n2", ReportViewer.dfr()), Field<TextBox>(till, "txtTotal").Text);
+            Assert.Equal(25m.ToString("n2", ReportViewer.GetCulture()), Field<TextBox>(till, "txtTotal").Text);
 
             // A price changed after the choice reaches the total.
             product.satisFiyati1 = 15m;
             data.SaveProduct(product);
             Pump((Task)Call(till, "RefreshTotalsAsync"));
-            Assert.Equal(30m.ToString("n2", ReportViewer.dfr()), Field<TextBox>(till, "txtTotal").Text);
+            Assert.Equal(30m.ToString("n2", ReportViewer.GetCulture()), Field<TextBox>(till, "txtTotal").Text);
         }
     }
 
@@ -128,7 +128,7 @@ public class SecondTillTests
             Assert.Equal(new[] { "Birim " + tag }, Items(units).Where(i => i.EndsWith(tag)));
             Assert.DoesNotContain(new[] { groups, brands, units }.SelectMany(Items), i => i == "Başka " + tag);
             Assert.Equal(Localization.emq(StringDecoder.bcq(-1572100204)), groups.Text);
-            Assert.Equal(Translator.bby(StringDecoder.bcq(-1572236933)), units.Text);
+            Assert.Equal(Translator.Translate(StringDecoder.bcq(-1572236933)), units.Text);
         }
     }
 
@@ -168,7 +168,7 @@ public class SecondTillTests
             Assert.Contains("eski " + tag, Items(groups));
             Assert.DoesNotContain("eski " + tag, Items(brands));
             Assert.Contains("Marka " + tag, Items(brands));
-            Assert.Equal(Translator.bby("Tümü"), brands.Text);
+            Assert.Equal(Translator.Translate("Tümü"), brands.Text);
         }
     }
 

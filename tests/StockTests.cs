@@ -17,7 +17,7 @@ public class StockTests
     public StockTests()
     {
         TestDatabase.Use();
-        data = SessionStore.acu();
+        data = SessionStore.GetDataService();
         SessionHolder.SetUser(new Clss_Kullanicilar { kullaniciAdi = "admin", admin = 1 });
     }
 

@@ -19,7 +19,7 @@ internal static class TestDatabase
     /// <summary>Stores a group of the type, as the group screens would.</summary>
     public static void AddGroup(string type, string name)
     {
-        GarneVel.SessionStore.acu().GetGroups();
+        GarneVel.SessionStore.GetDataService().GetGroups();
         using (var connection = new SQLiteConnection("Data Source=" + DatabaseService.DatabasePath))
         {
             connection.Open();

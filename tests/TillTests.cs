@@ -20,7 +20,7 @@ public class TillTests
     public TillTests()
     {
         TestDatabase.Use();
-        data = SessionStore.acu();
+        data = SessionStore.GetDataService();
         SessionHolder.SetUser(new Clss_Kullanicilar { kullaniciAdi = "admin", admin = 1 });
     }
 
@@ -313,7 +313,7 @@ public class TillTests
         {
             display.Dispose();
         }
-        Assert.Null(CartForm.hcq);
+        Assert.Null(CartForm.Instance);
     }
 
     [Fact]

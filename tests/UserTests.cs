@@ -57,7 +57,7 @@ public class UserTests
     public void UserRightsFormGivesARightThatTheNextLoginHas()
     {
         var user = new Clss_Kullanicilar { kullaniciAdi = "depocu", sifre = "1", statu = 1 };
-        Assert.True(SessionStore.acu().SaveUser(user));
+        Assert.True(SessionStore.GetDataService().SaveUser(user));
 
         using (var form = new UserEditForm(user))
         {
@@ -108,7 +108,7 @@ public class UserTests
     [Fact]
     public void InactiveUserCannotLogIn()
     {
-        Assert.True(SessionStore.acu().SaveUser(new Clss_Kullanicilar { kullaniciAdi = "pasif", sifre = "p", statu = 0 }));
+        Assert.True(SessionStore.GetDataService().SaveUser(new Clss_Kullanicilar { kullaniciAdi = "pasif", sifre = "p", statu = 0 }));
 
         Assert.False(GirisYap("pasif", "p"));
         Assert.Null(SessionHolder.GetUser());

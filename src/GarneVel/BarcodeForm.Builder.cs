@@ -5,7 +5,7 @@ namespace GarneVel
 {
 public sealed partial class BarcodeForm
 {
-  private void cxo()
+  private void InitializeComponent()
   {
     this.cwt = new Label();
     this.cwv = new DataGridView();

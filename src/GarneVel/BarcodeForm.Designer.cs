@@ -37,12 +37,12 @@ public sealed partial class BarcodeForm : BaseForm
   private List<GroupInfo> cwl = new List<GroupInfo>();
   private System.ComponentModel.IContainer cwq = (System.ComponentModel.IContainer) null;
   private ReportViewer cwm = new ReportViewer();
-  private IDataService cwn = SessionStore.acu();
+  private IDataService cwn = SessionStore.GetDataService();
 
   public BarcodeForm(string title, List<Clss_Barkodlar> barcodes)
   {
-    this.cxo();
-    this.cxm(title.ToUpper(ReportViewer.dfr()));
+    this.InitializeComponent();
+    this.cxm(title.ToUpper(ReportViewer.GetCulture()));
     using (List<Clss_Barkodlar>.Enumerator enumerator = barcodes.GetEnumerator())
     {
       while (enumerator.MoveNext())

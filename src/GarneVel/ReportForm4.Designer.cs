@@ -5,7 +5,7 @@ namespace GarneVel
 {
 public sealed partial class ReportForm4
 {
-  private void cud()
+  private void InitializeComponent()
   {
     this.ctf = new DateTimePicker();
     this.ctg = new DateTimePicker();

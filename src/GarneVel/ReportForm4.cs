@@ -16,7 +16,7 @@ public sealed partial class ReportForm4 : BaseForm
   private List<Clss_Raporlar> csj = new List<Clss_Raporlar>();
   private List<Clss_Kullanicilar> csk = new List<Clss_Kullanicilar>();
   private BindingList<Clss_Raporlar> csl = new BindingList<Clss_Raporlar>();
-  private IDataService csm = SessionStore.acu();
+  private IDataService csm = SessionStore.GetDataService();
   private System.Windows.Forms.DataGridView csx;
   private System.Windows.Forms.TextBox csy;
   private System.Windows.Forms.TextBox csz;
@@ -80,7 +80,7 @@ public sealed partial class ReportForm4 : BaseForm
   {
     // Designer set-up runs first, because csx is null until it does and the next two lines would
     // throw.
-    this.cud();
+    this.InitializeComponent();
     // This hides the empty new-row placeholder, so the grid shows only rows that exist in csl.
     this.csx.AllowUserToAddRows = false;
     // The grid is bound to the BindingList, so adding to or removing from csl updates the grid
@@ -88,7 +88,7 @@ public sealed partial class ReportForm4 : BaseForm
     this.csx.DataSource = (object) this.csl;
     this.hnb();
     this.hms();
-    this.csn.dfr((Form) this, 1422.0, 800.0);
+    this.csn.SetupFormToScreen(this, 1422.0, 800.0);
   }
 
   protected override void Dispose(bool disposing)

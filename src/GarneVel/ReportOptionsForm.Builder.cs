@@ -5,7 +5,7 @@ namespace GarneVel
 {
 public sealed partial class ReportOptionsForm
 {
-  private void dbe()
+  private void InitializeComponent()
   {
     this.cyk = new Label();
     this.cyl = new ComboBox();

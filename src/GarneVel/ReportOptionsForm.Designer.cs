@@ -82,8 +82,8 @@ public sealed partial class ReportOptionsForm : BaseForm
 
   public ReportOptionsForm()
   {
-    this.dbe();
-    this.cyi.dfr((Form) this, 1345.0, 756.0);
+    this.InitializeComponent();
+    this.cyi.SetupFormToScreen(this, 1345.0, 756.0);
     this.daz();
   }
 

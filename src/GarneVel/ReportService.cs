@@ -10,6 +10,6 @@ public sealed class ReportService
   /// <summary>
   /// The service is fetched once per instance from SessionStore and is never replaced.
   /// </summary>
-  private readonly IDataService dataService = SessionStore.acu();
+  private readonly IDataService dataService = SessionStore.GetDataService();
 }
 }

@@ -26,10 +26,10 @@ namespace GarneVel
                     currentProduct = stored;
                 }
             }
-            if (!decimal.TryParse(txtQuantity.Text, NumberStyles.Number, ReportViewer.dfr(), out decimal quantity))
+            if (!decimal.TryParse(txtQuantity.Text, NumberStyles.Number, ReportViewer.GetCulture(), out decimal quantity))
                 quantity = 0m;
             amount = SelectedProduct.satisFiyati1 * quantity;
-            txtTotal.Text = amount.ToString("n2", ReportViewer.dfr());
+            txtTotal.Text = amount.ToString("n2", ReportViewer.GetCulture());
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace GarneVel
             return string.Empty;
         }
 
-        private string GetAllGroupsText() => Translator.bby("Tümü");
+        private string GetAllGroupsText() => Translator.Translate("Tümü");
 
         /// <summary>Opening a group list reads that list again, leaving the other two as they are.</summary>
         private async void GroupList_DropDown(object sender, EventArgs e)
@@ -118,7 +118,7 @@ namespace GarneVel
             SelectedProduct = product;
             currentProduct = product;
             txtBarcode.Text = product.barkodNo;
-            txtPrice.Text = product.satisFiyati1.ToString("n2", ReportViewer.dfr());
+            txtPrice.Text = product.satisFiyati1.ToString("n2", ReportViewer.GetCulture());
             SetInputEnabled(true);
             if (product.satisFiyati1 <= 0m)
             {

@@ -28,7 +28,7 @@ namespace GarneVel
         public Clss_Urunler SelectedProduct = new Clss_Urunler();
         public List<Clss_Urunler> Products = new List<Clss_Urunler>();
         Clss_Urunler currentProduct = new Clss_Urunler();
-        IDataService dataService = SessionStore.acu();
+        IDataService dataService = SessionStore.GetDataService();
         ReportViewer reportViewer = new ReportViewer();
         Clss_Musteriler selectedCustomer = new Clss_Musteriler();
         List<GroupInfo> groups = new List<GroupInfo>();
@@ -163,7 +163,7 @@ namespace GarneVel
             // The report viewer is sized to 1442 by 794 inside a suspended layout, so the form is
             // laid out once on resume rather than after each change.
             SuspendLayout();
-            reportViewer.dfr(this, 1442, 794);
+            reportViewer.SetupFormToScreen(this, 1442, 794);
             lblUserType.Text = ControlNames.cqz();
             ResumeLayout(true);
         }
@@ -371,7 +371,7 @@ namespace GarneVel
                 cmbGroup2.Text = Localization.emq(StringDecoder.bcq(-1572100204));
                 // The third combo box shows the translated default-group text only if that group
                 // was loaded. Otherwise it falls back to the same placeholder as the other two.
-                cmbGroup3.Text = hasDefaultGroup ? Translator.bby(StringDecoder.bcq(-1572236933)) : Localization.emq(StringDecoder.bcq(-1572100204));
+                cmbGroup3.Text = hasDefaultGroup ? Translator.Translate(StringDecoder.bcq(-1572236933)) : Localization.emq(StringDecoder.bcq(-1572100204));
             }
         }
 

@@ -21,16 +21,12 @@ namespace GarneVel
         /// <summary>
         /// The shared data service, created on first use.
         /// </summary>
-        public static IDataService acu()
+        public static IDataService GetDataService()
         {
             lock (_lock)
             {
                 return _instance ?? (_instance = new DatabaseService());
             }
         }
-
-        public static IDataService GetDataService() => acu();
-
-        public static IDataService data() => acu();
     }
 }

@@ -5,7 +5,7 @@ namespace GarneVel
 {
 public sealed partial class UserEditForm
 {
-  private void cqs()
+  private void InitializeComponent()
   {
     this.cpk = new GroupBox();
     this.cpm = new Label();

@@ -44,14 +44,14 @@ public sealed partial class UserEditForm : BaseForm
 
   public UserEditForm(Clss_Kullanicilar user)
   {
-    this.cqs();
-    ReportViewer.dfr(new System.Windows.Forms.MaskedTextBox[1]
+    this.InitializeComponent();
+    ReportViewer.MaskeleriAyarla(new System.Windows.Forms.MaskedTextBox[1]
     {
       this.cpq
     });
     this.cqp();
     this.cph = user;
-    this.cpi.dfr((Form) this, 745.0, 796.0);
+    this.cpi.SetupFormToScreen(this, 745.0, 796.0);
   }
 
   protected override void Dispose(bool disposing)

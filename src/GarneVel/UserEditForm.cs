@@ -43,7 +43,7 @@ public sealed partial class UserEditForm
     this.cph.statu = this.cqo.Checked ? 1 : 0;
     this.cph.urunGirisi = this.cqc.Checked ? 1 : 0;
     this.cph.satisIslemi = this.cqd.Checked ? 1 : 0;
-    if (SessionStore.acu().SaveUser(this.cph))
+    if (SessionStore.GetDataService().SaveUser(this.cph))
       return 0;
     this.cph = stored;
     return 2;
