@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Threading.Tasks;
-using System.Windows.Forms;
 
 public static partial class ReportObjectIterators
 {
@@ -68,54 +66,4 @@ public static partial class ReportObjectIterators
             [StringDecoder.bcq(-1572217954)] = StringDecoder.bcq(-1572217954),
             [StringDecoder.bcq(-1572217942)] = StringDecoder.bcq(-1572217942),
         };
-}
-
-public static partial class NetworkTimeHelper
-{
-    /// <summary>
-    /// Fixed set of three entries fetched once when the class is first used.
-    /// </summary>
-    private static readonly string[] Keywords = new string[]
-    {
-        StringDecoder.bcq(-1572212236),
-        StringDecoder.bcq(-1572212210),
-        StringDecoder.bcq(-1572212197)
-    };
-
-    /// <summary>
-    /// Holds up to three server names, so a time lookup has more than one source to try.
-    /// </summary>
-    private sealed class ServerSettings
-    {
-        public string FirstServer;
-        public string SecondServer;
-        public string ThirdServer;
-    }
-
-    /// <summary>
-    /// Bundles everything one message box call needs so it can be passed around as a single object.
-    /// </summary>
-    private sealed class MessageBoxArgs
-    {
-        public IWin32Window Owner;
-        public string Text;
-        public string Caption;
-        public MessageBoxButtons Buttons;
-        public MessageBoxIcon Icon;
-    }
-
-    /// <summary>
-    /// Network time is fetched on a worker thread so the window stays responsive; the decision
-    /// about the document state is then made from that result.
-    /// </summary>
-    public static async Task<DocumentState> CheckNetworkTimeAsync(IDataService info, IWin32Window owner,
-                                                                  int timeoutMs, int retryCount, int maxAgeMinutes)
-    {
-        // ConfigureAwait(true) resumes on the captured UI context, which the following step needs
-        // because it receives an owner window and may show messages against it. A null result
-        // means no network time was obtained; it is passed on rather than treated as an error
-        // here.
-        DateTime? networkTime = await Task.Run<DateTime?>(gdi).ConfigureAwait(true);
-        return gdi(info, owner, timeoutMs, retryCount, maxAgeMinutes, networkTime);
-    }
 }
