@@ -4,9 +4,9 @@
 public static class ControlNames
 {
     /// <summary>The chosen language.</summary>
-    public static string cqy() => AppPaths.Oku().Dil;
+    public static string GetLanguage() => AppPaths.Oku().Dil;
 
-    public static string cqz() => AppPaths.Oku().KullaniciTipi;
+    public static string GetUserType() => AppPaths.Oku().KullaniciTipi;
 
     public static string GetInfoText() => AppPaths.Oku().BilgiMetni;
 
@@ -14,10 +14,10 @@ public static class ControlNames
 
     public static bool hlz() => AppPaths.Oku().IkinciSecenek;
 
-    public static bool hmd() => AppPaths.Oku().GostergeGoster;
+    public static bool IsIndicatorShown() => AppPaths.Oku().GostergeGoster;
 
     /// <summary>Whether the network time is checked at startup.</summary>
-    public static bool hmi() => AppPaths.Oku().AgSaatiKontrol;
+    public static bool IsNetworkTimeChecked() => AppPaths.Oku().AgSaatiKontrol;
 
-    public static bool hmo() => AppPaths.Oku().SepetKolonuGoster;
+    public static bool IsBarcodeColumnShown() => AppPaths.Oku().SepetKolonuGoster;
 }

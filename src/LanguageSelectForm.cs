@@ -44,8 +44,8 @@ public sealed partial class LanguageSelectForm : BaseForm
         {
             if (control is RadioButton rb)
             {
-                // The radio button whose name equals the value from cqy() is checked.
-                if (rb.Name == ControlNames.cqy())
+                // The radio button whose name equals the value from GetLanguage() is checked.
+                if (rb.Name == ControlNames.GetLanguage())
                 {
                     rb.Checked = true;
 

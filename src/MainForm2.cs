@@ -382,9 +382,9 @@ public sealed partial class MainForm2 : BaseForm
 
             await Task.Yield();
 
-            if (ControlNames.hmi())
+            if (ControlNames.IsNetworkTimeChecked())
             {
-                // Only when hmi() is true, the NetworkTimeHelper check runs, and a failed result
+                // Only when IsNetworkTimeChecked() is true, the NetworkTimeHelper check runs, and a failed result
                 // closes the form after warning the user.
                 DocumentState state = await NetworkTimeHelper.hxc(dataService, this, 2, 5, 30);
                 if (!state.elj())
@@ -448,7 +448,7 @@ public sealed partial class MainForm2 : BaseForm
     /// </summary>
     private void hlo()
     {
-        Translator.SetLanguage(ControlNames.cqy());
+        Translator.SetLanguage(ControlNames.GetLanguage());
     }
 
     /// <summary>

@@ -76,7 +76,7 @@ public sealed partial class SalesForm : BaseForm
 
         cartGrid.DataSource = cartItems;
 
-        var showIndicator = ControlNames.hmd();
+        var showIndicator = ControlNames.IsIndicatorShown();
 
         if (showIndicator)
         {
@@ -180,7 +180,7 @@ public sealed partial class SalesForm : BaseForm
             ActivationState.eob();
         }
 
-        cartGrid.Columns[StringDecoder.bcq(-1572198359)].Visible = ControlNames.hmo();
+        cartGrid.Columns[StringDecoder.bcq(-1572198359)].Visible = ControlNames.IsBarcodeColumnShown();
 
         bwx();
     }

@@ -118,7 +118,7 @@ public sealed partial class StockCardForm : BaseForm
         Text = Translator.Translate(urunAdi);
         productImage = renksiz;
         lblProductName.Text = Translator.Translate(urunAdi);
-        lblTemplateNo.Text = ControlNames.cqz();
+        lblTemplateNo.Text = ControlNames.GetUserType();
         btn_BarkodSil.Visible = durum;
     }
 
@@ -177,7 +177,7 @@ public sealed partial class StockCardForm : BaseForm
     {
         // The button choice is made here and again after loading, with a different comparison
         // value; the second check decides what stays visible.
-        if (ControlNames.cqy() == StringDecoder.bcq(-1572178584))
+        if (ControlNames.GetLanguage() == StringDecoder.bcq(-1572178584))
         {
             btnAction1.Visible = true;
             btnAction2.Visible = false;
@@ -200,7 +200,7 @@ public sealed partial class StockCardForm : BaseForm
         else if (string.IsNullOrEmpty(hcy.urunAdi))
             txtProductName.Focus();
 
-        if (ControlNames.cqy() == StringDecoder.bcq(-1572106699))
+        if (ControlNames.GetLanguage() == StringDecoder.bcq(-1572106699))
         {
             btnAction1.Visible = true;
             btnAction2.Visible = false;

@@ -110,7 +110,7 @@ public class MainWindowTests
             {
                 Field<RadioButton>(form, "radioButton3").Checked = true;
                 Click(form, "button1");
-                Assert.Equal("radioButton3", ControlNames.cqy());
+                Assert.Equal("radioButton3", ControlNames.GetLanguage());
                 using (var again = new LanguageSelectForm())
                     Assert.True(Field<RadioButton>(again, "radioButton3").Checked);
             }

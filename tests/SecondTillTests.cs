@@ -51,7 +51,7 @@ public class SecondTillTests
             Assert.Equal("1", Field<TextBox>(till, "txtQuantity").Text);
             Assert.False(Field<TextBox>(till, "txtQuantity").Enabled);
             Assert.Equal("Fiyat Değiştir", Field<TextBox>(till, "txtPrice").Text);
-            Assert.Equal(ControlNames.cqz() ?? string.Empty, Field<Label>(till, "lblUserType").Text);
+            Assert.Equal(ControlNames.GetUserType() ?? string.Empty, Field<Label>(till, "lblUserType").Text);
             Assert.NotEqual(Field<Button>(till, "btnAdmin").Visible, Field<Button>(till, "btnUser").Visible);
             Assert.Equal(0, Field<ComboBox>(till, "cmbCustomers").SelectedValue);
         }

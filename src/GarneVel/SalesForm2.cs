@@ -164,7 +164,7 @@ namespace GarneVel
             // laid out once on resume rather than after each change.
             SuspendLayout();
             reportViewer.SetupFormToScreen(this, 1442, 794);
-            lblUserType.Text = ControlNames.cqz();
+            lblUserType.Text = ControlNames.GetUserType();
             ResumeLayout(true);
         }
 
@@ -197,7 +197,7 @@ namespace GarneVel
 
             // Only one of the two role buttons is ever visible, chosen by comparing the current
             // control name with a fixed value.
-            if (ControlNames.cqy() == StringDecoder.bcq(-1572106699))
+            if (ControlNames.GetLanguage() == StringDecoder.bcq(-1572106699))
             {
                 btnAdmin.Visible = true;
                 btnUser.Visible = false;
