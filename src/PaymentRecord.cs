@@ -28,11 +28,8 @@ public sealed partial class PaymentRecord
     public void SetOranlar(decimal first, decimal second, decimal third, decimal fourth) => Oranlar = new[] { first, second, third, fourth };
     public void SetMusteri(int idNo) => MusteriId = idNo;
 
-    public void gxo(decimal v) => SetTutar(v);
-    public void gxp(string v) => BirinciOdemeTipi = v;
-    public void gxq(string v) => IkinciOdemeTipi = v;
-    public void gxp(decimal v) => IkinciTutar = v;
-    public void gxr(string v) => SetAciklama(v);
-    public string gxr() => Aciklama;
-    public void gxs(string v) => SetOdemeTipi(v);
+    public void SetBirinciOdemeTipi(string v) => BirinciOdemeTipi = v;
+    public void SetIkinciOdemeTipi(string v) => IkinciOdemeTipi = v;
+    public void SetIkinciTutar(decimal v) => IkinciTutar = v;
+    public string GetAciklama() => Aciklama;
 }

@@ -1086,14 +1086,14 @@ public sealed partial class SalesForm : BaseForm
             await Task.Delay(100);
 
             var payment = new PaymentRecord();
-            payment.gxp(firstType);
-            payment.gxq(secondType);
-            payment.gxo(firstAmount);
-            payment.gxp(secondAmount);
-            payment.gxs(StringDecoder.bcq(-1572136690));
-            payment.gxr(string.Concat(StringDecoder.bcq(-1572185128), totalTextBox.Text));
+            payment.SetBirinciOdemeTipi(firstType);
+            payment.SetIkinciOdemeTipi(secondType);
+            payment.SetTutar(firstAmount);
+            payment.SetIkinciTutar(secondAmount);
+            payment.SetOdemeTipi(StringDecoder.bcq(-1572136690));
+            payment.SetAciklama(string.Concat(StringDecoder.bcq(-1572185128), totalTextBox.Text));
 
-            deviceMessageLabel.Text = payment.gxr();
+            deviceMessageLabel.Text = payment.GetAciklama();
 
             deviceMessageLabel.Visible = true;
 

@@ -172,7 +172,7 @@ public class CustomerTests
         var record = new PaymentRecord();
         record.SetBaslik("Maaş Hareketi");
         record.SetTutar(42.5m);
-        record.gxr("Açıklama");
+        record.SetAciklama("Açıklama");
         data.ApplyBasketToSale(new List<Clss_Sepet> { new Clss_Sepet { adet = 2 }, new Clss_Sepet { adet = -1 } }, record, "Banka");
 
         using (var connection = new SQLiteConnection("Data Source=" + DatabaseService.DatabasePath))
