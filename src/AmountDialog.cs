@@ -20,7 +20,7 @@ public sealed partial class AmountDialog : Form
     }
 
     /// <summary>The amount typed, in the current culture; 0 when the text is not an amount.</summary>
-    public decimal eqq()
+    public decimal GetAmount()
     {
         return decimal.TryParse(amountTextBox.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out decimal amount) ? amount : 0;
     }

@@ -19,7 +19,7 @@ public sealed partial class CartForm
 	}
 
 
-	internal int hom() => ownerFormId;
+	internal int GetOwnerFormId() => ownerFormId;
 
 	/// <summary>Shows the cart of the till with this formId, from now on that till's.</summary>
 	internal void ShowCart(int formId, IList<Clss_Sepet> items, string total)
@@ -31,7 +31,7 @@ public sealed partial class CartForm
 	}
 
 	/// <summary>The till with this id closed with no till left to take over: the display empties.</summary>
-	internal void dny(int formId)
+	internal void ReleaseOwner(int formId)
 	{
 		if (ownerFormId != formId)
 		{

@@ -219,7 +219,7 @@ public sealed partial class SalesForm : BaseForm
 
         var cartForm = CartForm.Instance;
 
-        if (cartForm == null || cartForm.hom() != formId)
+        if (cartForm == null || cartForm.GetOwnerFormId() != formId)
         {
             return;
         }
@@ -240,7 +240,7 @@ public sealed partial class SalesForm : BaseForm
 
         else
         {
-            cartForm.dny(formId);
+            cartForm.ReleaseOwner(formId);
         }
     }
 
@@ -488,7 +488,7 @@ public sealed partial class SalesForm : BaseForm
                 {
                     var total = Convert.ToDecimal(totalTextBox.Text);
 
-                    var entered = amountDialog.eqq();
+                    var entered = amountDialog.GetAmount();
 
                     // For a negative total, such as a return, the amount is typed as positive and
                     // flipped here so both parts share the total's sign.
@@ -831,7 +831,7 @@ public sealed partial class SalesForm : BaseForm
                 {
                     var total = Convert.ToDecimal(totalTextBox.Text);
 
-                    var entered = amountDialog.eqq();
+                    var entered = amountDialog.GetAmount();
 
                     if (total < 0 && entered > 0)
                     {
@@ -1170,11 +1170,11 @@ public sealed partial class SalesForm : BaseForm
 
             try
             {
-                currentScale = StateHolder.fbr();
+                currentScale = StateHolder.GetScale();
 
-                if (currentScale != null && currentScale.dvg())
+                if (currentScale != null && currentScale.EnsureOpen())
                 {
-                    var reading = currentScale.hph();
+                    var reading = currentScale.GetLastWeight();
 
                     if (reading.HasValue)
                     {

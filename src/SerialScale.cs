@@ -24,7 +24,7 @@ public sealed partial class SerialScale
 
 	public int BaudRate => baudRate;
 
-	/// <summary>What is read from: the serial port's stream, or the device itself (see dvg).</summary>
+	/// <summary>What is read from: the serial port's stream, or the device itself (see EnsureOpen).</summary>
 	private Stream stream;
 
 	/// <summary>
@@ -33,7 +33,7 @@ public sealed partial class SerialScale
 	/// Mono, is read as the device file. A port that cannot be opened gives false, and the next call
 	/// tries again.
 	/// </summary>
-	public bool dvg()
+	public bool EnsureOpen()
 	{
 		lock (syncRoot)
 		{
@@ -125,7 +125,7 @@ public sealed partial class SerialScale
 	}
 
 	/// <summary>The weight of the last complete line the scale sent; null until one came.</summary>
-	public decimal? hph()
+	public decimal? GetLastWeight()
 	{
 		lock (syncRoot)
 		{

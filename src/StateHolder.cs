@@ -11,7 +11,7 @@ public static class StateHolder
 	/// The scale on the port the settings name, at their speed; null when no port is set. A changed
 	/// setting closes the old port and gives a scale on the new one.
 	/// </summary>
-	public static SerialScale fbr()
+	public static SerialScale GetScale()
 	{
 		var settings = AppPaths.Oku();
 		lock (syncRoot)

@@ -273,7 +273,7 @@ public class TillTests
             var weight = Field<Label>(till, "indicatorLabel");
             int reports = 0;
             weight.TextChanged += (s, e) => reports++;
-            PumpUntil(() => StateHolder.fbr() != null && StateHolder.fbr().dvg());
+            PumpUntil(() => StateHolder.GetScale() != null && StateHolder.GetScale().EnsureOpen());
             foreach (string line in new[] { "ST,GS,+1.250kg\n", "ST,GS,+1.250kg\n", "ST,GS,+0.750kg\n" })
             {
                 byte[] bytes = Encoding.ASCII.GetBytes(line);
@@ -290,7 +290,7 @@ public class TillTests
         {
             till.Close();
             Settings(s => s.TeraziPortu = string.Empty);
-            StateHolder.fbr();
+            StateHolder.GetScale();
             close(master);
         }
     }
@@ -303,11 +303,11 @@ public class TillTests
         try
         {
             Call(first, "bwx");
-            Assert.Equal(Field<int>(first, "formId"), display.hom());
+            Assert.Equal(Field<int>(first, "formId"), display.GetOwnerFormId());
             first.Close();
-            Assert.Equal(Field<int>(second, "formId"), display.hom());
+            Assert.Equal(Field<int>(second, "formId"), display.GetOwnerFormId());
             second.Close();
-            Assert.Equal(0, display.hom());
+            Assert.Equal(0, display.GetOwnerFormId());
         }
         finally
         {
