@@ -22,7 +22,7 @@ public sealed partial class SalesForm
     private sealed partial class SearchState
     {
         /// <summary>Sends the sale booked last to the card terminal; Result keeps the error when it fails.</summary>
-        internal bool bzh()
+        internal bool SendPaymentRequest()
         {
             try
             {
@@ -37,20 +37,20 @@ public sealed partial class SalesForm
     }
 
     /// <summary>The quantity the next product is rung up with.</summary>
-    private void bwp(int quantity)
+    private void SetQuantity(int quantity)
     {
         textBox1.Text = quantity.ToString();
     }
 
     /// <summary>Shows the scale's weight, which a weighed product rung up next takes.</summary>
-    private void bwp(decimal? weight)
+    private void ShowScaleWeight(decimal? weight)
     {
         scaleWeight = weight;
         indicatorLabel.Text = weight.HasValue ? "Terazi: " + weight.Value.ToString("#,0.000") + " kg" : "Terazi: -";
     }
 
     /// <summary>Shows a message over the cart, under its title.</summary>
-    private void bwp(string message, string title)
+    private void ShowMessage(string message, string title)
     {
         messageLabel.Text = title + Environment.NewLine + message;
         messagePanel.Visible = true;
@@ -60,9 +60,9 @@ public sealed partial class SalesForm
     /// Books the cart as one sale with the share of each of the four payment types; the third
     /// type's share goes on the chosen customer's account. The cart then empties for the next sale.
     /// </summary>
-    private async Task bwp(string paymentName, decimal first, decimal second, decimal third, decimal fourth)
+    private async Task BookSaleAsync(string paymentName, decimal first, decimal second, decimal third, decimal fourth)
     {
-        if (!hkd())
+        if (!HasCartItems())
         {
             System.Media.SystemSounds.Beep.Play();
             return;
@@ -87,24 +87,24 @@ public sealed partial class SalesForm
             paymentBusy = false;
         }
         string total = totalTextBox.Text;
-        bww();
+        StartNewSale();
         deviceMessageLabel.Text = "Satış kaydedildi: " + total;
         deviceMessageLabel.Visible = true;
         HideStatusAfter(3000);
     }
 
-    private void bwq(decimal amount)
+    private void SetAccountAmount(decimal amount)
     {
         accountAmount = amount;
     }
 
-    private decimal hjo() => accountAmount;
+    private decimal GetAccountAmount() => accountAmount;
 
     /// <summary>True while a payment is under way, so no other may start.</summary>
-    private bool bwv() => paymentBusy;
+    private bool IsPaymentBusy() => paymentBusy;
 
     /// <summary>Whether the cart holds anything to sell.</summary>
-    private bool hkd() => basketItems.Count > 0;
+    private bool HasCartItems() => basketItems.Count > 0;
 
     /// <summary>The number formats of the cart's columns.</summary>
     private void bwy()
@@ -116,44 +116,44 @@ public sealed partial class SalesForm
             cartGrid.Columns[name].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
     }
 
-    private void hjh()
+    private void ApplyTranslation()
     {
         Translator.Apply(this);
     }
 
     /// <summary>Shows the sale as it stands: its total, its customer and the scale.</summary>
-    private void bxn()
+    private void UpdateSaleDisplay()
     {
         totalTextBox.Text = basketItems.Sum(a => a.tutar).ToString("N2");
         label4.Text = customer.idNo > 0 ? "Müşteri: " + customer.adSoyad : "Müşteri seçilmedi";
-        bwp(scaleWeight);
-        bwx();
+        ShowScaleWeight(scaleWeight);
+        ShowCartOnDisplay();
     }
 
     /// <summary>Starts a new sale: an empty cart, no customer, nothing on account.</summary>
-    private void bww()
+    private void StartNewSale()
     {
         basketItems.Clear();
         cartItems.Clear();
         customer = new Clss_Musteriler();
-        bwq(0);
-        bxn();
+        SetAccountAmount(0);
+        UpdateSaleDisplay();
     }
 
-    private void bxh()
+    private void ShowLoadingMessage()
     {
-        bwp(string.Empty, "Ürünler yükleniyor...");
+        ShowMessage(string.Empty, "Ürünler yükleniyor...");
     }
 
     /// <summary>Loads the products and all their barcodes in one query each; runs on a worker thread.</summary>
-    private void bxx()
+    private void LoadProducts()
     {
         products = dataService.GetProducts();
         loadedBarcodes = dataService.GetProductItems();
     }
 
     /// <summary>Indexes the loaded products by barcode; runs on the UI thread.</summary>
-    private void bxy()
+    private void IndexProductsByBarcode()
     {
         productsByBarcode.Clear();
         foreach (var item in products.Where(a => !string.IsNullOrEmpty(a.barkodNo)))
@@ -168,7 +168,7 @@ public sealed partial class SalesForm
     }
 
     /// <summary>The till is ready: the scale is watched until the form closes, and the licence warned about.</summary>
-    private void bxd()
+    private void StartTill()
     {
         barcodeTextBox.Focus();
         cancellationSource = new CancellationTokenSource();
@@ -176,7 +176,7 @@ public sealed partial class SalesForm
         ShowLicenseExpiryWarning();
     }
 
-    private void hjy()
+    private void StopTill()
     {
         cancellationSource?.Cancel();
         paymentTimer.Stop();
@@ -189,7 +189,7 @@ public sealed partial class SalesForm
     }
 
     /// <summary>Shows this till's cart on the customer display, when one is open.</summary>
-    private void bwx()
+    private void ShowCartOnDisplay()
     {
         var cartForm = CartForm.Instance;
         if (cartForm != null && !cartForm.IsDisposed)
@@ -199,7 +199,7 @@ public sealed partial class SalesForm
     }
 
     /// <summary>Chooses the customer through the customer picker; closing it keeps the one chosen before.</summary>
-    private void bxj()
+    private void ChooseCustomer()
     {
         using (var dialog = new CustomerEditForm(0, 2, true))
         {
@@ -207,22 +207,22 @@ public sealed partial class SalesForm
             if (dialog.hdf != null && dialog.hdf.idNo > 0)
             {
                 customer = dialog.hdf;
-                bxn();
+                UpdateSaleDisplay();
             }
         }
     }
 
     /// <summary>The whole total on the customer's account: the third type.</summary>
-    private void byb()
+    private void PayAllOnAccount()
     {
         PayThirdType();
     }
 
     /// <summary>
-    /// Shows the message panel; with hold set, the till is held for a payment until hkc, and false
+    /// Shows the message panel; with hold set, the till is held for a payment until ReleaseTill, and false
     /// comes back when a payment holds it already.
     /// </summary>
-    private bool hjw(bool hold)
+    private bool TryShowMessagePanel(bool hold)
     {
         lock (syncRoot)
         {
@@ -237,20 +237,20 @@ public sealed partial class SalesForm
     }
 
     /// <summary>The till is held by another payment.</summary>
-    private void hkb()
+    private void SignalTillBusy()
     {
         System.Media.SystemSounds.Beep.Play();
     }
 
     /// <summary>Forgets the payment waiting for the terminal.</summary>
-    private void hka()
+    private void ClearPendingPayment()
     {
         pendingPaymentName = string.Empty;
         pendingFirstRatio = pendingSecondRatio = pendingThirdRatio = pendingFourthRatio = 0;
     }
 
     /// <summary>Releases the till and hides the message panel.</summary>
-    private void hkc()
+    private void ReleaseTill()
     {
         paymentBusy = false;
         if (IsDisposed)
@@ -281,7 +281,7 @@ public sealed partial class SalesForm
         if (!dataLoaded || !productsByBarcode.TryGetValue(code, out product))
         {
             System.Media.SystemSounds.Beep.Play();
-            bwp(code, "Barkod bulunamadı");
+            ShowMessage(code, "Barkod bulunamadı");
             return;
         }
         decimal quantity = decimal.TryParse(textBox1.Text, out decimal typed) && typed != 0 ? typed : 1;
@@ -296,13 +296,13 @@ public sealed partial class SalesForm
         {
             messagePanel.Visible = false;
         }
-        bwp(1);
-        bxn();
+        SetQuantity(1);
+        UpdateSaleDisplay();
     }
 
     private void CustomerButton_Click(object sender, EventArgs e)
     {
-        bxj();
+        ChooseCustomer();
     }
 
     /// <summary>Opens the customer display (one for all tills), showing this till's cart.</summary>
@@ -312,7 +312,7 @@ public sealed partial class SalesForm
         {
             new CartForm().Show();
         }
-        bwx();
+        ShowCartOnDisplay();
         barcodeTextBox.Focus();
     }
 

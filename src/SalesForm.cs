@@ -65,12 +65,12 @@ public sealed partial class SalesForm : BaseForm
         // formId ties this form to the shared cart form. OnFormClosed compares against it.
         formId = GetHashCode();
 
-        bwp(1);
+        SetQuantity(1);
 
         panelWidth = 1671;
         panelHeight = 940;
 
-        bwq(0);
+        SetAccountAmount(0);
 
         cartItems = new BindingList<Clss_Sepet>();
 
@@ -94,11 +94,11 @@ public sealed partial class SalesForm : BaseForm
 
         bwy();
 
-        hjh();
+        ApplyTranslation();
 
         reportViewer.SetupFormToScreen(this, panelWidth, panelHeight);
 
-        bxn();
+        UpdateSaleDisplay();
     }
 
     [System.Diagnostics.DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -182,7 +182,7 @@ public sealed partial class SalesForm : BaseForm
 
         cartGrid.Columns[StringDecoder.bcq(-1572198359)].Visible = ControlNames.IsBarcodeColumnShown();
 
-        bwx();
+        ShowCartOnDisplay();
     }
 
     /// <summary>
@@ -213,7 +213,7 @@ public sealed partial class SalesForm : BaseForm
     /// </summary>
     protected override void OnFormClosed(FormClosedEventArgs e)
     {
-        hjy();
+        StopTill();
 
         base.OnFormClosed(e);
 
@@ -235,7 +235,7 @@ public sealed partial class SalesForm : BaseForm
 
         if (nextForm != null)
         {
-            nextForm.bwx();
+            nextForm.ShowCartOnDisplay();
         }
 
         else
@@ -464,12 +464,12 @@ public sealed partial class SalesForm : BaseForm
     {
         barcodeTextBox.Focus();
 
-        if (bwv())
+        if (IsPaymentBusy())
         {
             return;
         }
 
-        if (hkd())
+        if (HasCartItems())
         {
             var mixedSigns = basketItems.Any(a => a.adet < 0) && basketItems.Any(a => a.adet > 0);
 
@@ -525,15 +525,15 @@ public sealed partial class SalesForm : BaseForm
 
                         var remainderRatio = remainder / total;
 
-                        // hkd is checked again because the cart could have changed while the
+                        // HasCartItems is checked again because the cart could have changed while the
                         // dialog was open.
-                        if (hkd())
+                        if (HasCartItems())
                         {
                             // Counter mode 0 records the payment directly. Any other mode stores
                             // the ratios and waits for the device to confirm.
                             if (CounterState.GetConnectionType() == 0)
                             {
-                                await bwp(StringDecoder.bcq(-1572144328), enteredRatio, remainderRatio, 0, 0);
+                                await BookSaleAsync(StringDecoder.bcq(-1572144328), enteredRatio, remainderRatio, 0, 0);
                             }
 
                             else
@@ -579,21 +579,21 @@ public sealed partial class SalesForm : BaseForm
     {
         barcodeTextBox.Focus();
 
-        if (!hkd())
+        if (!HasCartItems())
         {
             System.Media.SystemSounds.Beep.Play();
 
             return;
         }
 
-        if (bwv())
+        if (IsPaymentBusy())
         {
             return;
         }
 
         if (CounterState.GetConnectionType() == 0)
         {
-            await bwp(StringDecoder.bcq(-1572144347), 0, 1, 0, 0);
+            await BookSaleAsync(StringDecoder.bcq(-1572144347), 0, 1, 0, 0);
         }
 
         else
@@ -639,9 +639,9 @@ public sealed partial class SalesForm : BaseForm
             // still reset.
             if (!string.IsNullOrEmpty(pendingPaymentName))
             {
-                await bwp(pendingPaymentName, pendingFirstRatio, pendingSecondRatio, pendingThirdRatio, pendingFourthRatio);
+                await BookSaleAsync(pendingPaymentName, pendingFirstRatio, pendingSecondRatio, pendingThirdRatio, pendingFourthRatio);
 
-                hka();
+                ClearPendingPayment();
 
                 deviceMessageLabel.Text = Translator.Translate(StringDecoder.bcq(-1572186831));
 
@@ -650,7 +650,7 @@ public sealed partial class SalesForm : BaseForm
                 HideStatusAfter(3000);
             }
 
-            hkc();
+            ReleaseTill();
         }
 
         else if (status.Item1 == 2)
@@ -659,9 +659,9 @@ public sealed partial class SalesForm : BaseForm
 
             HideStatusAfter(3000);
 
-            hka();
+            ClearPendingPayment();
 
-            hkc();
+            ReleaseTill();
         }
     }
 
@@ -677,13 +677,13 @@ public sealed partial class SalesForm : BaseForm
         {
             DateTime expiryDate = DateTime.FromOADate(CounterState.hqd()).AddYears(1).Date;
 
-            hjw(false);
+            TryShowMessagePanel(false);
 
             messageLabel.Text = Translator.Format(StringDecoder.bcq(-1572187109), new object[] { Environment.NewLine, expiryDate, Environment.NewLine, daysLeft, Environment.NewLine, Environment.NewLine });
 
             await Task.Delay(5000);
 
-            hkc();
+            ReleaseTill();
         }
     }
 
@@ -691,21 +691,21 @@ public sealed partial class SalesForm : BaseForm
     {
         barcodeTextBox.Focus();
 
-        if (!hkd())
+        if (!HasCartItems())
         {
             System.Media.SystemSounds.Beep.Play();
 
             return;
         }
 
-        if (bwv())
+        if (IsPaymentBusy())
         {
             return;
         }
 
         if (CounterState.GetConnectionType() == 0)
         {
-            await bwp(StringDecoder.bcq(-1572087501), 1, 0, 0, 0);
+            await BookSaleAsync(StringDecoder.bcq(-1572087501), 1, 0, 0, 0);
         }
 
         else
@@ -737,21 +737,21 @@ public sealed partial class SalesForm : BaseForm
     {
         barcodeTextBox.Focus();
 
-        if (!hkd())
+        if (!HasCartItems())
         {
             System.Media.SystemSounds.Beep.Play();
 
             return;
         }
 
-        if (bwv())
+        if (IsPaymentBusy())
         {
             return;
         }
 
         if (CounterState.GetConnectionType() == 0)
         {
-            await bwp(StringDecoder.bcq(-1572087449), 0, 0, 0, 1);
+            await BookSaleAsync(StringDecoder.bcq(-1572087449), 0, 0, 0, 1);
 
         }
 
@@ -775,7 +775,7 @@ public sealed partial class SalesForm : BaseForm
     {
         if (CounterState.GetConnectionType() == 0)
         {
-            await bwp(StringDecoder.bcq(-1572087466), 0, 0, 1, 0);
+            await BookSaleAsync(StringDecoder.bcq(-1572087466), 0, 0, 1, 0);
         }
 
         else
@@ -798,7 +798,7 @@ public sealed partial class SalesForm : BaseForm
     {
         barcodeTextBox.Focus();
 
-        if (bwv())
+        if (IsPaymentBusy())
         {
             return;
         }
@@ -807,12 +807,12 @@ public sealed partial class SalesForm : BaseForm
         {
             MessageBox.Show(Translator.Translate(StringDecoder.bcq(-1572186962)), Translator.Translate(StringDecoder.bcq(-1572186929)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
-            bxj();
+            ChooseCustomer();
 
             return;
         }
 
-        if (hkd())
+        if (HasCartItems())
         {
             var mixedSigns = basketItems.Any(a => a.adet < 0) && basketItems.Any(a => a.adet > 0);
 
@@ -854,14 +854,14 @@ public sealed partial class SalesForm : BaseForm
 
                     if (entered != 0)
                     {
-                        // The account share, total minus entered, is stored through bwq before the
-                        // ratios are taken. accountRatio is built from hjo against the total.
-                        bwq(total - entered);
+                        // The account share, total minus entered, is stored through SetAccountAmount before the
+                        // ratios are taken. accountRatio is built from GetAccountAmount against the total.
+                        SetAccountAmount(total - entered);
 
                         var enteredRatio = entered / total;
-                        var accountRatio = hjo() / total;
+                        var accountRatio = GetAccountAmount() / total;
 
-                        if (hkd())
+                        if (HasCartItems())
                         {
                             // An empty limit means no credit limit, so the sale goes through
                             // without a check.
@@ -875,7 +875,7 @@ public sealed partial class SalesForm : BaseForm
                                 // The sale passes only if the debt afterwards is strictly below
                                 // the limit. A sale that lands exactly on the limit still asks for
                                 // confirmation.
-                                if (customer.toplamBorcu + hjo() < Convert.ToDecimal(customer.limit))
+                                if (customer.toplamBorcu + GetAccountAmount() < Convert.ToDecimal(customer.limit))
                                 {
                                     PayRest();
                                 }
@@ -903,7 +903,7 @@ public sealed partial class SalesForm : BaseForm
                         {
                             if (CounterState.GetConnectionType() == 0)
                             {
-                                await bwp(StringDecoder.bcq(-1572144735), enteredRatio, 0, accountRatio, 0);
+                                await BookSaleAsync(StringDecoder.bcq(-1572144735), enteredRatio, 0, accountRatio, 0);
                             }
 
                             else
@@ -942,7 +942,7 @@ public sealed partial class SalesForm : BaseForm
     /// </summary>
     private async void SalesForm_Load(object sender, EventArgs e)
     {
-        bxh();
+        ShowLoadingMessage();
 
         firstOptionCheckBox.Checked = ControlNames.hlv();
 
@@ -952,21 +952,21 @@ public sealed partial class SalesForm : BaseForm
 
         cartGrid.ColumnHeadersDefaultCellStyle.BackColor = Color.FromArgb(192, 255, 192);
 
-        bww();
+        StartNewSale();
 
-        await Task.Run(new Action(bxx));
+        await Task.Run(new Action(LoadProducts));
 
         if (IsDisposed || !IsHandleCreated)
         {
             return;
         }
 
-        Invoke(new Action(bxy));
+        Invoke(new Action(IndexProductsByBarcode));
 
         // dataLoaded is set only after the loaded data has been applied on the UI thread.
         dataLoaded = true;
 
-        bxd();
+        StartTill();
     }
 
     /// <summary>
@@ -977,14 +977,14 @@ public sealed partial class SalesForm : BaseForm
     {
         barcodeTextBox.Focus();
 
-        if (!hkd())
+        if (!HasCartItems())
         {
             System.Media.SystemSounds.Beep.Play();
 
             return;
         }
 
-        if (bwv())
+        if (IsPaymentBusy())
         {
             return;
         }
@@ -993,25 +993,25 @@ public sealed partial class SalesForm : BaseForm
         {
             MessageBox.Show(Translator.Translate(StringDecoder.bcq(-1572186962)), Translator.Translate(StringDecoder.bcq(-1572186929)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
-            bxj();
+            ChooseCustomer();
 
             return;
         }
 
         // The account amount is stored before the limit check. A declined prompt returns without
-        // calling byb.
-        bwq(Convert.ToDecimal(totalTextBox.Text));
+        // calling PayAllOnAccount.
+        SetAccountAmount(Convert.ToDecimal(totalTextBox.Text));
 
         if (string.IsNullOrEmpty(customer.limit))
         {
-            byb();
+            PayAllOnAccount();
         }
 
         else
         {
             if (customer.toplamBorcu + Convert.ToDecimal(totalTextBox.Text) < Convert.ToDecimal(customer.limit))
             {
-                byb();
+                PayAllOnAccount();
             }
 
             else
@@ -1020,7 +1020,7 @@ public sealed partial class SalesForm : BaseForm
 
                 if (answer == DialogResult.Yes)
                 {
-                    byb();
+                    PayAllOnAccount();
                 }
             }
         }
@@ -1053,9 +1053,9 @@ public sealed partial class SalesForm : BaseForm
         {
             DateTime expiryDate = DateTime.FromOADate(CounterState.hqd()).AddYears(1).Date;
 
-            if (!hjw(true))
+            if (!TryShowMessagePanel(true))
             {
-                hkb();
+                SignalTillBusy();
 
                 return;
             }
@@ -1064,14 +1064,14 @@ public sealed partial class SalesForm : BaseForm
 
             await Task.Delay(6000);
 
-            hkc();
+            ReleaseTill();
 
             return;
         }
 
-        if (!hjw(true))
+        if (!TryShowMessagePanel(true))
         {
-            hkb();
+            SignalTillBusy();
 
             return;
         }
@@ -1104,7 +1104,7 @@ public sealed partial class SalesForm : BaseForm
             searchState.Result = string.Empty;
 
             // The send runs off the UI thread. Polling starts only if the send reports success.
-            var sent = await Task.Run<bool>(searchState.bzh);
+            var sent = await Task.Run<bool>(searchState.SendPaymentRequest);
 
             if (sent)
             {
@@ -1136,20 +1136,20 @@ public sealed partial class SalesForm : BaseForm
 
                 // On failure the message depends on the same counter mode that routed the payment
                 // here.
-                bwp(deviceMessage, StringDecoder.bcq(-1572134982));
+                ShowMessage(deviceMessage, StringDecoder.bcq(-1572134982));
 
                 await Task.Delay(5000);
 
-                hkc();
+                ReleaseTill();
             }
         }
         catch
         {
             // On an exception the state is reset and the message hidden before it is rethrown, so
             // the screen is not left in the sending state.
-            hka();
+            ClearPendingPayment();
 
-            hkc();
+            ReleaseTill();
 
             throw;
         }
@@ -1184,7 +1184,7 @@ public sealed partial class SalesForm : BaseForm
                         {
                             lastWeight = weight;
 
-                            bwp((decimal?)weight);
+                            ShowScaleWeight((decimal?)weight);
                         }
                     }
 
@@ -1194,7 +1194,7 @@ public sealed partial class SalesForm : BaseForm
                         {
                             lastWeight = null;
 
-                            bwp((decimal?)null);
+                            ShowScaleWeight((decimal?)null);
                         }
                     }
                 }
@@ -1204,7 +1204,7 @@ public sealed partial class SalesForm : BaseForm
                     {
                         lastWeight = null;
 
-                        bwp((decimal?)null);
+                        ShowScaleWeight((decimal?)null);
                     }
                 }
 
@@ -1218,7 +1218,7 @@ public sealed partial class SalesForm : BaseForm
                 {
                     lastWeight = null;
 
-                    bwp((decimal?)null);
+                    ShowScaleWeight((decimal?)null);
                 }
             }
 

@@ -302,7 +302,7 @@ public class TillTests
         var display = new CartForm();
         try
         {
-            Call(first, "bwx");
+            Call(first, "ShowCartOnDisplay");
             Assert.Equal(Field<int>(first, "formId"), display.GetOwnerFormId());
             first.Close();
             Assert.Equal(Field<int>(second, "formId"), display.GetOwnerFormId());
