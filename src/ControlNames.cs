@@ -17,7 +17,7 @@ public static class ControlNames
     public static bool IsIndicatorShown() => AppPaths.Oku().GostergeGoster;
 
     /// <summary>Whether the network time is checked at startup.</summary>
-    public static bool IsNetworkTimeChecked() => AppPaths.Oku().AgSaatiKontrol;
+    public static bool hmi() => AppPaths.Oku().AgSaatiKontrol;
 
     public static bool IsBarcodeColumnShown() => AppPaths.Oku().SepetKolonuGoster;
 }

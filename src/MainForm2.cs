@@ -382,9 +382,9 @@ public sealed partial class MainForm2 : BaseForm
 
             await Task.Yield();
 
-            if (ControlNames.IsNetworkTimeChecked())
+            if (ControlNames.hmi())
             {
-                // Only when IsNetworkTimeChecked() is true, the NetworkTimeHelper check runs, and a failed result
+                // Only when hmi() is true, the NetworkTimeHelper check runs, and a failed result
                 // closes the form after warning the user.
                 DocumentState state = await NetworkTimeHelper.hxc(dataService, this, 2, 5, 30);
                 if (!state.elj())
