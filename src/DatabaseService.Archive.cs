@@ -6,7 +6,7 @@ public sealed partial class DatabaseService
     /// <summary>
     /// The first load after the login: opens the database, creating what a new machine lacks.
     /// </summary>
-    public void __n18ed59b64755d5c6ecd30023() => ResetView();
+    public void LoadOnStartup() => PrepareDatabase();
 
     /// <summary>
     /// Keeps a copy of the whole database as it stands on the date, beside it in the data folder.

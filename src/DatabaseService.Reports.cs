@@ -14,7 +14,7 @@ public sealed partial class DatabaseService
     /// when it is not empty: the title (kind), the product's group and brand, the user (by id)
     /// and the search text (sale number, barcode or part of the product name).
     /// </summary>
-    public List<Clss_Raporlar> dgp(double startDate, double endDate, string kind, string groupName, string brand, string user, string search)
+    public List<Clss_Raporlar> GetReports(double startDate, double endDate, string kind, string groupName, string brand, string user, string search)
         => Oku($@"SELECT s.satisId, s.tarih, s.kullanici, {Baslik} AS baslik, s.odemeTipi, s.notlar,
                 s.aciklama, s.musteriId, s.iskonto, s.tutar + s.ikinciTutar AS odenen,
                 (SELECT COALESCE(SUM(x.tutar * k.kdv / (100.0 + k.kdv)), 0) FROM SatisDetaylari x JOIN Urunler k ON k.stokId = x.stokId

@@ -29,7 +29,7 @@ public sealed partial class DatabaseService
     }
 
     /// <summary>The state and message of the latest terminal request; (0, "") while none is answered.</summary>
-    public (int, string) __n9999b02608d965d4d1fdfb64()
+    public (int, string) GetPaymentStatus()
     {
         using (var connection = Baglan())
         using (var command = Komut(connection, "SELECT durum, mesaj FROM OdemeIstekleri ORDER BY istekId DESC LIMIT 1"))

@@ -95,7 +95,7 @@ public sealed partial class DatabaseService
             ("@ad", "admin"), ("@sifre", "admin"), ("@adSoyad", "Yönetici"), ("@rol", "Yönetici"));
     }
 
-    public void ResetView()
+    public void PrepareDatabase()
     {
         using (Baglan())
         {

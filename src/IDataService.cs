@@ -7,7 +7,7 @@ using System.Collections.Generic;
 public interface IDataService
 {
     /// <summary>Prepares the database: creates what is missing, with the first administrator.</summary>
-    void ResetView();
+    void PrepareDatabase();
     /// <summary>The active user with this name and password, or null.</summary>
     Clss_Kullanicilar Login(string kullaniciAdi, string sifre);
     /// <summary>Every product group, unit and brand, told apart by grupTuru.</summary>
@@ -49,13 +49,13 @@ public interface IDataService
     string GetLicenseDay();
     /// <summary>The stored licence key; empty when none is stored.</summary>
     string GetLicenseKey();
-    void __n18ed59b64755d5c6ecd30023();
+    void LoadOnStartup();
     /// <summary>Sends the sale booked last to the card terminal; false when nothing was sent.</summary>
     bool SendPaymentRequest();
     /// <summary>The card terminal's answer to the latest request: 0 none yet, 8 under way, 1 approved, 2 declined; with its message.</summary>
-    (int, string) __n9999b02608d965d4d1fdfb64();
+    (int, string) GetPaymentStatus();
     /// <summary>The report rows between two OLE dates; an empty filter (title, group, brand, user id, search) lets every row through.</summary>
-    List<Clss_Raporlar> dgp(double startDate, double endDate, string kind, string groupName, string brand, string user, string search);
+    List<Clss_Raporlar> GetReports(double startDate, double endDate, string kind, string groupName, string brand, string user, string search);
     /// <summary>Stores a report record's date, discount, note and description on its sale.</summary>
     void SaveReport(Clss_Raporlar report);
 }

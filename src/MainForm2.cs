@@ -115,7 +115,7 @@ public sealed partial class MainForm2 : BaseForm
         try
         {
             IDataService client = SessionStore.GetDataService();
-            await Task.Run(() => client.__n18ed59b64755d5c6ecd30023());
+            await Task.Run(() => client.LoadOnStartup());
         }
         catch (Exception ex)
         {
@@ -373,7 +373,7 @@ public sealed partial class MainForm2 : BaseForm
             Cursor = Cursors.WaitCursor;
             try
             {
-                dataService.ResetView();
+                dataService.PrepareDatabase();
             }
             finally
             {

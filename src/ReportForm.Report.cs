@@ -15,16 +15,16 @@ public sealed partial class ReportForm
 
     public void SetStartDate(double value) => rangeStart = value;
     public void SetEndDate(double value) => rangeEnd = value;
-    /// <summary>The range's start (the name notwithstanding: it is the fetch's first argument).</summary>
-    public double GetBalance() => rangeStart;
+    /// <summary>The range's start.</summary>
+    public double GetStartDate() => rangeStart;
     /// <summary>The range's end.</summary>
-    public double GetTotal() => rangeEnd;
+    public double GetEndDate() => rangeEnd;
 
     public List<Clss_Kullanicilar> LoadUsers() => dataService.GetUsers();
     public List<GroupInfo> LoadGroups() => dataService.GetGroups();
 
-    public List<Clss_Raporlar> FetchReport(double balance, double total, string reportDate, string userGroup, string groupType, string userName, string searchText)
-        => dataService.dgp(balance, total, reportDate, userGroup, groupType, userName, searchText);
+    public List<Clss_Raporlar> FetchReport(double startDate, double endDate, string reportDate, string userGroup, string groupType, string userName, string searchText)
+        => dataService.GetReports(startDate, endDate, reportDate, userGroup, groupType, userName, searchText);
 
     /// <summary>An administrator's choice in the user box (none: every user); anyone else sees their own sales.</summary>
     public string GetSelectedUser() => SessionHolder.IsAdmin() ? userComboBox.SelectedValue?.ToString() ?? string.Empty : SessionHolder.GetUserId();

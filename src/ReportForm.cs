@@ -308,10 +308,10 @@ public sealed partial class ReportForm : BaseForm
                 Cursor = Cursors.WaitCursor;
                 // TimeSpan.Parse throws on text such as an empty time box; that is not caught
                 // here, only the finally below runs.
-                TimeSpan sre = TimeSpan.Parse(startTimeComboBox.Text);
-                TimeSpan ere = TimeSpan.Parse(endTimeComboBox.Text);
-                SetStartDate(startDatePicker.Value.Date.Add(sre).ToOADate());
-                SetEndDate(endDatePicker.Value.Date.Add(ere).ToOADate());
+                TimeSpan startTime = TimeSpan.Parse(startTimeComboBox.Text);
+                TimeSpan endTime = TimeSpan.Parse(endTimeComboBox.Text);
+                SetStartDate(startDatePicker.Value.Date.Add(startTime).ToOADate());
+                SetEndDate(endDatePicker.Value.Date.Add(endTime).ToOADate());
                 CategoryFilter = ((categoryComboBox.Text == Translator.Translate("Tümü")) ? string.Empty : categoryComboBox.Text);
                 UserFilter = GetSelectedUser();
                 SupplierFilter = ((supplierComboBox.Text == Translator.Translate("Tümü")) ? string.Empty : supplierComboBox.Text);
@@ -324,15 +324,15 @@ public sealed partial class ReportForm : BaseForm
                 string groupType = SupplierFilter;
                 string userName = UserFilter;
                 string searchText = SearchFilter;
-                double balance = GetBalance();
-                double total = GetTotal();
+                double startDate = GetStartDate();
+                double endDate = GetEndDate();
                 // Taken just before the fetch; a load started while this one awaits raises
                 // loadVersion and makes this result stale.
                 num = ++loadVersion;
                 List<Clss_Raporlar> list = new List<Clss_Raporlar>();
                 try
                 {
-                    list = await Task.Run(() => FetchReport(balance, total, reportDate, userGroup, groupType, userName, searchText));
+                    list = await Task.Run(() => FetchReport(startDate, endDate, reportDate, userGroup, groupType, userName, searchText));
                 }
                 catch
                 {

@@ -13,7 +13,7 @@ public sealed partial class ReportForm2
     private void button1_Click(object sender, EventArgs e)
     {
         (double start, double end) = ReportViewer.Gun(dateTimePicker1.Value);
-        raporlar = veriservisi.dgp(start, end, RaporTuru, "", "", "", "");
+        raporlar = veriservisi.GetReports(start, end, RaporTuru, "", "", "", "");
         textBox1.Text = raporlar.Select(r => r.satisId).Distinct().Count().ToString();
         textBox2.Text = raporlar.Sum(r => r.tutar).ToString("n2");
     }

@@ -5,14 +5,14 @@ using GarneVel;
 public sealed partial class ReportForm3
 {
     /// <summary>The account type: "Tedarikçi" lists the suppliers, any other the customers.</summary>
-    public string hck { get; set; }
+    public string AccountType { get; set; }
 
     /// <summary>Fills the account box with the accounts of the type and sets the range to this year.</summary>
-    private void hio()
+    private void LoadAccounts()
     {
         comboBox1.DisplayMember = "adSoyad";
         comboBox1.ValueMember = "idNo";
-        comboBox1.DataSource = dataService.GetCustomers(hck == "Tedarikçi" ? 1 : 2);
+        comboBox1.DataSource = dataService.GetCustomers(AccountType == "Tedarikçi" ? 1 : 2);
         dateTimePicker1.Value = new DateTime(DateTime.Today.Year, 1, 1);
         dateTimePicker2.Value = DateTime.Today;
     }
@@ -24,7 +24,7 @@ public sealed partial class ReportForm3
             return;
         accountName = account.adSoyad;
         accountCode = account.kod;
-        reportList = dataService.dgp(ReportViewer.Gun(dateTimePicker1.Value).Item1, ReportViewer.Gun(dateTimePicker2.Value).Item2, "", "", "", "", "")
+        reportList = dataService.GetReports(ReportViewer.Gun(dateTimePicker1.Value).Item1, ReportViewer.Gun(dateTimePicker2.Value).Item2, "", "", "", "", "")
             .Where(r => r.musteriId == account.idNo).ToList();
         ReportViewer.RaporuGoster(reportsGrid, reportBindingList, reportList);
         totalAmount = (double)reportList.Sum(r => r.tutar);

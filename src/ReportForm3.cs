@@ -136,7 +136,7 @@ public sealed partial class ReportForm3 : BaseForm
     private IContainer components = null;
 
     /// <summary>
-    /// gelenHesapCinsi is stored in hck before hio runs, so hio can already read it.
+    /// gelenHesapCinsi is stored in AccountType before LoadAccounts runs, so LoadAccounts can already read it.
     /// </summary>
     public ReportForm3(string gelenHesapCinsi)
     {
@@ -150,9 +150,9 @@ public sealed partial class ReportForm3 : BaseForm
         // This reportViewer overload takes the form and its width and height; ProductSalesForm
         // passes 1300 by 731.
         reportViewer.SetupFormToScreen(this, 1567.0, 950.0);
-        hck = gelenHesapCinsi;
-        // hio runs inside the constructor, before the form is shown and before any Load handler.
-        hio();
+        AccountType = gelenHesapCinsi;
+        // LoadAccounts runs inside the constructor, before the form is shown and before any Load handler.
+        LoadAccounts();
     }
 
     /// <summary>

@@ -4,9 +4,9 @@ using System.IO;
 public sealed partial class ReportForm5
 {
     /// <summary>The report's reference and its place in the list, as the options screen gives them.</summary>
-    private void dms(int value) => firstValue = value;
+    private void SetReportRef(int value) => firstValue = value;
 
-    private void dmt(int value) => secondValue = value;
+    private void SetReportOrder(int value) => secondValue = value;
 
     /// <summary>
     /// Reads the records in the range and prepares the report file at the path over them; a file
@@ -14,7 +14,7 @@ public sealed partial class ReportForm5
     /// </summary>
     private void button1_Click(object sender, EventArgs e)
     {
-        reports = dataService.dgp(ReportViewer.Gun(startDatePicker.Value).Item1, ReportViewer.Gun(endDatePicker.Value).Item2, "", "", "", "", "");
+        reports = dataService.GetReports(ReportViewer.Gun(startDatePicker.Value).Item1, ReportViewer.Gun(endDatePicker.Value).Item2, "", "", "", "", "");
         ReportViewer.RaporuGoster(reportsGrid, reportBindingList, reports);
         var report = new FastReport.Report();
         try

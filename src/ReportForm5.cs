@@ -48,8 +48,8 @@ public sealed partial class ReportForm5 : BaseForm
         reportsGrid.AllowUserToAddRows = false;
         // The size is passed as width 1300 and height 731.
         reportViewer.SetupFormToScreen(this, 1300, 731);
-        dms(mActiveRaporRef);
-        dmt(mActiveRaporSira);
+        SetReportRef(mActiveRaporRef);
+        SetReportOrder(mActiveRaporSira);
         Translator.SetText(this, mActiveRaporAdi);
         Translator.SetText(this.titleLabel, Translator.Translate(sSkmainMenuAcilisYazisi) + StringDecoder.bcq(-1572197958) + mActiveRaporAdi);
 

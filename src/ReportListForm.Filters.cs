@@ -10,30 +10,30 @@ public sealed partial class ReportListForm
     private string kindFilter = string.Empty;
     private string groupFilter;
     private string typeFilter;
-    /// <summary>The user filter, a user's id (the member's name says status; its use is the user).</summary>
+    /// <summary>The user filter, a user's id.</summary>
     private string userFilter;
     private string reportNoFilter;
     /// <summary>False while the filter boxes are being seeded: the timer's tick then does nothing.</summary>
     private bool ready;
 
-    public void dzj(double value) => startDate = value;
-    public double dzj() => startDate;
-    public void dzk(double value) => endDate = value;
-    public double dzk() => endDate;
-    public string dzl() => kindFilter;
-    public void dzm(string value) => groupFilter = value;
-    public string dzm() => groupFilter;
-    public void dzn(string value) => typeFilter = value;
-    public string dzn() => typeFilter;
-    public void dzq(string value) => userFilter = value;
-    public string dzq() => userFilter;
-    public void dzp(string value) => reportNoFilter = value;
-    public string dzp() => reportNoFilter;
-    public void dzj(bool value) => ready = value;
-    public bool hpo() => ready;
+    public void SetStartDate(double value) => startDate = value;
+    public double GetStartDate() => startDate;
+    public void SetEndDate(double value) => endDate = value;
+    public double GetEndDate() => endDate;
+    public string GetKindFilter() => kindFilter;
+    public void SetGroupFilter(string value) => groupFilter = value;
+    public string GetGroupFilter() => groupFilter;
+    public void SetTypeFilter(string value) => typeFilter = value;
+    public string GetTypeFilter() => typeFilter;
+    public void SetUserFilter(string value) => userFilter = value;
+    public string GetUserFilter() => userFilter;
+    public void SetReportNoFilter(string value) => reportNoFilter = value;
+    public string GetReportNoFilter() => reportNoFilter;
+    public void SetReady(bool value) => ready = value;
+    public bool IsReady() => ready;
 
     /// <summary>Shows the rows loaded.</summary>
-    public void dzj(List<Clss_Raporlar> list)
+    public void ApplyResults(List<Clss_Raporlar> list)
     {
         reports = list;
         ReportViewer.RaporuGoster(dataGridView1, reportBinding, list);
@@ -44,7 +44,7 @@ public sealed partial class ReportListForm
     /// filters it was given (an empty filter shows the no-filter text), the rows given are listed
     /// and the refresh timer starts.
     /// </summary>
-    public void hps()
+    public void PrepareFilterBoxes()
     {
         ReportViewer.SaatleriDoldur(startTimeComboBox, endTimeComboBox);
         startTimeComboBox.Text = "00:00";
@@ -64,7 +64,7 @@ public sealed partial class ReportListForm
             groupComboBox.Text = string.IsNullOrEmpty(groupFilter) ? all : groupFilter;
             typeComboBox.Text = string.IsNullOrEmpty(typeFilter) ? all : typeFilter;
             reportNoTextBox.Text = reportNoFilter;
-            dzj(reports);
+            ApplyResults(reports);
             refreshTimer.Start();
         };
     }

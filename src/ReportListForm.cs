@@ -52,14 +52,14 @@ public sealed partial class ReportListForm : BaseForm
 
         dataGridView1.DataSource = reportBinding;
         dataGridView1.AllowUserToAddRows = false;
-        hps();
+        PrepareFilterBoxes();
 
         refreshTimer.Interval = 400;
-        // The handler exits early while hpo() is false or the form has no live handle, so a tick
+        // The handler exits early while IsReady() is false or the form has no live handle, so a tick
         // never touches a closed form.
         refreshTimer.Tick += async (sender, e) =>
         {
-            if (!hpo() || !this.IsHandleCreated || this.IsDisposed)
+            if (!IsReady() || !this.IsHandleCreated || this.IsDisposed)
                 return;
 
             // The time combo text must parse as a TimeSpan (for example "08:30"); while it does
@@ -69,22 +69,22 @@ public sealed partial class ReportListForm : BaseForm
 
             // The date plus time becomes an OLE Automation double: the whole part is the day and
             // 08:30 adds 8.5 / 24 = 0.354166.
-            dzj(startDatePicker.Value.Date.Add(starttime).ToOADate());
-            dzk(endDatePicker.Value.Date.Add(endtimess).ToOADate());
-            dzm(groupComboBox.Text == Translator.Translate("-1") ? string.Empty : groupComboBox.Text);
+            SetStartDate(startDatePicker.Value.Date.Add(starttime).ToOADate());
+            SetEndDate(endDatePicker.Value.Date.Add(endtimess).ToOADate());
+            SetGroupFilter(groupComboBox.Text == Translator.Translate("-1") ? string.Empty : groupComboBox.Text);
             // If IsAdmin() is true the user combo is used ("-1" text means no filter); otherwise the
             // user is always the one from GetUserId().
-            dzq(SessionHolder.IsAdmin() ? userComboBox.Text == Translator.Translate("-1") ? string.Empty : userComboBox.SelectedValue?.ToString() ?? string.Empty : SessionHolder.GetUserId());
-            dzn(typeComboBox.Text == Translator.Translate("-1") ? string.Empty : typeComboBox.Text);
-            dzp(ReportViewer.Normalize(reportNoTextBox.Text));
+            SetUserFilter(SessionHolder.IsAdmin() ? userComboBox.Text == Translator.Translate("-1") ? string.Empty : userComboBox.SelectedValue?.ToString() ?? string.Empty : SessionHolder.GetUserId());
+            SetTypeFilter(typeComboBox.Text == Translator.Translate("-1") ? string.Empty : typeComboBox.Text);
+            SetReportNoFilter(ReportViewer.Normalize(reportNoTextBox.Text));
 
-            string userName = dzl();
-            string groupName = dzm();
-            string typeName = dzn();
-            string status = dzq();
-            string reportNo = dzp();
-            double startDate = dzj();
-            double endDate = dzk();
+            string kind = GetKindFilter();
+            string groupName = GetGroupFilter();
+            string typeName = GetTypeFilter();
+            string userId = GetUserFilter();
+            string reportNo = GetReportNoFilter();
+            double startDate = GetStartDate();
+            double endDate = GetEndDate();
 
             // Each load takes a new version number, so a slower earlier query cannot overwrite a
             // newer result.
@@ -94,7 +94,7 @@ public sealed partial class ReportListForm : BaseForm
 
             try
             {
-                tasklist = await Task.Run(() => dataService.dgp(startDate, endDate, userName, groupName, typeName, status, reportNo));
+                tasklist = await Task.Run(() => dataService.GetReports(startDate, endDate, kind, groupName, typeName, userId, reportNo));
             }
             catch { return; }
 
@@ -102,27 +102,27 @@ public sealed partial class ReportListForm : BaseForm
             // open.
             if (localCopyno != loadVersion || this.IsDisposed) return;
 
-            dzj(tasklist);
+            ApplyResults(tasklist);
         };
 
         // Called with false before the picker values are copied and with true after, so this order
         // must be kept.
-        dzj(false);
+        SetReady(false);
 
         reportViewer.SetupFormToScreen(this, 1655, 950);
 
         startDatePicker.Value = startPicker.Value;
         endDatePicker.Value = endPicker.Value;
 
-        dzj(true);
+        SetReady(true);
 
         users = userList;
         groups = groupList;
 
-        dzq(userValue);
-        dzm(groupValue);
-        dzn(typeValue);
-        dzp(reportNoValue);
+        SetUserFilter(userValue);
+        SetGroupFilter(groupValue);
+        SetTypeFilter(typeValue);
+        SetReportNoFilter(reportNoValue);
 
         reports = reportList;
     }

@@ -6,7 +6,7 @@ using GarneVel;
 public sealed partial class SaleDetailForm
 {
     /// <summary>The day starts at today and the sale's total, discount and net are empty until a sale is shown.</summary>
-    private void hqf()
+    private void PrepareView()
     {
         dateTimePicker1.Value = DateTime.Today;
         ReportViewer.RaporuGoster(dataGridView1, reportBinding, reportBinding.ToList());
@@ -17,7 +17,7 @@ public sealed partial class SaleDetailForm
     {
         (double start, double end) = ReportViewer.Gun(dateTimePicker1.Value);
         string number = ReportViewer.Normalize(textBox1.Text);
-        reports = dataService.dgp(start, end, "", "", "", "", number).Where(r => r.satisId.ToString() == number).ToList();
+        reports = dataService.GetReports(start, end, "", "", "", "", number).Where(r => r.satisId.ToString() == number).ToList();
         ReportViewer.RaporuGoster(dataGridView1, reportBinding, reports);
         totalValue = (double)reports.Sum(r => r.tutar);
         discountValue = (double)reports.Select(r => r.iskonto).FirstOrDefault();

@@ -47,7 +47,7 @@ public sealed partial class SaleDetailForm : BaseForm
     #endregion
 
     /// <summary>
-    /// The sale grid starts with one empty report row bound before hqf runs.
+    /// The sale grid starts with one empty report row bound before PrepareView runs.
     /// </summary>
     public SaleDetailForm()
     {
@@ -62,8 +62,8 @@ public sealed partial class SaleDetailForm : BaseForm
         // above.
         reportBinding.Add(new Clss_Raporlar());
 
-        // hqf runs last, after the binding and the first row exist.
-        hqf();
+        // PrepareView runs last, after the binding and the first row exist.
+        PrepareView();
     }
 
     protected override void Dispose(bool disposing)

@@ -615,7 +615,7 @@ public sealed partial class SalesForm : BaseForm
     /// </summary>
     private async void PaymentStatusTimer_Tick(object sender, EventArgs e)
     {
-        var status = dataService.__n9999b02608d965d4d1fdfb64();
+        var status = dataService.GetPaymentStatus();
 
         if (status.Item1 == 0)
         {

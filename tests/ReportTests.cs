@@ -179,7 +179,7 @@ public class ReportTests
     {
         DateTime day = new DateTime(2001, 5, 6);
         long satisId = Sale(day.AddHours(9), "admin", 115m, stokId: Product("", 25), discount: 10m);
-        Clss_Raporlar row = data.dgp(day.ToOADate(), day.AddDays(1).ToOADate(), "", "", "", "", satisId.ToString()).Single();
+        Clss_Raporlar row = data.GetReports(day.ToOADate(), day.AddDays(1).ToOADate(), "", "", "", "", satisId.ToString()).Single();
         using (var form = new ReportFilterForm(row))
         {
             // 125 less 10 discount less the 25 of tax that 125 holds at 25 %.
@@ -189,7 +189,7 @@ public class ReportTests
             Assert.Equal((100m).ToString("n2"), Field<TextBox>(form, "netTextBox").Text);
             Click(form, "saveButton");
         }
-        Assert.Equal(5m, data.dgp(day.ToOADate(), day.AddDays(1).ToOADate(), "", "", "", "", satisId.ToString()).Single().iskonto);
+        Assert.Equal(5m, data.GetReports(day.ToOADate(), day.AddDays(1).ToOADate(), "", "", "", "", satisId.ToString()).Single().iskonto);
         using (var form = new SaleDetailForm())
         {
             Field<DateTimePicker>(form, "dateTimePicker1").Value = day;

@@ -27,7 +27,7 @@ public sealed partial class ReportForm4
   private void hms()
   {
     string[] codes = this.ctk.SelectedIndex > 0 ? new[] { this.ctk.Text } : this.ctp.Checked ? ReportForm4.csf : this.ctq.Checked ? ReportForm4.csg : ReportForm4.csh;
-    this.csj = this.csm.dgp(ReportViewer.Gun(this.ctf.Value).Item1, ReportViewer.Gun(this.ctg.Value).Item2, "", "", "", this.ctm.SelectedValue?.ToString() ?? "", "")
+    this.csj = this.csm.GetReports(ReportViewer.Gun(this.ctf.Value).Item1, ReportViewer.Gun(this.ctg.Value).Item2, "", "", "", this.ctm.SelectedValue?.ToString() ?? "", "")
       .Where(r => codes.Contains(r.odemeTipi)).ToList();
     ReportViewer.RaporuGoster(this.csx, this.csl, this.csj);
     decimal incoming = this.csj.Where(r => ReportForm4.csi.Contains(r.odemeTipi)).Sum(r => r.tutar);
