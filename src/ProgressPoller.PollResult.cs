@@ -10,12 +10,12 @@ public static partial class ProgressPoller
         }
 
         /// <summary>The check succeeded.</summary>
-        public bool flg() => isSuccess;
+        public bool IsSuccess() => isSuccess;
 
         /// <summary>The check is still running, so polling goes on.</summary>
-        public bool flh() => isRunning;
+        public bool IsRunning() => isRunning;
 
         /// <summary>The check's last status message.</summary>
-        public string htv() => statusMessage;
+        public string GetStatusMessage() => statusMessage;
     }
 }

@@ -8,7 +8,7 @@ public static partial class ProgressPoller
         /// One poll: a code that is no barcode ends the polling; otherwise it succeeds once a
         /// product with that barcode is stored, and goes on while there is none.
         /// </summary>
-        private PollResult fkr()
+        private PollResult PollOnce()
         {
             if (string.IsNullOrEmpty(code) || !BarcodePattern.IsMatch(code))
                 return new PollResult(false, false, "Geçersiz barkod: " + code);

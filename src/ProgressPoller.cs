@@ -34,20 +34,20 @@ public static partial class ProgressPoller
 
                 // Passing the token to Task.Run makes cancellation before the work starts throw
                 // instead of returning false.
-                PollResult currentResult = await Task.Run(new Func<PollResult>(fkr), cancelToken)
+                PollResult currentResult = await Task.Run(new Func<PollResult>(PollOnce), cancelToken)
                               .ConfigureAwait(false);
 
-                if (currentResult.flg())
+                if (currentResult.IsSuccess())
                 {
                     progress.Report(100);
                     return true;
                 }
 
-                statusText = currentResult.htv();
+                statusText = currentResult.GetStatusMessage();
 
                 // A result that neither succeeded nor is still running ends polling at once, with
                 // statusText keeping its last message.
-                if (!currentResult.flh())
+                if (!currentResult.IsRunning())
                     return false;
 
                 if (stopwatch.ElapsedMilliseconds >= 120000L)
