@@ -14,7 +14,7 @@ public static partial class AppConfig
     /// <summary>
     /// The stored prompt state; a new one when none is stored or the file cannot be read.
     /// </summary>
-    public static PromptState bdk()
+    public static PromptState LoadPromptState()
     {
         lock (syncRoot)
         {
@@ -30,7 +30,7 @@ public static partial class AppConfig
         }
     }
 
-    public static void bdk(PromptState state)
+    public static void SavePromptState(PromptState state)
     {
         lock (syncRoot)
         {

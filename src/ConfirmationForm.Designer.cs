@@ -55,5 +55,5 @@ public sealed partial class ConfirmationForm
     }
 
     /// <summary>Whether the user asked not to be shown the prompt again.</summary>
-    public bool gay() => optionCheckBox.Checked;
+    public bool DontShowAgain() => optionCheckBox.Checked;
 }

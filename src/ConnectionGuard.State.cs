@@ -6,13 +6,13 @@ public static partial class ConnectionGuard
     /// <summary>
     /// Keeps the UI thread's context, on which the connection warnings are shown.
     /// </summary>
-    public static void bba(SynchronizationContext context)
+    public static void SetSyncContext(SynchronizationContext context)
     {
         syncContext = context;
     }
 
     /// <summary>Counts a failed connection check.</summary>
-    public static void bbb()
+    public static void CountFailedCheck()
     {
         Interlocked.Increment(ref failedChecks);
     }

@@ -13,12 +13,12 @@ public static partial class ConnectionGuard
     private static int maxRetries = 1;
 
     /// <summary>
-    /// Returns true without checking when SessionStore.hfe() is false, so showWarning has no effect
+    /// Returns true without checking when SessionStore.UsesServerDatabase() is false, so showWarning has no effect
     /// in that case.
     /// </summary>
     public static async Task<bool> CheckConnectionAsync(bool showWarning)
     {
-        if (!SessionStore.hfe())
+        if (!SessionStore.UsesServerDatabase())
         {
             return true;
         }
@@ -47,8 +47,8 @@ public static partial class ConnectionGuard
         {
             return true;
         }
-        // bbb runs on every failure before the warning, whether or not showWarning is set.
-        bbb();
+        // CountFailedCheck runs on every failure before the warning, whether or not showWarning is set.
+        CountFailedCheck();
         if (showWarning)
         {
             MessageBox.Show(Translator.Translate(StringDecoder.bcq(-1572216107)), Translator.Translate(StringDecoder.bcq(-1572216085)), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

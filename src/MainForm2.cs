@@ -95,7 +95,7 @@ public sealed partial class MainForm2 : BaseForm
         }
 
         reportViewer.SetupFormToScreen(this, w, h);
-        hlr();
+        MarkShutdownOnClosing();
     }
 
     protected override void Dispose(bool disposing)
@@ -128,20 +128,20 @@ public sealed partial class MainForm2 : BaseForm
             mainToolStrip.Enabled = true;
         }
 
-        ckq();
-        cko();
-        ckp();
+        ApplyUserRights();
+        SetAdminItemsVisibility();
+        StartTimers();
         await Task.Delay(100);
-        await Task.Run(clc);
-        ckr();
+        await Task.Run(CheckConnection);
+        FinishStartup();
 
         try
         {
-            // The yearly and daily prompt runs only when hls reports true.
-            bool canStart = await Task.Run(hls);
+            // The yearly and daily prompt runs only when CanShowArchivePrompt reports true.
+            bool canStart = await Task.Run(CanShowArchivePrompt);
             if (canStart)
             {
-                PromptState settings = AppConfig.bdk();
+                PromptState settings = AppConfig.LoadPromptState();
                 var today = DateTime.Today;
 
                 // A saved date from an earlier year starts a fresh year: the opt-out is cleared
@@ -152,7 +152,7 @@ public sealed partial class MainForm2 : BaseForm
                     settings.Disabled = false;
                     settings.ShownCount = 0;
                     settings.LastShownDate = DateTime.MinValue;
-                    AppConfig.bdk(settings);
+                    AppConfig.SavePromptState(settings);
                 }
 
                 // Shown at most once per calendar day. LastShownDate is DateTime.MinValue after a
@@ -163,7 +163,7 @@ public sealed partial class MainForm2 : BaseForm
                     // window still uses up today's showing.
                     settings.ShownCount++;
                     settings.LastShownDate = today;
-                    AppConfig.bdk(settings);
+                    AppConfig.SavePromptState(settings);
 
                     // From the seventh showing of the year onward (ShownCount 7, 8, ...) the form
                     // is built with showResend set; the first six showings pass false.
@@ -181,10 +181,10 @@ public sealed partial class MainForm2 : BaseForm
 
                                 // The opt-out is checked whatever button closed the dialog, so it
                                 // is saved even when the user answers No.
-                                if (nag.gay())
+                                if (nag.DontShowAgain())
                                 {
                                     settings.Disabled = true;
-                                    AppConfig.bdk(settings);
+                                    AppConfig.SavePromptState(settings);
                                 }
 
                                 if (result == DialogResult.Yes)
@@ -208,10 +208,10 @@ public sealed partial class MainForm2 : BaseForm
                         using (var nag = new ConfirmationForm(showResend))
                         {
                             var result = nag.ShowDialog(this);
-                            if (nag.gay())
+                            if (nag.DontShowAgain())
                             {
                                 settings.Disabled = true;
-                                AppConfig.bdk(settings);
+                                AppConfig.SavePromptState(settings);
                             }
 
                             if (result == DialogResult.Yes)
@@ -247,10 +247,10 @@ public sealed partial class MainForm2 : BaseForm
 
         try
         {
-            bool focused = await Task.Run(hlp);
+            bool focused = await Task.Run(IsUserBusyForCheck);
             if (!focused)
             {
-                ckk();
+                RunLicenceCheck();
             }
         }
         catch (Exception)
@@ -276,10 +276,10 @@ public sealed partial class MainForm2 : BaseForm
 
         try
         {
-            bool focused = await Task.Run(hll);
+            bool focused = await Task.Run(IsUserBusy);
             if (!focused)
             {
-                hlj();
+                ActivateWindow();
             }
         }
         catch (Exception ex)
@@ -321,28 +321,28 @@ public sealed partial class MainForm2 : BaseForm
         // the handle exists.
         if (IsHandleCreated && InvokeRequired)
         {
-            BeginInvoke((Action)clb);
+            BeginInvoke((Action)RunStartup);
             return;
         }
 
-        await hle();
+        await StartupAsync();
     }
 
     private async void CheckSessionAsync()
     {
         await UpdateChecker.rm(StringDecoder.bcq(-1572166004), UpdateChecker.rn(), false);
 
-        // The checks run when hdu() returns false or when the time now is past hdv(); after ckz
+        // The checks run when hdu() returns false or when the time now is past hdv(); after OpenActivationForm
         // runs, a second rm call follows with an empty string.
         if (!UpdateChecker.hdu() || DateTime.Now > UpdateChecker.hdv())
         {
             if (InvokeRequired)
             {
-                BeginInvoke((Action)ckz);
+                BeginInvoke((Action)OpenActivationForm);
             }
             else
             {
-                ckz();
+                OpenActivationForm();
             }
 
             await UpdateChecker.rm(StringDecoder.bcq(-1572165998), string.Empty, false);
@@ -360,16 +360,16 @@ public sealed partial class MainForm2 : BaseForm
     {
         // The UI synchronization context is captured first, before any await, while the code still
         // runs on the UI thread.
-        ConnectionGuard.bba(SynchronizationContext.Current);
-        ckg();
-        // ckg runs once now and again after the message queue drains, when the form's layout is
+        ConnectionGuard.SetSyncContext(SynchronizationContext.Current);
+        CenterPicture();
+        // CenterPicture runs once now and again after the message queue drains, when the form's layout is
         // complete.
-        BeginInvoke((Action)ckg);
+        BeginInvoke((Action)CenterPicture);
         mainToolStrip.Enabled = false;
 
         try
         {
-            hlo();
+            ApplySavedLanguage();
             Cursor = Cursors.WaitCursor;
             try
             {
@@ -396,10 +396,10 @@ public sealed partial class MainForm2 : BaseForm
                 }
             }
 
-            // The tool strip is enabled only while hlt runs and disabled again until startup
+            // The tool strip is enabled only while ShowLogin runs and disabled again until startup
             // finishes.
             mainToolStrip.Enabled = true;
-            hlt();
+            ShowLogin();
             mainToolStrip.Enabled = false;
 
             // No session or a form already disposed means no logged-in user; waiters are released
@@ -410,24 +410,24 @@ public sealed partial class MainForm2 : BaseForm
                 return;
             }
 
-            // The admin menu is enabled when hfe() is false or when acv() is true.
-            adminDropDownButton.Enabled = !SessionStore.hfe() || SessionStore.acv();
-            cjy(true);
-            hlb();
-            Scheduler.qb();
+            // The admin menu is enabled when UsesServerDatabase() is false or when IsAdmin() is true.
+            adminDropDownButton.Enabled = !SessionStore.UsesServerDatabase() || SessionStore.IsAdmin();
+            ShowUserInTitle(true);
+            SetAdminMenuVisibility();
+            Scheduler.Start();
             readySource.TrySetResult(true);
         }
         catch (Exception ex)
         {
             readySource.TrySetResult(false);
-            cjy(ex);
+            ShowErrorMessage(ex);
         }
     }
 
     /// <summary>
     /// Marks the shutdown as soon as the window starts closing, so that no timer tick runs on.
     /// </summary>
-    private void hlr()
+    private void MarkShutdownOnClosing()
     {
         FormClosing += (sender, e) => IsShuttingDown = true;
     }
@@ -435,7 +435,7 @@ public sealed partial class MainForm2 : BaseForm
     /// <summary>
     /// Centres the picture in the space under the tool strip.
     /// </summary>
-    private void ckg()
+    private void CenterPicture()
     {
         int top = mainToolStrip.Bottom;
         pictureBox1.Location = new System.Drawing.Point(
@@ -446,7 +446,7 @@ public sealed partial class MainForm2 : BaseForm
     /// <summary>
     /// Makes the saved language current before anything is shown.
     /// </summary>
-    private void hlo()
+    private void ApplySavedLanguage()
     {
         Translator.SetLanguage(ControlNames.cqy());
     }
@@ -455,7 +455,7 @@ public sealed partial class MainForm2 : BaseForm
     /// Shows the login dialog; a successful login leaves the user in SessionHolder, a cancel closes
     /// the main window.
     /// </summary>
-    private void hlt()
+    private void ShowLogin()
     {
         using (var login = new MainForm())
         {
@@ -467,7 +467,7 @@ public sealed partial class MainForm2 : BaseForm
     /// <summary>
     /// Shows the logged-in user in the title once the start has succeeded.
     /// </summary>
-    private void cjy(bool started)
+    private void ShowUserInTitle(bool started)
     {
         Clss_Kullanicilar user = SessionHolder.GetUser();
         if (started && user != null)
@@ -477,7 +477,7 @@ public sealed partial class MainForm2 : BaseForm
     /// <summary>
     /// Reports an error of the start.
     /// </summary>
-    private void cjy(Exception ex)
+    private void ShowErrorMessage(Exception ex)
     {
         MessageBox.Show(this, ex.Message, Translator.Translate(StringDecoder.bcq(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
     }
@@ -485,19 +485,19 @@ public sealed partial class MainForm2 : BaseForm
     /// <summary>
     /// The administration menu is only for administrators.
     /// </summary>
-    private void hlb()
+    private void SetAdminMenuVisibility()
     {
         adminDropDownButton.Visible = SessionHolder.IsAdmin();
     }
 
-    private Task hle() => RunStartupAsync();
+    private Task StartupAsync() => RunStartupAsync();
 
-    private async void clb() => await hle();
+    private async void RunStartup() => await StartupAsync();
 
     /// <summary>
     /// The sale and product entry buttons follow the user's rights.
     /// </summary>
-    private void ckq()
+    private void ApplyUserRights()
     {
         Clss_Kullanicilar user = SessionHolder.GetUser();
         bool admin = SessionHolder.IsAdmin();
@@ -508,7 +508,7 @@ public sealed partial class MainForm2 : BaseForm
     /// <summary>
     /// The administrator's menu entries are shown to the administrator only.
     /// </summary>
-    private void cko()
+    private void SetAdminItemsVisibility()
     {
         menuItem7.Visible = menuItem11.Visible = SessionHolder.IsAdmin();
     }
@@ -516,7 +516,7 @@ public sealed partial class MainForm2 : BaseForm
     /// <summary>
     /// Starts the reminder and the check timers.
     /// </summary>
-    private void ckp()
+    private void StartTimers()
     {
         reminderTimer.Start();
         checkTimer.Start();
@@ -525,7 +525,7 @@ public sealed partial class MainForm2 : BaseForm
     /// <summary>
     /// Checks the connection in the background after the first load.
     /// </summary>
-    private void clc()
+    private void CheckConnection()
     {
         ConnectionGuard.CheckConnectionAsync(false).GetAwaiter().GetResult();
     }
@@ -533,7 +533,7 @@ public sealed partial class MainForm2 : BaseForm
     /// <summary>
     /// Ends the first load with the licence check, which tells the user the licence state.
     /// </summary>
-    private void ckr()
+    private void FinishStartup()
     {
         firstInputTextBox.Focus();
         CheckSessionAsync();
@@ -542,22 +542,22 @@ public sealed partial class MainForm2 : BaseForm
     /// <summary>
     /// The archive prompt is for the administrator.
     /// </summary>
-    private bool hls() => SessionHolder.IsAdmin();
+    private bool CanShowArchivePrompt() => SessionHolder.IsAdmin();
 
     /// <summary>
     /// Whether the user is busy in another screen, so that the reminder waits.
     /// </summary>
-    private bool hll() => IsBusy || Application.OpenForms.Count > 1;
+    private bool IsUserBusy() => IsBusy || Application.OpenForms.Count > 1;
 
     /// <summary>
     /// Whether the user is busy in another screen, so that the check waits.
     /// </summary>
-    private bool hlp() => hll();
+    private bool IsUserBusyForCheck() => IsUserBusy();
 
     /// <summary>
     /// The hourly reminder brings the main window forward.
     /// </summary>
-    private void hlj()
+    private void ActivateWindow()
     {
         Activate();
     }
@@ -565,7 +565,7 @@ public sealed partial class MainForm2 : BaseForm
     /// <summary>
     /// Checks the licence.
     /// </summary>
-    private void ckk()
+    private void RunLicenceCheck()
     {
         CheckSessionAsync();
     }
@@ -573,7 +573,7 @@ public sealed partial class MainForm2 : BaseForm
     /// <summary>
     /// Without a valid licence, the licence screen opens and shows its state.
     /// </summary>
-    private void ckz()
+    private void OpenActivationForm()
     {
         Ac(() => new ActivationForm());
     }
@@ -589,7 +589,7 @@ public sealed partial class MainForm2 : BaseForm
         }
         catch (Exception ex)
         {
-            cjy(ex);
+            ShowErrorMessage(ex);
         }
     }
 }

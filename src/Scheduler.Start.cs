@@ -6,7 +6,7 @@ public static partial class Scheduler
     /// <summary>
     /// Starts the shared timer once; it counts the minutes the program has run.
     /// </summary>
-    public static void qb()
+    public static void Start()
     {
         if (timer != null)
             return;

@@ -22,14 +22,14 @@ public class MainWindowTests
         SessionHolder.SetUser(new Clss_Kullanicilar { kullaniciAdi = "kasa", satisIslemi = 1 });
         using (var main = new MainForm2())
         {
-            Call(main, "ckq");
-            Call(main, "cko");
-            Call(main, "hlb");
+            Call(main, "ApplyUserRights");
+            Call(main, "SetAdminItemsVisibility");
+            Call(main, "SetAdminMenuVisibility");
             Assert.True(Field<ToolStripButton>(main, "toolButton1").Enabled);
             Assert.False(Field<ToolStripButton>(main, "toolButton3").Enabled);
             Assert.False(Field<ToolStripMenuItem>(main, "menuItem7").Visible);
             Assert.False(Field<ToolStripDropDownButton>(main, "adminDropDownButton").Visible);
-            Assert.False((bool)Call(main, "hls"));
+            Assert.False((bool)Call(main, "CanShowArchivePrompt"));
         }
     }
 
@@ -48,14 +48,14 @@ public class MainWindowTests
     {
         using (var main = new MainForm2())
         {
-            AppConfig.bdk(new PromptState { LastShownDate = DateTime.Today, ShownCount = 3 });
+            AppConfig.SavePromptState(new PromptState { LastShownDate = DateTime.Today, ShownCount = 3 });
             Pump((Task)Call(main, "RunStartupAsync"));
-            PromptState state = AppConfig.bdk();
+            PromptState state = AppConfig.LoadPromptState();
             Assert.Equal(3, state.ShownCount);
 
-            AppConfig.bdk(new PromptState { Disabled = true, LastShownDate = DateTime.Today.AddDays(-1), ShownCount = 4 });
+            AppConfig.SavePromptState(new PromptState { Disabled = true, LastShownDate = DateTime.Today.AddDays(-1), ShownCount = 4 });
             Pump((Task)Call(main, "RunStartupAsync"));
-            state = AppConfig.bdk();
+            state = AppConfig.LoadPromptState();
             Assert.Equal(4, state.ShownCount);
             Assert.True(Field<ToolStrip>(main, "mainToolStrip").Enabled);
         }

@@ -6,9 +6,9 @@ namespace GarneVel
         /// Whether the data lies on a database server that can be lost. The SQLite file is local,
         /// so it cannot.
         /// </summary>
-        public static bool hfe() => false;
+        public static bool UsesServerDatabase() => false;
 
         /// <summary>Whether the session user is an administrator.</summary>
-        public static bool acv() => SessionHolder.IsAdmin();
+        public static bool IsAdmin() => SessionHolder.IsAdmin();
     }
 }
