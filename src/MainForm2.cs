@@ -250,7 +250,7 @@ public sealed partial class MainForm2 : BaseForm
             bool focused = await Task.Run(IsUserBusyForCheck);
             if (!focused)
             {
-                RunLicenceCheck();
+                ckk();
             }
         }
         catch (Exception)
@@ -332,17 +332,17 @@ public sealed partial class MainForm2 : BaseForm
     {
         await UpdateChecker.rm(StringDecoder.bcq(-1572166004), UpdateChecker.rn(), false);
 
-        // The checks run when hdu() returns false or when the time now is past hdv(); after OpenActivationForm
+        // The checks run when hdu() returns false or when the time now is past hdv(); after ckz
         // runs, a second rm call follows with an empty string.
         if (!UpdateChecker.hdu() || DateTime.Now > UpdateChecker.hdv())
         {
             if (InvokeRequired)
             {
-                BeginInvoke((Action)OpenActivationForm);
+                BeginInvoke((Action)ckz);
             }
             else
             {
-                OpenActivationForm();
+                ckz();
             }
 
             await UpdateChecker.rm(StringDecoder.bcq(-1572165998), string.Empty, false);
@@ -565,7 +565,7 @@ public sealed partial class MainForm2 : BaseForm
     /// <summary>
     /// Checks the licence.
     /// </summary>
-    private void RunLicenceCheck()
+    private void ckk()
     {
         CheckSessionAsync();
     }
@@ -573,7 +573,7 @@ public sealed partial class MainForm2 : BaseForm
     /// <summary>
     /// Without a valid licence, the licence screen opens and shows its state.
     /// </summary>
-    private void OpenActivationForm()
+    private void ckz()
     {
         Ac(() => new ActivationForm());
     }
