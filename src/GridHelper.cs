@@ -12,7 +12,7 @@ public static partial class GridHelper
     /// The average cost to show: the stored average, rounded to kuruş, while there is stock; with no
     /// stock on hand there is nothing to value, so it is zero.
     /// </summary>
-    public static decimal hsb(decimal stock, decimal averageCost)
+    public static decimal ShownAverageCost(decimal stock, decimal averageCost)
     {
         if (stock <= 0m || averageCost <= 0m)
             return 0m;

@@ -8,19 +8,19 @@ using GarneVel;
 public sealed partial class StockCardForm
 {
     /// <summary>The product on the card.</summary>
-    private Clss_Urunler hcy { get; set; }
+    private Clss_Urunler CardProduct { get; set; }
 
     /// <summary>The field id of the box the caller's key goes to.</summary>
-    private string hcz { get; set; }
+    private string FocusFieldId { get; set; }
 
     /// <summary>The key pressed in the caller's grid, replayed into that box; null for none.</summary>
-    private KeyEventArgs hda { get; set; }
+    private KeyEventArgs ReplayedKey { get; set; }
 
     /// <summary>The texts BarcodeSearch put in the boxes: a box left as shown keeps its stored value.</summary>
     private readonly Dictionary<Control, string> shownTexts = new Dictionary<Control, string>();
 
     /// <summary>Buttons colour under the mouse.</summary>
-    private void eyl()
+    private void AttachButtonHoverHandlers()
     {
         foreach (Control control in Controls)
         {
@@ -33,7 +33,7 @@ public sealed partial class StockCardForm
     }
 
     /// <summary>The group, brand and unit lists start empty, so a second load adds nothing twice.</summary>
-    private void eyk()
+    private void ClearGroupLists()
     {
         cmbGroup.Items.Clear();
         cmbBrand.Items.Clear();
@@ -41,7 +41,7 @@ public sealed partial class StockCardForm
     }
 
     /// <summary>Fills the boxes from the product and notes what they show.</summary>
-    private void eyj()
+    private void FillBoxes()
     {
         BarcodeSearch();
         foreach (Control box in new Control[] { txtCurrentStock, txtMinStock, txtPurchasePrice, txtSalePrice1, txtSalePrice2, txtSalePrice3, txtVat, cmbBrand, cmbGroup })
@@ -49,7 +49,7 @@ public sealed partial class StockCardForm
     }
 
     /// <summary>Focuses the box and types the replayed key into it; other keys select its text.</summary>
-    private void eyi(TextBox box, KeyEventArgs key)
+    private void FocusAndReplayKey(TextBox box, KeyEventArgs key)
     {
         box.Focus();
         char? typed = null;
@@ -73,13 +73,13 @@ public sealed partial class StockCardForm
             box.SelectAll();
     }
 
-    private List<GroupInfo> hrw() => dataService.GetGroups();
+    private List<GroupInfo> ReadGroups() => dataService.GetGroups();
 
     /// <summary>Only product groups, brands and units go to the card's lists.</summary>
-    private bool ezn(GroupInfo group) =>
+    private bool IsCardGroup(GroupInfo group) =>
         group.grupTuru == StringDecoder.bcq(-1572100225) || group.grupTuru == StringDecoder.bcq(-1572100190) || group.grupTuru == StringDecoder.bcq(-1572100170);
 
-    private string hsa(GroupInfo group) => group.grupAdi;
+    private string GroupName(GroupInfo group) => group.grupAdi;
 
     /// <summary>Takes the shown barcode off the product; it is removed when the card is saved.</summary>
     private void BtnDeleteBarcode_Click(object sender, EventArgs e)
@@ -87,7 +87,7 @@ public sealed partial class StockCardForm
         string barcode = inputBarcode.Text.Trim();
         if (barcode.Length == 0)
             return;
-        deletedBarcodes.Add(new Clss_Barkodlar { stokId = hcy.stokId.ToString(), beden = string.Empty, renk = string.Empty, barkodNo = barcode });
+        deletedBarcodes.Add(new Clss_Barkodlar { stokId = CardProduct.stokId.ToString(), beden = string.Empty, renk = string.Empty, barkodNo = barcode });
         inputBarcode.Text = string.Empty;
         inputBarcode.ReadOnly = false;
         inputBarcode.Focus();
@@ -100,13 +100,13 @@ public sealed partial class StockCardForm
     private void BtnSave_Click(object sender, EventArgs e)
     {
         TextBox invalid = null;
-        decimal stock = Read(txtCurrentStock, hcy.mevcutStok, ref invalid);
-        decimal minStock = Read(txtMinStock, hcy.asgariStok, ref invalid);
-        decimal purchasePrice = Read(txtPurchasePrice, hcy.alisFiyati, ref invalid);
-        decimal salePrice1 = Read(txtSalePrice1, hcy.satisFiyati1, ref invalid);
-        decimal salePrice2 = Read(txtSalePrice2, hcy.satisFiyati2, ref invalid);
-        decimal salePrice3 = Read(txtSalePrice3, hcy.satisFiyati3, ref invalid);
-        decimal vat = Read(txtVat, hcy.kdv, ref invalid);
+        decimal stock = Read(txtCurrentStock, CardProduct.mevcutStok, ref invalid);
+        decimal minStock = Read(txtMinStock, CardProduct.asgariStok, ref invalid);
+        decimal purchasePrice = Read(txtPurchasePrice, CardProduct.alisFiyati, ref invalid);
+        decimal salePrice1 = Read(txtSalePrice1, CardProduct.satisFiyati1, ref invalid);
+        decimal salePrice2 = Read(txtSalePrice2, CardProduct.satisFiyati2, ref invalid);
+        decimal salePrice3 = Read(txtSalePrice3, CardProduct.satisFiyati3, ref invalid);
+        decimal vat = Read(txtVat, CardProduct.kdv, ref invalid);
         if (!CanSave(this, txtProductName, invalid))
             return;
         Kaydet(stock, minStock, purchasePrice, salePrice1, salePrice2, salePrice3, (int)vat);
@@ -117,28 +117,28 @@ public sealed partial class StockCardForm
 
     private void Kaydet(decimal stock, decimal minStock, decimal purchasePrice, decimal salePrice1, decimal salePrice2, decimal salePrice3, int vat)
     {
-        hcy.barkodNo = inputBarcode.Text.Trim().ToUpper(ReportViewer.GetCulture());
-        hcy.urunAdi = txtProductName.Text.Trim();
-        hcy.stokKodu = txtStockCode.Text.Trim();
-        hcy.urunGrubu = ComboValue(cmbGroup, hcy.urunGrubu);
-        hcy.marka = ComboValue(cmbBrand, hcy.marka);
-        hcy.olcuBirimi = cmbUnit.Text.Trim();
-        hcy.rafNo = txtShelfNo.Text.Trim();
-        hcy.kisimNo = txtSectionNo.Text.Trim();
-        hcy.ortalamaMaliyet = AverageCost(initialStock, hcy.ortalamaMaliyet, stock, purchasePrice);
-        hcy.mevcutStok = stock;
-        hcy.asgariStok = minStock;
-        hcy.alisFiyati = purchasePrice;
-        hcy.satisFiyati1 = salePrice1;
-        hcy.satisFiyati2 = salePrice2;
-        hcy.satisFiyati3 = salePrice3;
-        hcy.kdv = vat;
-        dataService.SaveProduct(hcy);
-        foreach (Clss_Barkodlar barcode in deletedBarcodes.Where(b => b.barkodNo != hcy.barkodNo))
+        CardProduct.barkodNo = inputBarcode.Text.Trim().ToUpper(ReportViewer.GetCulture());
+        CardProduct.urunAdi = txtProductName.Text.Trim();
+        CardProduct.stokKodu = txtStockCode.Text.Trim();
+        CardProduct.urunGrubu = ComboValue(cmbGroup, CardProduct.urunGrubu);
+        CardProduct.marka = ComboValue(cmbBrand, CardProduct.marka);
+        CardProduct.olcuBirimi = cmbUnit.Text.Trim();
+        CardProduct.rafNo = txtShelfNo.Text.Trim();
+        CardProduct.kisimNo = txtSectionNo.Text.Trim();
+        CardProduct.ortalamaMaliyet = AverageCost(initialStock, CardProduct.ortalamaMaliyet, stock, purchasePrice);
+        CardProduct.mevcutStok = stock;
+        CardProduct.asgariStok = minStock;
+        CardProduct.alisFiyati = purchasePrice;
+        CardProduct.satisFiyati1 = salePrice1;
+        CardProduct.satisFiyati2 = salePrice2;
+        CardProduct.satisFiyati3 = salePrice3;
+        CardProduct.kdv = vat;
+        dataService.SaveProduct(CardProduct);
+        foreach (Clss_Barkodlar barcode in deletedBarcodes.Where(b => b.barkodNo != CardProduct.barkodNo))
             dataService.DeleteBarcode(barcode);
         foreach (Clss_Barkodlar barcode in barcodes.Concat(pendingBarcodes).Where(b => !string.IsNullOrWhiteSpace(b.barkodNo)))
         {
-            barcode.stokId = hcy.stokId.ToString();
+            barcode.stokId = CardProduct.stokId.ToString();
             dataService.AddBarcode(barcode);
         }
     }

@@ -109,12 +109,12 @@ public sealed partial class StockCardForm : BaseForm
 
         // The product passed in is kept as given; BarcodeSearch and RefreshView read every field
         // from it.
-        hcy = urunBilgileri;
+        CardProduct = urunBilgileri;
         // Kept readonly so the barcode the card opened with stays available after the user edits
         // the barcode box.
         originalBarcode = urunBilgileri.barkodNo;
-        hcz = barkodNo;
-        hda = e;
+        FocusFieldId = barkodNo;
+        ReplayedKey = e;
         Text = Translator.Translate(urunAdi);
         productImage = renksiz;
         lblProductName.Text = Translator.Translate(urunAdi);
@@ -134,34 +134,34 @@ public sealed partial class StockCardForm : BaseForm
             stokId = string.Empty
         });
 
-        inputBarcode.Text = hcy.barkodNo;
-        txtProductName.Text = hcy.urunAdi;
-        txtStockCode.Text = hcy.stokKodu;
-        txtShelfNo.Text = hcy.rafNo;
-        txtSectionNo.Text = hcy.kisimNo;
-        txtCurrentStock.Text = ReportViewer.FormatQuantity(hcy.mevcutStok);
+        inputBarcode.Text = CardProduct.barkodNo;
+        txtProductName.Text = CardProduct.urunAdi;
+        txtStockCode.Text = CardProduct.stokKodu;
+        txtShelfNo.Text = CardProduct.rafNo;
+        txtSectionNo.Text = CardProduct.kisimNo;
+        txtCurrentStock.Text = ReportViewer.FormatQuantity(CardProduct.mevcutStok);
         // Zero quantities and prices show as an empty box rather than "0", so a blank field and
         // zero look the same to the user.
-        txtMinStock.Text = hcy.asgariStok != 0m ? hcy.asgariStok.ToString() : string.Empty;
-        EventHolder.ub(cmbUnit, hcy.olcuBirimi);
-        txtPurchasePrice.Text = hcy.alisFiyati != 0m ? hcy.alisFiyati.ToString(StringDecoder.bcq(-1572185438)) : string.Empty;
-        // The shown average cost comes from GridHelper.hsb using both current stock and the stored
+        txtMinStock.Text = CardProduct.asgariStok != 0m ? CardProduct.asgariStok.ToString() : string.Empty;
+        EventHolder.SelectOrAddText(cmbUnit, CardProduct.olcuBirimi);
+        txtPurchasePrice.Text = CardProduct.alisFiyati != 0m ? CardProduct.alisFiyati.ToString(StringDecoder.bcq(-1572185438)) : string.Empty;
+        // The shown average cost comes from GridHelper.ShownAverageCost using both current stock and the stored
         // average, not from the stored average alone.
-        averageCost = GridHelper.hsb(hcy.mevcutStok, hcy.ortalamaMaliyet);
+        averageCost = GridHelper.ShownAverageCost(CardProduct.mevcutStok, CardProduct.ortalamaMaliyet);
         txtAverageCost.Text = averageCost != 0m ? averageCost.ToString(StringDecoder.bcq(-1572185438)) : string.Empty;
-        txtSalePrice1.Text = hcy.satisFiyati1 != 0m ? hcy.satisFiyati1.ToString(StringDecoder.bcq(-1572185438)) : string.Empty;
-        txtSalePrice2.Text = hcy.satisFiyati2 != 0m ? hcy.satisFiyati2.ToString(StringDecoder.bcq(-1572185438)) : string.Empty;
-        txtSalePrice3.Text = hcy.satisFiyati3 != 0m ? hcy.satisFiyati3.ToString(StringDecoder.bcq(-1572185438)) : string.Empty;
-        txtVat.Text = hcy.kdv > 0 ? hcy.kdv.ToString() : string.Empty;
+        txtSalePrice1.Text = CardProduct.satisFiyati1 != 0m ? CardProduct.satisFiyati1.ToString(StringDecoder.bcq(-1572185438)) : string.Empty;
+        txtSalePrice2.Text = CardProduct.satisFiyati2 != 0m ? CardProduct.satisFiyati2.ToString(StringDecoder.bcq(-1572185438)) : string.Empty;
+        txtSalePrice3.Text = CardProduct.satisFiyati3 != 0m ? CardProduct.satisFiyati3.ToString(StringDecoder.bcq(-1572185438)) : string.Empty;
+        txtVat.Text = CardProduct.kdv > 0 ? CardProduct.kdv.ToString() : string.Empty;
 
         // An empty brand or group shows a localized placeholder text instead of a blank combo.
-        if (!string.IsNullOrEmpty(hcy.marka))
-            cmbBrand.Text = hcy.marka;
+        if (!string.IsNullOrEmpty(CardProduct.marka))
+            cmbBrand.Text = CardProduct.marka;
         else
             cmbBrand.Text = Localization.emq(StringDecoder.bcq(-1572100204));
 
-        if (!string.IsNullOrEmpty(hcy.urunGrubu))
-            cmbGroup.Text = hcy.urunGrubu;
+        if (!string.IsNullOrEmpty(CardProduct.urunGrubu))
+            cmbGroup.Text = CardProduct.urunGrubu;
         else
             cmbGroup.Text = Localization.emq(StringDecoder.bcq(-1572100204));
 
@@ -169,7 +169,7 @@ public sealed partial class StockCardForm : BaseForm
 
         // Only an existing stock record moves focus to the requested field; a new card keeps the
         // default focus.
-        if (hcy.stokId > 0)
+        if (CardProduct.stokId > 0)
             await FocusFieldAsync();
     }
 
@@ -188,16 +188,16 @@ public sealed partial class StockCardForm : BaseForm
             btnAction2.Visible = true;
         }
 
-        eyl();
-        eyk();
-        eyj();
+        AttachButtonHoverHandlers();
+        ClearGroupLists();
+        FillBoxes();
         // Lists are filled before focus is set so that focusing a combo finds its items present.
         await LoadGroupsAsync();
 
         // Focus goes to the first missing key field: the barcode first, then the name.
-        if (string.IsNullOrEmpty(hcy.barkodNo))
+        if (string.IsNullOrEmpty(CardProduct.barkodNo))
             inputBarcode.Focus();
-        else if (string.IsNullOrEmpty(hcy.urunAdi))
+        else if (string.IsNullOrEmpty(CardProduct.urunAdi))
             txtProductName.Focus();
 
         if (ControlNames.cqy() == StringDecoder.bcq(-1572106699))
@@ -211,13 +211,13 @@ public sealed partial class StockCardForm : BaseForm
             btnAction2.Visible = true;
         }
 
-        if (hcy.stokId > 0)
+        if (CardProduct.stokId > 0)
         {
             txtCurrentStock.Visible = true;
             lblCurrentStock.Visible = true;
             // The stock at open time is remembered only for existing records; new cards hide the
             // stock fields and leave it at zero.
-            initialStock = hcy.mevcutStok;
+            initialStock = CardProduct.mevcutStok;
         }
         else
         {
@@ -232,26 +232,26 @@ public sealed partial class StockCardForm : BaseForm
         // replayed key are not lost.
         await Task.Delay(100);
 
-        // Text fields also receive the stored key through eyi; combos only get focus.
-        string field = hcz;
+        // Text fields also receive the stored key through FocusAndReplayKey; combos only get focus.
+        string field = FocusFieldId;
         if (field == StringDecoder.bcq(-1572154095))
-            eyi(inputBarcode, hda);
+            FocusAndReplayKey(inputBarcode, ReplayedKey);
         else if (field == StringDecoder.bcq(-1572153883))
-            eyi(txtProductName, hda);
+            FocusAndReplayKey(txtProductName, ReplayedKey);
         else if (field == StringDecoder.bcq(-1572178566))
-            eyi(txtStockCode, hda);
+            FocusAndReplayKey(txtStockCode, ReplayedKey);
         else if (field == StringDecoder.bcq(-1572178537))
-            eyi(txtMinStock, hda);
+            FocusAndReplayKey(txtMinStock, ReplayedKey);
         else if (field == StringDecoder.bcq(-1572178526))
-            eyi(txtPurchasePrice, hda);
+            FocusAndReplayKey(txtPurchasePrice, ReplayedKey);
         else if (field == StringDecoder.bcq(-1572178491))
-            eyi(txtSalePrice1, hda);
+            FocusAndReplayKey(txtSalePrice1, ReplayedKey);
         else if (field == StringDecoder.bcq(-1572146989))
-            eyi(txtSalePrice2, hda);
+            FocusAndReplayKey(txtSalePrice2, ReplayedKey);
         else if (field == StringDecoder.bcq(-1572146921))
-            eyi(txtSalePrice3, hda);
+            FocusAndReplayKey(txtSalePrice3, ReplayedKey);
         else if (field == StringDecoder.bcq(-1572178465))
-            eyi(txtVat, hda);
+            FocusAndReplayKey(txtVat, ReplayedKey);
         else if (field == StringDecoder.bcq(-1572178452))
             cmbUnit.Focus();
         else if (field == StringDecoder.bcq(-1572178425))
@@ -273,11 +273,11 @@ public sealed partial class StockCardForm : BaseForm
         // The list is cleared and then replaced by a fresh one loaded off the UI thread, so old
         // entries never mix with the new ones.
         groups.Clear();
-        groups = await Task.Run(() => hrw());
-        groups = groups.Where(ezn).ToList();
+        groups = await Task.Run(() => ReadGroups());
+        groups = groups.Where(IsCardGroup).ToList();
 
         // Rows are sorted before adding so each combo lists its items in the same order.
-        foreach (GroupInfo group in groups.OrderBy(hsa))
+        foreach (GroupInfo group in groups.OrderBy(GroupName))
         {
             string groupType = group.grupTuru;
             if (groupType == StringDecoder.bcq(-1572100225))

@@ -327,8 +327,8 @@ public class ProductTests
     [Fact]
     public void AverageCostIsShownOnlyWithStockAndTakesInAddedStockAtThePurchasePrice()
     {
-        Assert.Equal(0m, GridHelper.hsb(0m, 12m));
-        Assert.Equal(12.35m, GridHelper.hsb(3m, 12.345m));
+        Assert.Equal(0m, GridHelper.ShownAverageCost(0m, 12m));
+        Assert.Equal(12.35m, GridHelper.ShownAverageCost(3m, 12.345m));
         Assert.Equal(11m, StockCardForm.AverageCost(0m, 0m, 5m, 11m));
         Assert.Equal(12.5m, StockCardForm.AverageCost(10m, 10m, 20m, 15m));
         Assert.Equal(10m, StockCardForm.AverageCost(10m, 10m, 4m, 15m));
