@@ -7,13 +7,13 @@ using System.Windows.Forms;
 internal sealed partial class ImageSearchForm
 {
     /// <summary>The picture chosen, for the opener to take after DialogResult.OK.</summary>
-    public Image hco { get; private set; }
+    public Image ChosenImage { get; private set; }
 
     /// <summary>
     /// A client with the timeout that accepts the server only when its certificate is valid or is the
     /// trusted one.
     /// </summary>
-    private static HttpClient dhy(TimeSpan timeout)
+    private static HttpClient CreateHttpClient(TimeSpan timeout)
     {
         var handler = new HttpClientHandler
         {
@@ -25,13 +25,13 @@ internal sealed partial class ImageSearchForm
     }
 
     /// <summary>The status line tells whether there is something to search for.</summary>
-    private void dhy(object sender, EventArgs e)
+    private void searchTextBox_TextChanged(object sender, EventArgs e)
     {
         statusLabel.Text = string.IsNullOrWhiteSpace(searchTextBox.Text) ? Translator.Translate(StringDecoder.bcq(-1572226954)) : Translator.Translate(StringDecoder.bcq(-1572226992));
     }
 
     /// <summary>Enter in the search box starts the search.</summary>
-    private async void dhy(object sender, KeyEventArgs e)
+    private async void searchTextBox_KeyDown(object sender, KeyEventArgs e)
     {
         if (e.KeyCode != Keys.Enter)
             return;
@@ -40,13 +40,13 @@ internal sealed partial class ImageSearchForm
     }
 
     /// <summary>Closing stops a running search.</summary>
-    private void dhy(object sender, FormClosingEventArgs e)
+    private void ImageSearchForm_FormClosing(object sender, FormClosingEventArgs e)
     {
         try { searchCancellation?.Cancel(); } catch (ObjectDisposedException) { }
     }
 
     /// <summary>Removes the shown thumbnails and frees their pictures.</summary>
-    private void dhz()
+    private void ClearThumbnails()
     {
         while (resultsPanel.Controls.Count > 0)
         {
@@ -57,25 +57,25 @@ internal sealed partial class ImageSearchForm
         }
     }
 
-    private async void dhz(object sender, EventArgs e) => await SearchAsync();
+    private async void searchButton_Click(object sender, EventArgs e) => await SearchAsync();
 
-    private void dia(object sender, EventArgs e)
+    private void ImageSearchForm_Load(object sender, EventArgs e)
     {
         searchTextBox.SelectAll();
         searchTextBox.Focus();
     }
 
     /// <summary>A clicked thumbnail's full picture is downloaded and chosen.</summary>
-    private async void dib(object sender, EventArgs e)
+    private async void Thumbnail_Click(object sender, EventArgs e)
     {
         if (sender is PictureBox pictureBox && pictureBox.Tag is string url)
             await DownloadImageAsync(url);
     }
 
     /// <summary>Forgets any picture chosen before.</summary>
-    private void hnx()
+    private void ForgetChosenImage()
     {
         selectedImage = null;
-        hco = null;
+        ChosenImage = null;
     }
 }

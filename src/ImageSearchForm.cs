@@ -65,8 +65,8 @@ internal sealed partial class ImageSearchForm : BaseForm
             Margin = new Padding(0, 2, 8, 2),
             Text = s ?? string.Empty
         };
-        searchTextBox.TextChanged += dhy;
-        searchTextBox.KeyDown += dhy;
+        searchTextBox.TextChanged += searchTextBox_TextChanged;
+        searchTextBox.KeyDown += searchTextBox_KeyDown;
 
 
 
@@ -77,12 +77,12 @@ internal sealed partial class ImageSearchForm : BaseForm
             Text = Translator.Translate(StringDecoder.bcq(-1572227014))
         };
         searchButton.UseVisualStyleBackColor = true;
-        searchButton.Click += dhz;
+        searchButton.Click += searchButton_Click;
 
         searchLayout.Controls.Add(searchTextBox, 0, 0);
         searchLayout.Controls.Add(searchButton, 1, 0);
         topPanel.Controls.Add(searchLayout);
-        hnx();
+        ForgetChosenImage();
         // --- Status Label ---
         statusLabel = new Label
         {
@@ -107,8 +107,8 @@ internal sealed partial class ImageSearchForm : BaseForm
         Controls.Add(statusLabel);
         Controls.Add(topPanel);
 
-        Load += dia;
-        FormClosing += this.dhy;
+        Load += ImageSearchForm_Load;
+        FormClosing += this.ImageSearchForm_FormClosing;
     }
     protected override void Dispose(bool disposing)
     {
@@ -122,7 +122,7 @@ internal sealed partial class ImageSearchForm : BaseForm
                 try { cts.Cancel(); } catch (ObjectDisposedException) { }
                 cts.Dispose();
             }
-            dhz();
+            ClearThumbnails();
         }
 
         base.Dispose(disposing);
@@ -138,7 +138,7 @@ internal sealed partial class ImageSearchForm : BaseForm
         Enabled = false;
         try
         {
-            using (HttpClient client = dhy(TimeSpan.FromSeconds(30)))
+            using (HttpClient client = CreateHttpClient(TimeSpan.FromSeconds(30)))
             {
                 // ConfigureAwait(true) keeps the continuation on the UI thread, because it sets
                 // DialogResult and closes the form.
@@ -150,7 +150,7 @@ internal sealed partial class ImageSearchForm : BaseForm
                     // files go through ReportViewer.ToJpegBytes and are decoded again from the result.
                     if (data.Length <= 204800)
                     {
-                        hco = ReportViewer.ScaledCopy(image);
+                        ChosenImage = ReportViewer.ScaledCopy(image);
                     }
                     else
                     {
@@ -158,7 +158,7 @@ internal sealed partial class ImageSearchForm : BaseForm
                         using (MemoryStream compressedStream = new MemoryStream(compressed))
                         using (Image compressedImage = Image.FromStream(compressedStream))
                         {
-                            hco = ReportViewer.ScaledCopy(compressedImage);
+                            ChosenImage = ReportViewer.ScaledCopy(compressedImage);
                         }
                     }
                     DialogResult = DialogResult.OK;
@@ -182,7 +182,7 @@ internal sealed partial class ImageSearchForm : BaseForm
     private async Task SearchAsync()
     {
         string query = searchTextBox.Text.Trim();
-        hnx();
+        ForgetChosenImage();
         if (string.IsNullOrWhiteSpace(query))
         {
             MessageBox.Show(this, Translator.Translate(StringDecoder.bcq(-1572225494)), Translator.Translate(StringDecoder.bcq(-1572166907)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -201,7 +201,7 @@ internal sealed partial class ImageSearchForm : BaseForm
         }
         searchCancellation = new CancellationTokenSource();
         CancellationToken token = searchCancellation.Token;
-        dhz();
+        ClearThumbnails();
         searchButton.Enabled = false;
         searchTextBox.Enabled = false;
         Cursor = Cursors.WaitCursor;
@@ -249,7 +249,7 @@ internal sealed partial class ImageSearchForm : BaseForm
     private static async Task<List<string>> SearchImageLinksAsync(string query)
     {
         string url = StringDecoder.bcq(-1572225264) + Uri.EscapeDataString(query) + StringDecoder.bcq(-1572225216);
-        using (HttpClient client = dhy(TimeSpan.FromSeconds(30)))
+        using (HttpClient client = CreateHttpClient(TimeSpan.FromSeconds(30)))
         {
             client.DefaultRequestHeaders.Accept.ParseAdd(StringDecoder.bcq(-1572225185));
             client.DefaultRequestHeaders.AcceptLanguage.ParseAdd(StringDecoder.bcq(-1572225159));
@@ -287,7 +287,7 @@ internal sealed partial class ImageSearchForm : BaseForm
     private async Task LoadThumbnailsAsync(List<string> urls, CancellationToken cancellationToken)
     {
         int loaded = 0;
-        using (HttpClient client = dhy(TimeSpan.FromSeconds(20)))
+        using (HttpClient client = CreateHttpClient(TimeSpan.FromSeconds(20)))
         {
             // Take(40) caps the requests as well as the thumbnails, so a list of 100 links makes
             // at most 40 downloads.
@@ -314,7 +314,7 @@ internal sealed partial class ImageSearchForm : BaseForm
                             Image = thumbnail,
                             Tag = url
                         };
-                        pictureBox.Click += dib;
+                        pictureBox.Click += Thumbnail_Click;
                         resultsPanel.Controls.Add(pictureBox);
                         loaded++;
                         statusLabel.Text = Translator.Format(StringDecoder.bcq(-1572225368), new object[] { loaded });

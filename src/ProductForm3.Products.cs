@@ -226,8 +226,8 @@ public sealed partial class ProductForm3
     {
         using (var form = new ImageSearchForm(CurrentProduct?.urunAdi))
         {
-            if (form.ShowDialog(this) == DialogResult.OK && form.hco != null)
-                pictureBox1.Image = form.hco;
+            if (form.ShowDialog(this) == DialogResult.OK && form.ChosenImage != null)
+                pictureBox1.Image = form.ChosenImage;
         }
     }
 

@@ -304,7 +304,7 @@ public class ProductTests
         {
             MethodInfo search = typeof(ImageSearchForm).GetMethod("SearchImageLinksAsync", BindingFlags.Static | BindingFlags.NonPublic);
             await Assert.ThrowsAnyAsync<Exception>(() => (Task<List<string>>)search.Invoke(null, new object[] { "elma" }));
-            Assert.Null(form.hco);
+            Assert.Null(form.ChosenImage);
         }
     }
 
