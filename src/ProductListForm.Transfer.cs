@@ -15,7 +15,7 @@ public sealed partial class ProductListForm
     private readonly Dictionary<ProductItem, decimal> aktarimMiktarlari = new Dictionary<ProductItem, decimal>();
 
     /// <summary>The grids' columns: in the transfer list only the quantity can be typed.</summary>
-    private void fin()
+    private void SetupGridColumns()
     {
         GridHelper.ShowColumns(dgwStoklar, new[] { "stokKodu", "barkodNo", "urunAdi", "urunGrubu", "marka", "olcuBirimi", "mevcutStok" },
             new[] { "Stok kodu", "Barkod", "Ürün adı", "Grup", "Marka", "Birim", "Stok" });
@@ -25,7 +25,7 @@ public sealed partial class ProductListForm
     }
 
     /// <summary>Drops the transfer list and its quantities.</summary>
-    private void htj()
+    private void ClearTransferList()
     {
         transferList.Clear();
         aktarimMiktarlari.Clear();
@@ -34,13 +34,13 @@ public sealed partial class ProductListForm
     }
 
     /// <summary>Loads the groups into their boxes, then the stock.</summary>
-    private async Task hti()
+    private async Task LoadGroupsAndStockAsync()
     {
         await LoadGroups();
         await StokYukle();
     }
 
-    private List<GroupInfo> htk() => dataService.GetGroups();
+    private List<GroupInfo> ReadGroups() => dataService.GetGroups();
 
     private async Task StokYukle()
     {
@@ -49,7 +49,7 @@ public sealed partial class ProductListForm
     }
 
     /// <summary>Either group box's choice lists the stock of that group and brand.</summary>
-    private void fim(object sender, EventArgs e)
+    private void GroupComboBox_SelectedIndexChanged(object sender, EventArgs e)
     {
         selectedGroup = GridHelper.Chosen(cmbMarkaGrubu);
         selectedBrand = GridHelper.Chosen(cmbUrunGrubu);
@@ -135,7 +135,7 @@ public sealed partial class ProductListForm
 
     private async void btnStokAktar_Click(object sender, EventArgs e) => await StokAktar();
 
-    private void btnIptal_Click(object sender, EventArgs e) => htj();
+    private void btnIptal_Click(object sender, EventArgs e) => ClearTransferList();
 
     /// <summary>
     /// Every row's quantity leaves its product's stock, or, when any stock has become short, none
@@ -152,7 +152,7 @@ public sealed partial class ProductListForm
         string kullanici = SessionHolder.GetUser()?.kullaniciAdi;
         bool aktarildi = await Task.Run(() => dataService.TransferStock(miktarlar, kullanici));
         if (aktarildi)
-            htj();
+            ClearTransferList();
         lblBilgi.Text = Translator.Translate(aktarildi ? "Stok aktarıldı." : "Stok yetmediği için aktarım yapılmadı.");
         await StokYukle();
         return aktarildi;

@@ -72,9 +72,9 @@ public sealed partial class ProductListForm : BaseForm
                 }
             }
         }
-        fin();
-        htj();
-        await hti();
+        SetupGridColumns();
+        ClearTransferList();
+        await LoadGroupsAndStockAsync();
     }
 
     private async Task LoadGroups()
@@ -87,7 +87,7 @@ public sealed partial class ProductListForm : BaseForm
         groups.Clear();
         // Groups are fetched on a worker thread, and the combo boxes are filled after the await
         // back on the UI thread.
-        groups = await Task.Run(new Func<List<GroupInfo>>(htk));
+        groups = await Task.Run(new Func<List<GroupInfo>>(ReadGroups));
         // Sorted by name, so both combo boxes list entries alphabetically; any other group type is
         // ignored.
         foreach (GroupInfo group in groups.OrderBy(g => g.grupAdi))
@@ -105,8 +105,8 @@ public sealed partial class ProductListForm : BaseForm
         cmbMarkaGrubu.Text = Translator.Translate(StringDecoder.bcq(-1572100209));
         cmbUrunGrubu.Text = Translator.Translate(StringDecoder.bcq(-1572100209));
         // Handlers are attached after the default text is set, so filling the boxes does not
-        // trigger fim; each extra call adds another subscription.
-        cmbMarkaGrubu.SelectedIndexChanged += new EventHandler(fim);
-        cmbUrunGrubu.SelectedIndexChanged += new EventHandler(fim);
+        // trigger GroupComboBox_SelectedIndexChanged; each extra call adds another subscription.
+        cmbMarkaGrubu.SelectedIndexChanged += new EventHandler(GroupComboBox_SelectedIndexChanged);
+        cmbUrunGrubu.SelectedIndexChanged += new EventHandler(GroupComboBox_SelectedIndexChanged);
     }
 }

@@ -59,7 +59,7 @@ public sealed partial class ProductSalesForm
         Controls.AddRange(new Control[] { groupBox1, label4, productsGrid, label1, productItemsGrid });
         ClientSize = new Size(1284, 680);
         Text = "Ürün Kalemleri";
-        Load += baq;
+        Load += ProductSalesForm_Load;
         ((System.ComponentModel.ISupportInitialize)productsGrid).EndInit();
         ((System.ComponentModel.ISupportInitialize)productItemsGrid).EndInit();
         groupBox1.ResumeLayout(false);

@@ -7,33 +7,33 @@ using GarneVel;
 
 public sealed partial class ProductSalesForm
 {
-    private List<ProductItem> hhs() => productItemList;
+    private List<ProductItem> GetProductItemList() => productItemList;
 
     /// <summary>Lists the products of the chosen group and brand.</summary>
-    private void bao()
+    private void ListProducts()
     {
         GridHelper.Refill(products, GridHelper.InGroups(dataService.GetProducts(), GridHelper.Chosen(mainGroupComboBox), GridHelper.Chosen(subGroupComboBox)));
     }
 
     /// <summary>A group box's choice lists its products and their items again.</summary>
-    private void bao(object sender, EventArgs e)
+    private void GroupComboBox_SelectedIndexChanged(object sender, EventArgs e)
     {
-        bao();
-        hhu();
+        ListProducts();
+        ListProductItems();
     }
 
     /// <summary>Lists the items of the listed products: one for each barcode, with the product's prices.</summary>
-    private void hhu()
+    private void ListProductItems()
     {
         var listed = new HashSet<string>(products.Select(p => p.stokId.ToString()));
-        hhs().Clear();
-        hhs().AddRange(dataService.GetProductItems().Where(k => listed.Contains(k.stokId)));
-        GridHelper.Refill(productItems, hhs());
+        GetProductItemList().Clear();
+        GetProductItemList().AddRange(dataService.GetProductItems().Where(k => listed.Contains(k.stokId)));
+        GridHelper.Refill(productItems, GetProductItemList());
     }
 
-    private Task hht() => LoadGroupsAsync();
+    private Task LoadGroupCombosAsync() => LoadGroupsAsync();
 
-    private List<GroupInfo> hhv() => dataService.GetGroups();
+    private List<GroupInfo> ReadGroups() => dataService.GetGroups();
 
     /// <summary>Each grid shows its rows under readable headers, after every rebind.</summary>
     private void Grid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)

@@ -102,7 +102,7 @@ public sealed partial class ProductSalesForm : BaseForm
     /// The handlers are attached on every call, so running this twice would fire each hover handler
     /// twice per event.
     /// </summary>
-    private async void baq(object sender, EventArgs e)
+    private async void ProductSalesForm_Load(object sender, EventArgs e)
     {
         Control.ControlCollection controls = base.Controls;
         // Only top-level controls and buttons directly inside group boxes get the hover handlers;
@@ -128,20 +128,20 @@ public sealed partial class ProductSalesForm : BaseForm
         }
         // This clears the list that the next loop copies from, so productItems is always empty
         // once the loop ends.
-        hhs().Clear();
+        GetProductItemList().Clear();
         productItems.Clear();
-        foreach (ProductItem item3 in hhs())
+        foreach (ProductItem item3 in GetProductItemList())
         {
             productItems.Add(item3);
         }
-        bao();
-        hhu();
-        // Groups load last, after bao and hhu have already run against the cleared item list.
-        await hht();
+        ListProducts();
+        ListProductItems();
+        // Groups load last, after ListProducts and ListProductItems have already run against the cleared item list.
+        await LoadGroupCombosAsync();
     }
 
     /// <summary>
-    /// Clears both combo boxes, then refills them from hhv, which runs on a worker thread.
+    /// Clears both combo boxes, then refills them from ReadGroups, which runs on a worker thread.
     /// </summary>
     private async Task LoadGroupsAsync()
     {
@@ -153,7 +153,7 @@ public sealed partial class ProductSalesForm : BaseForm
         // The list is replaced by the awaited result on the next line, so clearing it has no
         // effect.
         groups.Clear();
-        groups = await Task.Run(() => hhv());
+        groups = await Task.Run(() => ReadGroups());
         // Sorting by grupAdi keeps both combo boxes alphabetical, since each receives names in
         // this order.
         foreach (GroupInfo group in groups.OrderBy(g => g.grupAdi))
@@ -170,12 +170,12 @@ public sealed partial class ProductSalesForm : BaseForm
             }
         }
         // The placeholder text is set before the handlers are attached, so setting it does not
-        // trigger bao.
+        // trigger GroupComboBox_SelectedIndexChanged.
         mainGroupComboBox.Text = Translator.Translate(StringDecoder.bcq(-1572100209));
         subGroupComboBox.Text = Translator.Translate(StringDecoder.bcq(-1572100209));
-        // A second call would attach bao again, so a single selection change would run it more
+        // A second call would attach GroupComboBox_SelectedIndexChanged again, so a single selection change would run it more
         // than once.
-        mainGroupComboBox.SelectedIndexChanged += bao;
-        subGroupComboBox.SelectedIndexChanged += bao;
+        mainGroupComboBox.SelectedIndexChanged += GroupComboBox_SelectedIndexChanged;
+        subGroupComboBox.SelectedIndexChanged += GroupComboBox_SelectedIndexChanged;
     }
 }
