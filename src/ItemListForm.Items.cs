@@ -64,5 +64,5 @@ public sealed partial class ItemListForm
     }
 
     /// <summary>The chosen product; null when the list was closed without a choice.</summary>
-    public object fzm() => DialogResult == DialogResult.OK ? itemsGrid.CurrentRow?.Tag as Clss_Urunler : null;
+    public object GetChosenProduct() => DialogResult == DialogResult.OK ? itemsGrid.CurrentRow?.Tag as Clss_Urunler : null;
 }

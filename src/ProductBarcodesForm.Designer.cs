@@ -21,14 +21,14 @@ public sealed partial class ProductBarcodesForm
         ClientSize = new Size(520, 420);
         StartPosition = FormStartPosition.CenterParent;
         MinimizeBox = false;
-        Shown += (s, e) => hxe();
+        Shown += (s, e) => SetupBarcodeGrid();
         ((System.ComponentModel.ISupportInitialize)dgvBarcodes).EndInit();
         grpBarcodes.ResumeLayout(false);
         ResumeLayout(false);
     }
 
     /// <summary>The grid is read only, with readable headers; the product's stock id is not shown.</summary>
-    private void hxe()
+    private void SetupBarcodeGrid()
     {
         dgvBarcodes.ReadOnly = true;
         dgvBarcodes.AllowUserToAddRows = false;
@@ -46,7 +46,7 @@ public sealed partial class ProductBarcodesForm
     }
 
     /// <summary>The form is titled with the product it lists.</summary>
-    private void gem(GarneVel.Clss_Urunler product)
+    private void ShowProduct(GarneVel.Clss_Urunler product)
     {
         this.product = product;
         Text = Translator.Translate("Barkodlar") + " - " + product.urunAdi;

@@ -30,8 +30,8 @@ public sealed partial class ProductBarcodesForm : BaseForm
             dgvBarcodes.DataSource = null;
             dgvBarcodes.DataSource = barcodes;
             
-            hxe();
-            gem(product);
+            SetupBarcodeGrid();
+            ShowProduct(product);
 
         }
 

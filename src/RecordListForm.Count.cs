@@ -42,13 +42,13 @@ public sealed partial class RecordListForm
             label3.Text = Translator.Translate("Sayılan miktar eksi olamaz.");
             return false;
         }
-        Clss_Urunler urun = barkod.Length == 0 ? null : fdr.FindProductByBarcode(barkod);
+        Clss_Urunler urun = barkod.Length == 0 ? null : dataService.FindProductByBarcode(barkod);
         if (urun == null)
         {
             label3.Text = Translator.Translate("Bu barkodla ürün bulunamadı.");
             return false;
         }
-        StockCountRow row = gsc.FirstOrDefault(r => r.stokId == urun.stokId);
+        StockCountRow row = countRows.FirstOrDefault(r => r.stokId == urun.stokId);
         if (row == null)
         {
             row = new StockCountRow
@@ -56,11 +56,11 @@ public sealed partial class RecordListForm
                 siraNo = ++sayi, stokId = urun.stokId, barkodNo = urun.barkodNo, urunAdi = urun.urunAdi, stokKodu = urun.stokKodu,
                 urunGrubu = urun.urunGrubu, marka = urun.marka, olcuBirimi = urun.olcuBirimi, programStok = urun.mevcutStok, sayildi = 1,
             };
-            gsc.Add(row);
+            countRows.Add(row);
         }
         row.sayilanStok += sayilan;
         row.fark = Fark(row);
-        gsc.ResetItem(gsc.IndexOf(row));
+        countRows.ResetItem(countRows.IndexOf(row));
         label3.Text = row.urunAdi + ": " + Translator.Translate("sayılan") + " " + ReportViewer.FormatQuantity(row.sayilanStok)
             + ", " + Translator.Translate("fark") + " " + ReportViewer.FormatQuantity(row.fark);
         return true;
@@ -69,7 +69,7 @@ public sealed partial class RecordListForm
     private void button2_Click(object sender, EventArgs e)
     {
         if (dataGridView1.CurrentRow?.DataBoundItem is StockCountRow row)
-            gsc.Remove(row);
+            countRows.Remove(row);
     }
 
     private void button3_Click(object sender, EventArgs e) => SayimiKaydet();
@@ -77,15 +77,15 @@ public sealed partial class RecordListForm
     /// <summary>Records the count with each row's difference, then starts a new count.</summary>
     private int SayimiKaydet()
     {
-        if (gsc.Count == 0)
+        if (countRows.Count == 0)
         {
             label3.Text = Translator.Translate("Sayılan ürün yok.");
             return 0;
         }
-        int sayimId = fdr.SaveStockCount(gsc.ToList(), SessionHolder.GetUser()?.kullaniciAdi);
-        label3.Text = Translator.Translate("Sayım kaydedildi") + ": " + gsc.Count + " " + Translator.Translate("ürün") + ", "
-            + Translator.Translate("toplam fark") + " " + ReportViewer.FormatQuantity(gsc.Sum(r => r.fark));
-        gsc.Clear();
+        int sayimId = dataService.SaveStockCount(countRows.ToList(), SessionHolder.GetUser()?.kullaniciAdi);
+        label3.Text = Translator.Translate("Sayım kaydedildi") + ": " + countRows.Count + " " + Translator.Translate("ürün") + ", "
+            + Translator.Translate("toplam fark") + " " + ReportViewer.FormatQuantity(countRows.Sum(r => r.fark));
+        countRows.Clear();
         sayi = 0;
         return sayimId;
     }

@@ -55,7 +55,7 @@ public sealed partial class RecordListForm
         dataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
         dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
         dataGridView1.DataBindingComplete += dataGridView1_DataBindingComplete;
-        dataGridView1.DataSource = gsc;
+        dataGridView1.DataSource = countRows;
 
         Controls.AddRange(new Control[] { label1, textBox1, label2, textBox2, button1, button2, button3, label3, dataGridView1 });
         ClientSize = new Size(1170, 830);

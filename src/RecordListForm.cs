@@ -19,8 +19,8 @@ public sealed partial class RecordListForm : BaseForm
     private Button button5;
     private Label label3;
     private Button button6;
-    readonly IDataService fdr = SessionStore.GetDataService();
-    readonly BindingList<StockCountRow> gsc = new BindingList<StockCountRow>();
+    readonly IDataService dataService = SessionStore.GetDataService();
+    readonly BindingList<StockCountRow> countRows = new BindingList<StockCountRow>();
     int sayi = 0;
     ReportViewer crs = new ReportViewer();
     private IContainer components = null;

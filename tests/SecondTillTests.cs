@@ -95,7 +95,7 @@ public class SecondTillTests
             Assert.Equal(DialogResult.OK, list.DialogResult);
 
             Field<TextBox>(till, "txtQuantity").Text = "2";
-            Call(till, "SetSelectedProduct", list.fzm());
+            Call(till, "SetSelectedProduct", list.GetChosenProduct());
             Pump((Task)Call(till, "RefreshTotalsAsync"));
             Assert.Equal("B" + tag, Field<TextBox>(till, "txtBarcode").Text);
             Assert.True(Field<TextBox>(till, "txtQuantity").Enabled);
@@ -181,10 +181,10 @@ public class SecondTillTests
             Field<TextBox>(empty, "searchTextBox").Text = "yok " + tag;
             Call(empty, "selectButton_Click", empty, EventArgs.Empty);
             Assert.NotEqual(DialogResult.OK, empty.DialogResult);
-            Assert.Null(empty.fzm());
+            Assert.Null(empty.GetChosenProduct());
 
             Call(till, "SetSelectedProduct", AddProduct("Su " + tag, 5m));
-            Call(till, "SetSelectedProduct", empty.fzm());
+            Call(till, "SetSelectedProduct", empty.GetChosenProduct());
             Assert.Equal("B" + tag, Field<TextBox>(till, "txtBarcode").Text);
             Assert.Equal("Su " + tag, till.SelectedProduct.urunAdi);
         }

@@ -147,13 +147,13 @@ public class StockTests
             Field<TextBox>(form, "textBox2").Text = "2,5";
             Click(form, "button1");
 
-            StockCountRow row = Field<BindingList<StockCountRow>>(form, "gsc").Single();
+            StockCountRow row = Field<BindingList<StockCountRow>>(form, "countRows").Single();
             Assert.Equal(12m, row.programStok);
             Assert.Equal(9.5m, row.sayilanStok);
             Assert.Equal(-2.5m, row.fark);
 
             Click(form, "button3");
-            Assert.Empty(Field<BindingList<StockCountRow>>(form, "gsc"));
+            Assert.Empty(Field<BindingList<StockCountRow>>(form, "countRows"));
             Assert.Equal(-2.5m, Convert.ToDecimal(Scalar("SELECT fark FROM SayimDetaylari WHERE stokId = @id", rice.stokId)));
         }
     }
@@ -202,7 +202,7 @@ public class StockTests
             Assert.False((bool)Call(form, "SayimaEkle", "YOK" + tag, 1m));
             Assert.Contains("bulunamadı", Field<Label>(form, "label3").Text);
             Assert.False((bool)Call(form, "SayimaEkle", Product("Mum", 2m).barkodNo, -1m));
-            Assert.Empty(Field<BindingList<StockCountRow>>(form, "gsc"));
+            Assert.Empty(Field<BindingList<StockCountRow>>(form, "countRows"));
             Assert.Equal(0, (int)Call(form, "SayimiKaydet"));
         }
     }

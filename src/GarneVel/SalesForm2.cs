@@ -234,11 +234,11 @@ namespace GarneVel
             using var dlg = new CustomerEditForm(0, 2, true);
             dlg.ShowDialog();
 
-            if (dlg.hdf != null)
+            if (dlg.ChosenCustomer != null)
             {
-                if (dlg.hdf.idNo > 0)
+                if (dlg.ChosenCustomer.idNo > 0)
                 {
-                    selectedCustomer = dlg.hdf;
+                    selectedCustomer = dlg.ChosenCustomer;
                     await PrepareSaleAsync(true);
                 }
 
@@ -257,7 +257,7 @@ namespace GarneVel
         {
             using var dlg = new ItemListForm(GetSelectedGroupName());
             dlg.ShowDialog();
-            SetSelectedProduct(dlg.fzm());
+            SetSelectedProduct(dlg.GetChosenProduct());
             await RefreshTotalsAsync();
         }
 
