@@ -104,7 +104,7 @@ public sealed partial class CustomerEditForm : BaseForm
     /// The customer chosen in read-only use; null until one is chosen, so a card closed without a
     /// choice hands back null.
     /// </summary>
-    public Clss_Musteriler hdf { get; private set; }
+    public Clss_Musteriler ChosenCustomer { get; private set; }
 
     private void SetValue(int id)
     {
@@ -208,7 +208,7 @@ public sealed partial class CustomerEditForm : BaseForm
         {
             if (this.currentCustomer.idNo > 0)
             {
-                this.hdf = this.currentCustomer;
+                this.ChosenCustomer = this.currentCustomer;
                 this.DialogResult = DialogResult.OK;
             }
             else

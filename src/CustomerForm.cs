@@ -64,8 +64,8 @@ public sealed partial class CustomerForm : BaseForm
     #endregion
 
     /// <summary>
-    /// Kind selects the captions: 1 and 2 each get their own texts and hcu value. Any other kind
-    /// keeps the designer texts and leaves hcu unset.
+    /// Kind selects the captions: 1 and 2 each get their own texts and KindName value. Any other kind
+    /// keeps the designer texts and leaves KindName unset.
     /// </summary>
     public CustomerForm(int kind)
     {
@@ -81,11 +81,11 @@ public sealed partial class CustomerForm : BaseForm
 
         reportViewer.SetupFormToScreen(this, 1523, 857);
 
-        // eda gets the kind before the captions are set, so it runs the same way for every kind,
+        // LoadCustomers gets the kind before the captions are set, so it runs the same way for every kind,
         // including unknown ones.
-        eda(kind);
+        LoadCustomers(kind);
 
-        // Each case must set the same eight captions and hcu; a control missed in one case keeps
+        // Each case must set the same eight captions and KindName; a control missed in one case keeps
         // the other kind's text or the designer text.
         switch (kind)
         {
@@ -98,7 +98,7 @@ public sealed partial class CustomerForm : BaseForm
                 label13.Text = Translator.Translate(StringDecoder.bcq(-1572193989));
                 label15.Text = Translator.Translate(StringDecoder.bcq(-1572193976));
                 button7.Text = Translator.Translate(StringDecoder.bcq(-1572193931));
-                hcu = Translator.Translate(StringDecoder.bcq(-1572145775));
+                KindName = Translator.Translate(StringDecoder.bcq(-1572145775));
                 break;
             case 2:
                 button6.Text = Translator.Translate(StringDecoder.bcq(-1572193912));
@@ -109,7 +109,7 @@ public sealed partial class CustomerForm : BaseForm
                 label13.Text = Translator.Translate(StringDecoder.bcq(-1572193788));
                 label15.Text = Translator.Translate(StringDecoder.bcq(-1572193776));
                 button7.Text = Translator.Translate(StringDecoder.bcq(-1572193734));
-                hcu = Translator.Translate(StringDecoder.bcq(-1572192755));
+                KindName = Translator.Translate(StringDecoder.bcq(-1572192755));
                 break;
         }
     }
@@ -120,10 +120,10 @@ public sealed partial class CustomerForm : BaseForm
     private int kind;
 
     /// <summary>The kind's name, set by the constructor for kinds 1 and 2.</summary>
-    public string hcu { get; set; }
+    public string KindName { get; set; }
 
     /// <summary>Loads the records of the kind and shows those the search text matches.</summary>
-    private void eda(int kind)
+    private void LoadCustomers(int kind)
     {
         this.kind = kind;
         customers = dataService.GetCustomers(kind);
@@ -195,7 +195,7 @@ public sealed partial class CustomerForm : BaseForm
         {
             if (card.ShowDialog(this) == DialogResult.OK)
             {
-                eda(kind);
+                LoadCustomers(kind);
             }
         }
     }
@@ -224,7 +224,7 @@ public sealed partial class CustomerForm : BaseForm
         {
             payment.ShowDialog(this);
         }
-        eda(kind);
+        LoadCustomers(kind);
     }
 
     private void button7_Click(object sender, EventArgs e)

@@ -16,7 +16,7 @@ public sealed partial class InvoiceForm : BaseForm
         txtUrunAdi.TextChanged += new EventHandler(ffm);
         txtNot.TextChanged += new EventHandler(ffm);
         txtFaturaTarihi.TextChanged += new EventHandler(ffm);
-        txtFaturaTarihi.EnabledChanged += new EventHandler(ffk);
+        txtFaturaTarihi.EnabledChanged += new EventHandler(txtFaturaTarihi_EnabledChanged);
         txtFaturaMusteriAdi.TextChanged += new EventHandler(ffm);
         txtFaturaNo.TextChanged += new EventHandler(ffm);
         toplamTutar.TextChanged += new EventHandler(ffm);
@@ -64,7 +64,7 @@ public sealed partial class InvoiceForm : BaseForm
     }
 
     /// <summary>The date box is white while it can be edited and grey while it is disabled.</summary>
-    private void ffk(object sender, EventArgs e)
+    private void txtFaturaTarihi_EnabledChanged(object sender, EventArgs e)
     {
         jr.fam(txtFaturaTarihi, txtFaturaTarihi.Enabled ? Color.White : SystemColors.Control, null);
     }

@@ -204,9 +204,9 @@ public sealed partial class SalesForm
         using (var dialog = new CustomerEditForm(0, 2, true))
         {
             dialog.ShowDialog(this);
-            if (dialog.hdf != null && dialog.hdf.idNo > 0)
+            if (dialog.ChosenCustomer != null && dialog.ChosenCustomer.idNo > 0)
             {
-                customer = dialog.hdf;
+                customer = dialog.ChosenCustomer;
                 bxn();
             }
         }

@@ -118,8 +118,8 @@ public class CustomerTests
 
             search.Text = name;
             Call(picker, "saveButton_Click", picker, EventArgs.Empty);
-            Assert.Equal(id, picker.hdf.idNo);
-            Assert.Equal("300", picker.hdf.limit);
+            Assert.Equal(id, picker.ChosenCustomer.idNo);
+            Assert.Equal("300", picker.ChosenCustomer.limit);
         }
     }
 
@@ -130,9 +130,9 @@ public class CustomerTests
         using (var picker = new CustomerEditForm(0, 2, true))
         {
             Call(picker, "saveButton_Click", picker, EventArgs.Empty);
-            Assert.Null(picker.hdf);
+            Assert.Null(picker.ChosenCustomer);
             Field<Button>(picker, "cancelButton").PerformClick();
-            Assert.Null(picker.hdf);
+            Assert.Null(picker.ChosenCustomer);
         }
     }
 
