@@ -164,9 +164,9 @@ public class ReportTests
         File.WriteAllText(Path.Combine(folder, "Satis" + tag + ".frx"), "<Report />");
         using (var options = new ReportOptionsForm())
         {
-            ComboBox list = Field<ComboBox>(options, "cyl");
+            ComboBox list = Field<ComboBox>(options, "reportComboBox");
             list.SelectedIndex = list.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf("Satis" + tag);
-            using (var form = new ReportForm5(0, "Satis" + tag, Field<TextBox>(options, "cyp").Text, 1, "Rapor"))
+            using (var form = new ReportForm5(0, "Satis" + tag, Field<TextBox>(options, "filePathTextBox").Text, 1, "Rapor"))
             {
                 Click(form, "button1");
                 Assert.Equal("Rapor hazırlandı", Field<Label>(form, "label2").Text);

@@ -9,12 +9,12 @@ namespace GarneVel
 {
 public sealed partial class ReportOptionsForm : BaseForm
 {
-  private System.Windows.Forms.Label cyk;
-  private System.Windows.Forms.ComboBox cyl;
+  private System.Windows.Forms.Label reportLabel;
+  private System.Windows.Forms.ComboBox reportComboBox;
   private System.Windows.Forms.Label cym;
-  private System.Windows.Forms.Button cyn;
-  private System.Windows.Forms.Label cyo;
-  private System.Windows.Forms.TextBox cyp;
+  private System.Windows.Forms.Button openReportButton;
+  private System.Windows.Forms.Label fileLabel;
+  private System.Windows.Forms.TextBox filePathTextBox;
   private System.Windows.Forms.Label cyq;
   private System.Windows.Forms.Label cyr;
   private System.Windows.Forms.Button cys;
@@ -77,20 +77,20 @@ public sealed partial class ReportOptionsForm : BaseForm
   private System.Windows.Forms.Label dax;
   private System.Windows.Forms.Panel day;
   private bool cyh = true;
-  private ReportViewer cyi = new ReportViewer();
-  private System.ComponentModel.IContainer cyj = (System.ComponentModel.IContainer) null;
+  private ReportViewer reportViewer = new ReportViewer();
+  private System.ComponentModel.IContainer components = (System.ComponentModel.IContainer) null;
 
   public ReportOptionsForm()
   {
     this.InitializeComponent();
-    this.cyi.SetupFormToScreen(this, 1345.0, 756.0);
-    this.daz();
+    this.reportViewer.SetupFormToScreen(this, 1345.0, 756.0);
+    this.LoadReportFiles();
   }
 
   protected override void Dispose(bool disposing)
   {
-    if (disposing && this.cyj != null)
-      this.cyj.Dispose();
+    if (disposing && this.components != null)
+      this.components.Dispose();
     base.Dispose(disposing);
   }
 
@@ -107,7 +107,7 @@ public sealed partial class ReportOptionsForm : BaseForm
       this.displayText = displayText;
     }
 
-    public override string ToString() => this.dli();
+    public override string ToString() => this.GetDisplayText();
   }
 }
 }

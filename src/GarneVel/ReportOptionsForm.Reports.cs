@@ -7,23 +7,23 @@ namespace GarneVel
 public sealed partial class ReportOptionsForm
 {
   /// <summary>The report files (*.frx) kept in the Raporlar folder beside the data, by name.</summary>
-  private void daz()
+  private void LoadReportFiles()
   {
     string folder = Path.Combine(AppPaths2.gyq(), "Raporlar");
     string[] files = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.frx") : new string[0];
-    this.cyl.Items.AddRange(files.OrderBy(f => f).Select(f => (object) new FilterItem(f, Path.GetFileNameWithoutExtension(f))).ToArray());
-    if (this.cyl.Items.Count > 0)
-      this.cyl.SelectedIndex = 0;
+    this.reportComboBox.Items.AddRange(files.OrderBy(f => f).Select(f => (object) new FilterItem(f, Path.GetFileNameWithoutExtension(f))).ToArray());
+    if (this.reportComboBox.Items.Count > 0)
+      this.reportComboBox.SelectedIndex = 0;
   }
 
-  private void cyl_SelectedIndexChanged(object sender, EventArgs e) => this.cyp.Text = (this.cyl.SelectedItem as FilterItem)?.Value;
+  private void reportComboBox_SelectedIndexChanged(object sender, EventArgs e) => this.filePathTextBox.Text = (this.reportComboBox.SelectedItem as FilterItem)?.Value;
 
   /// <summary>Opens the chosen report, with its place in the list as its reference and order.</summary>
-  private void cyn_Click(object sender, EventArgs e)
+  private void openReportButton_Click(object sender, EventArgs e)
   {
-    if (!(this.cyl.SelectedItem is FilterItem item))
+    if (!(this.reportComboBox.SelectedItem is FilterItem item))
       return;
-    using (var form = new ReportForm5(this.cyl.SelectedIndex, item.ToString(), item.Value, this.cyl.SelectedIndex + 1, this.Text))
+    using (var form = new ReportForm5(this.reportComboBox.SelectedIndex, item.ToString(), item.Value, this.reportComboBox.SelectedIndex + 1, this.Text))
       form.ShowDialog(this);
   }
 
@@ -32,7 +32,7 @@ public sealed partial class ReportOptionsForm
     public string Value => this.value;
 
     /// <summary>The text the list shows.</summary>
-    public string dli() => this.displayText;
+    public string GetDisplayText() => this.displayText;
   }
 }
 }
