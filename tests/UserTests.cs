@@ -61,13 +61,13 @@ public class UserTests
 
         using (var form = new UserEditForm(user))
         {
-            form.cqp();
-            Assert.False(Find<CheckBox>(form, "cqc").Checked);
-            Find<CheckBox>(form, "cqc").Checked = true;
-            Find<TextBox>(form, "cpl").Text = "admin";
+            form.ShowUser();
+            Assert.False(Find<CheckBox>(form, "productEntryCheckBox").Checked);
+            Find<CheckBox>(form, "productEntryCheckBox").Checked = true;
+            Find<TextBox>(form, "userNameTextBox").Text = "admin";
             Assert.Equal(2, form.YetkileriKaydet());
             Assert.Equal("depocu", user.kullaniciAdi);
-            Find<TextBox>(form, "cpl").Text = "depocu";
+            Find<TextBox>(form, "userNameTextBox").Text = "depocu";
             Assert.Equal(0, form.YetkileriKaydet());
         }
 

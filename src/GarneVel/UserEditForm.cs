@@ -9,18 +9,18 @@ public sealed partial class UserEditForm
   /// Shows the user in the boxes. The constructor calls it before the user is given, so the
   /// form calls it again when it loads.
   /// </summary>
-  internal void cqp()
+  internal void ShowUser()
   {
-    this.cpl.Text = this.cph.kullaniciAdi;
-    this.cpt.Text = this.cph.sifre;
-    this.cpo.Text = this.cph.adSoyad;
-    this.cpq.Text = this.cph.telefon ?? string.Empty;
-    this.cpv.Text = this.cph.eposta;
-    this.cpx.Text = this.cph.rol;
-    this.cqn.Checked = this.cph.admin == 1;
-    this.cqo.Checked = this.cph.statu == 1;
-    this.cqc.Checked = this.cph.urunGirisi != 0;
-    this.cqd.Checked = this.cph.satisIslemi != 0;
+    this.userNameTextBox.Text = this.user.kullaniciAdi;
+    this.passwordTextBox.Text = this.user.sifre;
+    this.fullNameTextBox.Text = this.user.adSoyad;
+    this.phoneMaskedTextBox.Text = this.user.telefon ?? string.Empty;
+    this.emailTextBox.Text = this.user.eposta;
+    this.roleTextBox.Text = this.user.rol;
+    this.adminCheckBox.Checked = this.user.admin == 1;
+    this.activeCheckBox.Checked = this.user.statu == 1;
+    this.productEntryCheckBox.Checked = this.user.urunGirisi != 0;
+    this.salesCheckBox.Checked = this.user.satisIslemi != 0;
   }
 
   /// <summary>
@@ -29,32 +29,32 @@ public sealed partial class UserEditForm
   /// </summary>
   internal int YetkileriKaydet()
   {
-    if (string.IsNullOrWhiteSpace(this.cpl.Text) || string.IsNullOrEmpty(this.cpt.Text))
+    if (string.IsNullOrWhiteSpace(this.userNameTextBox.Text) || string.IsNullOrEmpty(this.passwordTextBox.Text))
       return 1;
-    Clss_Kullanicilar stored = this.cph;
-    this.cph = new Clss_Kullanicilar { pageID = stored.pageID };
-    this.cph.kullaniciAdi = this.cpl.Text.Trim();
-    this.cph.sifre = this.cpt.Text;
-    this.cph.adSoyad = this.cpo.Text.Trim();
-    this.cph.telefon = this.cpq.Text;
-    this.cph.eposta = this.cpv.Text.Trim();
-    this.cph.rol = this.cpx.Text.Trim();
-    this.cph.admin = this.cqn.Checked ? 1 : 0;
-    this.cph.statu = this.cqo.Checked ? 1 : 0;
-    this.cph.urunGirisi = this.cqc.Checked ? 1 : 0;
-    this.cph.satisIslemi = this.cqd.Checked ? 1 : 0;
-    if (SessionStore.GetDataService().SaveUser(this.cph))
+    Clss_Kullanicilar stored = this.user;
+    this.user = new Clss_Kullanicilar { pageID = stored.pageID };
+    this.user.kullaniciAdi = this.userNameTextBox.Text.Trim();
+    this.user.sifre = this.passwordTextBox.Text;
+    this.user.adSoyad = this.fullNameTextBox.Text.Trim();
+    this.user.telefon = this.phoneMaskedTextBox.Text;
+    this.user.eposta = this.emailTextBox.Text.Trim();
+    this.user.rol = this.roleTextBox.Text.Trim();
+    this.user.admin = this.adminCheckBox.Checked ? 1 : 0;
+    this.user.statu = this.activeCheckBox.Checked ? 1 : 0;
+    this.user.urunGirisi = this.productEntryCheckBox.Checked ? 1 : 0;
+    this.user.satisIslemi = this.salesCheckBox.Checked ? 1 : 0;
+    if (SessionStore.GetDataService().SaveUser(this.user))
       return 0;
-    this.cph = stored;
+    this.user = stored;
     return 2;
   }
 
   private void UserEditForm_Load(object sender, EventArgs e)
   {
-    this.cqp();
+    this.ShowUser();
   }
 
-  private void cpz_Click(object sender, EventArgs e)
+  private void saveButton_Click(object sender, EventArgs e)
   {
     int sonuc = this.YetkileriKaydet();
     if (sonuc == 0)
