@@ -271,7 +271,7 @@ public class ProductTests
         using (var form = new BarcodeForm("gömlek", barcodes))
         {
             Assert.Equal("GÖMLEK", form.Text);
-            DataGridView grid = Field<DataGridView>(form, "cwv");
+            DataGridView grid = Field<DataGridView>(form, "barcodeGrid");
             Assert.True(grid.Rows[0].Visible);
             Assert.False(grid.Rows[1].Visible);
         }

@@ -11,11 +11,11 @@ namespace GarneVel
 {
 public sealed partial class BarcodeForm : BaseForm
 {
-  private System.Windows.Forms.Button cwr;
+  private System.Windows.Forms.Button closeButton;
   private System.Windows.Forms.Button cws;
-  private System.Windows.Forms.Label cwt;
+  private System.Windows.Forms.Label titleLabel;
   private System.Windows.Forms.Label cwu;
-  private System.Windows.Forms.DataGridView cwv;
+  private System.Windows.Forms.DataGridView barcodeGrid;
   private System.Windows.Forms.DataGridView cww;
   private System.Windows.Forms.DataGridView cwx;
   private System.Windows.Forms.Button cwy;
@@ -23,42 +23,42 @@ public sealed partial class BarcodeForm : BaseForm
   private System.Windows.Forms.Button cxa;
   private System.Windows.Forms.Button cxb;
   private System.Windows.Forms.Button cxc;
-  private System.Windows.Forms.DataGridViewCheckBoxColumn cxd;
-  private System.Windows.Forms.DataGridViewTextBoxColumn cxe;
-  private System.Windows.Forms.DataGridViewTextBoxColumn cxf;
-  private System.Windows.Forms.DataGridViewTextBoxColumn cxg;
+  private System.Windows.Forms.DataGridViewCheckBoxColumn selectColumn;
+  private System.Windows.Forms.DataGridViewTextBoxColumn sizeColumn;
+  private System.Windows.Forms.DataGridViewTextBoxColumn colorColumn;
+  private System.Windows.Forms.DataGridViewTextBoxColumn barcodeColumn;
   private System.Windows.Forms.DataGridViewCheckBoxColumn cxh;
   private System.Windows.Forms.DataGridViewTextBoxColumn cxi;
   private System.Windows.Forms.DataGridViewCheckBoxColumn cxj;
   private System.Windows.Forms.DataGridViewTextBoxColumn cxk;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private List<Clss_Barkodlar> cwj = new List<Clss_Barkodlar>();
-  private List<Clss_Urunler> cwk = new List<Clss_Urunler>();
-  private List<GroupInfo> cwl = new List<GroupInfo>();
-  private System.ComponentModel.IContainer cwq = (System.ComponentModel.IContainer) null;
-  private ReportViewer cwm = new ReportViewer();
-  private IDataService cwn = SessionStore.GetDataService();
+  private List<Clss_Barkodlar> barcodes = new List<Clss_Barkodlar>();
+  private List<Clss_Urunler> products = new List<Clss_Urunler>();
+  private List<GroupInfo> groups = new List<GroupInfo>();
+  private System.ComponentModel.IContainer components = (System.ComponentModel.IContainer) null;
+  private ReportViewer reportViewer = new ReportViewer();
+  private IDataService dataService = SessionStore.GetDataService();
 
   public BarcodeForm(string title, List<Clss_Barkodlar> barcodes)
   {
     this.InitializeComponent();
-    this.cxm(title.ToUpper(ReportViewer.GetCulture()));
+    this.SetTitle(title.ToUpper(ReportViewer.GetCulture()));
     using (List<Clss_Barkodlar>.Enumerator enumerator = barcodes.GetEnumerator())
     {
       while (enumerator.MoveNext())
       {
         Clss_Barkodlar current = enumerator.Current;
-        int index = this.cwv.Rows.Add((object) false, (object) current.beden, (object) current.renk, (object) current.barkodNo);
+        int index = this.barcodeGrid.Rows.Add((object) false, (object) current.beden, (object) current.renk, (object) current.barkodNo);
         if (string.IsNullOrEmpty(current.beden) || string.IsNullOrEmpty(current.renk))
-          this.cwv.Rows[index].Visible = false;
+          this.barcodeGrid.Rows[index].Visible = false;
       }
     }
   }
 
   protected override void Dispose(bool disposing)
   {
-    if (disposing && this.cwq != null)
-      this.cwq.Dispose();
+    if (disposing && this.components != null)
+      this.components.Dispose();
     base.Dispose(disposing);
   }
 }
