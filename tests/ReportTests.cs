@@ -150,10 +150,10 @@ public class ReportTests
         }
         using (var form = new ReportForm4())
         {
-            Field<DateTimePicker>(form, "ctf").Value = Field<DateTimePicker>(form, "ctg").Value = day;
-            Click(form, "cte");
-            Assert.Equal(3, Rows(form, "csl").Count);
-            Assert.Equal((35m).ToString("n2"), Field<TextBox>(form, "cta").Text);
+            Field<DateTimePicker>(form, "startDatePicker").Value = Field<DateTimePicker>(form, "endDatePicker").Value = day;
+            Click(form, "listButton");
+            Assert.Equal(3, Rows(form, "movementRows").Count);
+            Assert.Equal((35m).ToString("n2"), Field<TextBox>(form, "balanceTextBox").Text);
         }
     }
 

@@ -6,17 +6,17 @@ namespace GarneVel
 public sealed partial class ReportForm4
 {
   /// <summary>The users, and every movement code after "Tümü"; the range is today.</summary>
-  private void hnb()
+  private void LoadFilters()
   {
-    this.csk = this.csm.GetUsers();
-    this.ctm.DisplayMember = "kullaniciAdi";
-    this.ctm.ValueMember = "pageID";
-    this.ctm.DataSource = this.csk;
-    this.ctm.SelectedIndex = -1;
-    this.ctk.Items.Add("Tümü");
-    this.ctk.Items.AddRange((object[]) ReportForm4.csh);
-    this.ctk.SelectedIndex = 0;
-    this.ctf.Value = this.ctg.Value = DateTime.Today;
+    this.users = this.dataService.GetUsers();
+    this.userComboBox.DisplayMember = "kullaniciAdi";
+    this.userComboBox.ValueMember = "pageID";
+    this.userComboBox.DataSource = this.users;
+    this.userComboBox.SelectedIndex = -1;
+    this.codeComboBox.Items.Add("Tümü");
+    this.codeComboBox.Items.AddRange((object[]) ReportForm4.allCodes);
+    this.codeComboBox.SelectedIndex = 0;
+    this.startDatePicker.Value = this.endDatePicker.Value = DateTime.Today;
   }
 
   /// <summary>
@@ -24,17 +24,17 @@ public sealed partial class ReportForm4
   /// code chosen, else the first or the second set, else all eight), for the chosen user; "Lin"
   /// and "Cin" come in, the others go out, and the balance is their difference.
   /// </summary>
-  private void hms()
+  private void ListMovements()
   {
-    string[] codes = this.ctk.SelectedIndex > 0 ? new[] { this.ctk.Text } : this.ctp.Checked ? ReportForm4.csf : this.ctq.Checked ? ReportForm4.csg : ReportForm4.csh;
-    this.csj = this.csm.dgp(ReportViewer.Gun(this.ctf.Value).Item1, ReportViewer.Gun(this.ctg.Value).Item2, "", "", "", this.ctm.SelectedValue?.ToString() ?? "", "")
+    string[] codes = this.codeComboBox.SelectedIndex > 0 ? new[] { this.codeComboBox.Text } : this.firstCodeSetRadioButton.Checked ? ReportForm4.firstCodeSet : this.secondCodeSetRadioButton.Checked ? ReportForm4.secondCodeSet : ReportForm4.allCodes;
+    this.movements = this.dataService.dgp(ReportViewer.Gun(this.startDatePicker.Value).Item1, ReportViewer.Gun(this.endDatePicker.Value).Item2, "", "", "", this.userComboBox.SelectedValue?.ToString() ?? "", "")
       .Where(r => codes.Contains(r.odemeTipi)).ToList();
-    ReportViewer.RaporuGoster(this.csx, this.csl, this.csj);
-    decimal incoming = this.csj.Where(r => ReportForm4.csi.Contains(r.odemeTipi)).Sum(r => r.tutar);
-    decimal outgoing = this.csj.Sum(r => r.tutar) - incoming;
-    this.csy.Text = incoming.ToString("n2");
-    this.csz.Text = outgoing.ToString("n2");
-    this.cta.Text = (incoming - outgoing).ToString("n2");
+    ReportViewer.RaporuGoster(this.movementGrid, this.movementRows, this.movements);
+    decimal incoming = this.movements.Where(r => ReportForm4.incomingCodes.Contains(r.odemeTipi)).Sum(r => r.tutar);
+    decimal outgoing = this.movements.Sum(r => r.tutar) - incoming;
+    this.incomingTextBox.Text = incoming.ToString("n2");
+    this.outgoingTextBox.Text = outgoing.ToString("n2");
+    this.balanceTextBox.Text = (incoming - outgoing).ToString("n2");
   }
 }
 }
