@@ -4,10 +4,10 @@ using System.Text.Json;
 public static partial class AppConfig
 {
     /// <summary>
-    /// The path is built once when the type is first used; a later change to the folder from gyq is
+    /// The path is built once when the type is first used; a later change to the folder from Get is
     /// not picked up.
     /// </summary>
-    private static readonly string configFilePath = Path.Combine(AppPaths2.gyq(), StringDecoder.bcq(-1572211753));
+    private static readonly string configFilePath = Path.Combine(DataFolder.Get(), StringDecoder.bcq(-1572211753));
 
     private static readonly object syncRoot = new object();
 

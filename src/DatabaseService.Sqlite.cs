@@ -16,7 +16,7 @@ public sealed partial class DatabaseService
     private static string databasePath;
 
     /// <summary>The database file, in the data folder.</summary>
-    public static string DatabasePath => Path.Combine(AppPaths2.gyq(), FileName);
+    public static string DatabasePath => Path.Combine(DataFolder.Get(), FileName);
 
     /// <summary>
     /// Opens the database, creating its tables the first time in this run.

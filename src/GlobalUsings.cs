@@ -1,6 +1,6 @@
 // Usings that the files below need and do not name themselves.
-// ConnectionGuard, ItemListForm, MainForm2, MusteriTerazi, ReportForm5, ReportHelper, UpdateChecker: GarneVel.
-// CustomerForm, InputDialog2, LanguageSelectForm, MessageDialog, ReportListForm, SaleDetailForm:
+// ConnectionGuard, ItemListForm, MainForm, ApiClient, ReportFileForm, ReportHelper, UpdateChecker: GarneVel.
+// CustomerForm, TextPromptDialog, LanguageSelectForm, MessageDialog, ReportListForm, SaleDetailForm:
 // System, System.Collections.Generic, System.Threading.Tasks, System.Windows.Forms.
 global using System;
 global using System.Collections.Generic;

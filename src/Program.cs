@@ -11,6 +11,6 @@ internal static class Program
     {
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
-        Application.Run(new MainForm2());
+        Application.Run(new MainForm());
     }
 }

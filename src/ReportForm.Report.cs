@@ -93,7 +93,7 @@ public sealed partial class ReportForm
     /// <summary>Sets the range to the period chosen: today, this week, this month or this year.</summary>
     private void button3_Click(object sender, EventArgs e)
     {
-        using (var form = new ReportOptionsForm2())
+        using (var form = new ReportPeriodForm())
         {
             if (form.ShowDialog(this) == DialogResult.OK)
             {

@@ -1,137 +1,222 @@
-using System.Collections.Generic;
-using System.Windows.Forms;
-using GarneVel;
+using System; // Temel C# sınıfları için
+using System.Collections.Generic; // List<T> gibi generic koleksiyonlar için
+using System.IO; // Dosya yolu işlemleri için
+using System.Media; // Ses çalma için
+using System.Windows.Forms; // Windows Forms bileşenleri için
+using GarneVel; // Proje-genel sınıfları için
 
+// Kullanıcı tanımlama ve yetkilendirme formu
 public sealed partial class UserManagementForm : BaseForm
 {
-	/// <summary>
-	/// Holds the users shown in this form; it starts empty rather than null.
-	/// </summary>
-	private List<Clss_Kullanicilar> users = new List<Clss_Kullanicilar>();
+    private string secilenKullanici;
 
-	private IDataService dataService = SessionStore.GetDataService();
+    private TextBox txtKullaniciAdi;
+    private Label lblKullaniciAdi;
+    private DataGridView dgwKullanicilar;
+    private Label lblAdSoyad;
+    private TextBox txtAdSoyad;
+    private Label lblSifre;
+    private TextBox txtSifre;
+    private TextBox txtEposta;
+    private Label lblEposta;
+    private Label lblTelefon;
+    private MaskedTextBox mtxtTelefon;
+    private GroupBox grpKullanici;
+    private Button btnKaydet;
+    private Label lblYukleniyor;
+    private Button btnSil;
+    private Button btnYeni;
+    private GroupBox grpYetkiler;
+    private CheckBox chkYetki1;
+    private CheckBox chkYetki2;
+    private CheckBox chkYetki3;
+    private CheckBox chkYetki4;
+    private CheckBox chkYetki5;
+    private CheckBox chkYetki6;
+    private CheckBox chkYetki7;
+    private CheckBox chkYetki8;
+    private CheckBox chkYetki9;
+    private CheckBox chkYetki10;
+    private CheckBox chkYetki11;
 
-	private ReportViewer reportViewer = new ReportViewer();
+    private List<Clss_Kullanicilar> kullanicilar = new List<Clss_Kullanicilar>();
+    private IDataService veriServisi = SessionStore.GetDataService();
+    private ReportViewer F = new ReportViewer();
+    private Clss_Kullanicilar kullanici = new Clss_Kullanicilar();
 
-	private Label userNameLabel;
+    private System.ComponentModel.IContainer components = null;
 
-	private TextBox userNameTextBox;
+    private int SeciliId { get; set; }
+    private double Oran { get; set; }
+    private string SeciliKod { get; set; }
+    private int SeciliSatir { get; set; }
+    /// <summary>
+    /// Starts as true, so the form opens in new-record mode.
+    /// </summary>
+    private bool YeniKayit { get; set; } = true;
 
-	private Label passwordLabel;
+    public UserManagementForm()
+    {
+        InitializeComponent();
+        // The phone mask is applied after InitializeComponent, once the control exists.
+        ReportViewer.MaskeleriAyarla(new MaskedTextBox[] { mtxtTelefon });
+        FormuHazirla();
 
-	private TextBox passwordTextBox;
+        // Form boyutunu otomatik ayarlar
+        F.SetupFormToScreen(this, 1300, 731);
+    }
 
-	private Label fullNameLabel;
+    // İşlem başarılıysa bildirim sesi çalınır ve kullanıcı listesi yenilenir
+    private async void KaydetVeYenile()
+    {
+        // Only a result of zero counts as success. Any other value skips the sound and the list
+        // reload.
+        if (KayitIslemi() == 0)
+        {
+            txtKullaniciAdi.Focus();
+            // The loading label stays visible while the grid is refilled below.
+            lblYukleniyor.Visible = true;
 
-	private TextBox fullNameTextBox;
+            // The sound file is resolved from the executable's folder rather than the current
+            // working directory.
+            string klasor = AppDomain.CurrentDomain.BaseDirectory;
+            using SoundPlayer ses = new SoundPlayer();
+            ses.SoundLocation = Path.Combine(klasor, StringDecoder.Decode(-1572200916));
+            // Load reads the file synchronously. Play then starts playback without waiting for it
+            // to finish.
+            ses.Load();
+            ses.Play();
 
-	private Label phoneLabel;
+            // Awaiting here keeps the UI responsive while the user list is reloaded into the grid.
+            await F.TabloyuDoldurAsync(dgwKullanicilar);
 
-	private TextBox phoneTextBox;
+            lblYukleniyor.Visible = false;
+        }
+    }
 
-	private ComboBox roleComboBox;
+    // Kutuları boşaltır ve formu yeni kayıt için hazırlar; yeni kullanıcı aktif, başka yetkisi yok
+    private void FormuHazirla()
+    {
+        txtKullaniciAdi.Clear();
+        txtSifre.Clear();
+        txtAdSoyad.Clear();
+        txtEposta.Clear();
+        mtxtTelefon.Clear();
+        chkYetki1.Checked = false;
+        chkYetki2.Checked = true;
+        chkYetki3.Checked = false;
+        chkYetki4.Checked = false;
+        kullanici = new Clss_Kullanicilar();
+        secilenKullanici = null;
+        SeciliId = 0;
+        YeniKayit = true;
+    }
 
-	private Button saveButton;
+    // Kutulardaki kullanıcıyı yetkileriyle kaydeder; 0 başarılı, 1 eksik bilgi, 2 kullanıcı adı başkasında (tablodaki kullanıcı değişmez)
+    internal int KayitIslemi()
+    {
+        if (string.IsNullOrWhiteSpace(txtKullaniciAdi.Text) || string.IsNullOrEmpty(txtSifre.Text))
+        {
+            MessageBox.Show("Kullanıcı adı ve şifre boş bırakılamaz.", "Kullanıcılar", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return 1;
+        }
+        Clss_Kullanicilar stored = kullanici;
+        kullanici = new Clss_Kullanicilar { pageID = stored.pageID, rol = stored.rol };
+        kullanici.kullaniciAdi = txtKullaniciAdi.Text.Trim();
+        kullanici.sifre = txtSifre.Text;
+        kullanici.adSoyad = txtAdSoyad.Text.Trim();
+        kullanici.eposta = txtEposta.Text.Trim();
+        kullanici.telefon = mtxtTelefon.Text;
+        kullanici.admin = chkYetki1.Checked ? 1 : 0;
+        kullanici.statu = chkYetki2.Checked ? 1 : 0;
+        kullanici.urunGirisi = chkYetki3.Checked ? 1 : 0;
+        kullanici.satisIslemi = chkYetki4.Checked ? 1 : 0;
+        if (!veriServisi.SaveUser(kullanici))
+        {
+            kullanici = stored;
+            MessageBox.Show("Bu kullanıcı adı başka bir kullanıcıda var.", "Kullanıcılar", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return 2;
+        }
+        FormuHazirla();
+        return 0;
+    }
 
-	private Label roleLabel;
+    // Tabloda seçilen kullanıcı kutulara gelir ve form düzenleme kipine geçer
+    private void dgwKullanicilar_CellClick(object sender, DataGridViewCellEventArgs e)
+    {
+        if (e.RowIndex < 0)
+            return;
+        kullanici = (Clss_Kullanicilar)dgwKullanicilar.Rows[e.RowIndex].DataBoundItem;
+        txtKullaniciAdi.Text = kullanici.kullaniciAdi;
+        txtSifre.Text = kullanici.sifre;
+        txtAdSoyad.Text = kullanici.adSoyad;
+        txtEposta.Text = kullanici.eposta;
+        mtxtTelefon.Text = kullanici.telefon;
+        chkYetki1.Checked = kullanici.admin == 1;
+        chkYetki2.Checked = kullanici.statu == 1;
+        chkYetki3.Checked = kullanici.urunGirisi != 0;
+        chkYetki4.Checked = kullanici.satisIslemi != 0;
+        secilenKullanici = kullanici.kullaniciAdi;
+        SeciliId = kullanici.pageID;
+        SeciliSatir = e.RowIndex;
+        YeniKayit = false;
+    }
 
-	private Button deleteButton;
+    // Çift tıklanan kullanıcının yetkileri kendi formunda açılır; kaydedilirse liste yenilenir
+    private async void dgwKullanicilar_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+    {
+        if (e.RowIndex < 0)
+            return;
+        using (UserEditForm form = new UserEditForm((Clss_Kullanicilar)dgwKullanicilar.Rows[e.RowIndex].DataBoundItem))
+        {
+            if (form.ShowDialog(this) != DialogResult.OK)
+                return;
+        }
+        FormuHazirla();
+        await ListeyiYenile();
+    }
 
-	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-	private bool isNewUser = true;
+    private async void UserManagementForm_Load(object sender, EventArgs e)
+    {
+        await ListeyiYenile();
+    }
 
-	private System.ComponentModel.IContainer components = null;
+    private async System.Threading.Tasks.Task ListeyiYenile()
+    {
+        lblYukleniyor.Visible = true;
+        await F.TabloyuDoldurAsync(dgwKullanicilar);
+        lblYukleniyor.Visible = false;
+    }
 
-	/// <summary>
-	/// Only designer setup and the viewer call happen here; no users are loaded in the constructor.
-	/// </summary>
-	public UserManagementForm()
-	{
-		InitializeComponent();
-		reportViewer.SetupFormToScreen(this, 543.0, 362.0);
-	}
+    private void btnKaydet_Click(object sender, EventArgs e)
+    {
+        KaydetVeYenile();
+    }
 
-	private void UserManagementForm_Load(object sender, System.EventArgs e)
-	{
-		users = dataService.GetUsers();
-	}
+    private void btnYeni_Click(object sender, EventArgs e)
+    {
+        FormuHazirla();
+        txtKullaniciAdi.Focus();
+    }
 
-	/// <summary>
-	/// A name that belongs to a user brings that user into the boxes; any other name starts a new one.
-	/// </summary>
-	private void userNameTextBox_Leave(object sender, System.EventArgs e)
-	{
-		Clss_Kullanicilar user = users.Find(u => u.kullaniciAdi == userNameTextBox.Text.Trim());
-		isNewUser = user == null;
-		if (isNewUser)
-			return;
-		passwordTextBox.Text = user.sifre;
-		fullNameTextBox.Text = user.adSoyad;
-		phoneTextBox.Text = user.telefon;
-		roleComboBox.Text = user.rol;
-	}
+    // Seçili kullanıcı onaylanınca silinir ve liste yenilenir
+    private async void btnSil_Click(object sender, EventArgs e)
+    {
+        if (YeniKayit)
+            return;
+        if (MessageBox.Show(secilenKullanici + " silinsin mi?", "Kullanıcılar", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            return;
+        veriServisi.DeleteUser(SeciliId);
+        FormuHazirla();
+        await ListeyiYenile();
+    }
 
-	/// <summary>
-	/// Saves the boxes; 0 on success, 1 when the name or password is empty, 2 when the name is
-	/// another user's. The role "Yönetici" makes an administrator with every right; other roles
-	/// take the administrator right away and keep the rest (a new user is active with no rights).
-	/// </summary>
-	internal int Kaydet()
-	{
-		if (string.IsNullOrWhiteSpace(userNameTextBox.Text) || string.IsNullOrEmpty(passwordTextBox.Text))
-			return 1;
-		Clss_Kullanicilar user = isNewUser ? new Clss_Kullanicilar { statu = 1 } : users.Find(u => u.kullaniciAdi == userNameTextBox.Text.Trim());
-		user.kullaniciAdi = userNameTextBox.Text.Trim();
-		user.sifre = passwordTextBox.Text;
-		user.adSoyad = fullNameTextBox.Text.Trim();
-		user.telefon = phoneTextBox.Text.Trim();
-		user.rol = roleComboBox.Text.Trim();
-		user.admin = user.rol == "Yönetici" ? 1 : 0;
-		if (user.admin == 1)
-			user.statu = user.urunGirisi = user.satisIslemi = 1;
-		if (!dataService.SaveUser(user))
-			return 2;
-		users = dataService.GetUsers();
-		isNewUser = false;
-		return 0;
-	}
-
-	/// <summary>
-	/// Deletes the user in the boxes and empties them.
-	/// </summary>
-	internal void Sil()
-	{
-		dataService.DeleteUser(users.Find(u => u.kullaniciAdi == userNameTextBox.Text.Trim()).pageID);
-		users = dataService.GetUsers();
-		foreach (TextBox box in new[] { userNameTextBox, passwordTextBox, fullNameTextBox, phoneTextBox })
-			box.Clear();
-		roleComboBox.Text = string.Empty;
-		isNewUser = true;
-	}
-
-	private void saveButton_Click(object sender, System.EventArgs e)
-	{
-		int result = Kaydet();
-		if (result == 0)
-			MessageBox.Show("Kullanıcı kaydedildi.", "Kullanıcılar", MessageBoxButtons.OK, MessageBoxIcon.Information);
-		else
-			MessageBox.Show(result == 1 ? "Kullanıcı adı ve şifre boş bırakılamaz." : "Bu kullanıcı adı başka bir kullanıcıda var.", "Kullanıcılar", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-	}
-
-	private void deleteButton_Click(object sender, System.EventArgs e)
-	{
-		if (isNewUser)
-			return;
-		if (MessageBox.Show(userNameTextBox.Text + " silinsin mi?", "Kullanıcılar", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-			Sil();
-	}
-
-	protected override void Dispose(bool isDisposing)
-	{
-		if (isDisposing && components != null)
-		{
-			components.Dispose();
-		}
-		base.Dispose(isDisposing);
-	}
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && components != null)
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
 }

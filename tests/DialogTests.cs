@@ -9,7 +9,7 @@ public class DialogTests
     [Fact]
     public void MessageDialog2YesSetsResult()
     {
-        using (var dialog = new MessageDialog2())
+        using (var dialog = new YesNoDialog())
         {
             Assert.False(Field<bool>(dialog, "result"));
             Click(dialog, "yesButton");
@@ -21,7 +21,7 @@ public class DialogTests
     [Fact]
     public void MessageForm2TypedAmountBecomesDeger()
     {
-        using (var form = new MessageForm2("Tutar", "Tutarı giriniz"))
+        using (var form = new ValueEntryForm("Tutar", "Tutarı giriniz"))
         {
             Assert.Equal("Tutarı giriniz", Find<Label>(form, "lblMesaj").Text);
             Find<TextBox>(form, "txtDeger").Text = "abc";

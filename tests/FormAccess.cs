@@ -60,7 +60,7 @@ internal static class FormAccess
     /// <summary>Opens the screen from the main window's entry, as a user does, checks it and closes it.</summary>
     public static void FromMainWindow<T>(string entry, System.Action<T> check) where T : Form
     {
-        using (var main = new MainForm2())
+        using (var main = new MainForm())
         {
             Field<ToolStripItem>(main, entry).PerformClick();
             T form = Application.OpenForms.OfType<T>().Single();

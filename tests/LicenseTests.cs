@@ -77,7 +77,7 @@ public class LicenseTests
         StoreDay(DateTime.Today.AddYears(-2));
         foreach (ActivationForm open in Application.OpenForms.OfType<ActivationForm>().ToList())
             open.Dispose();
-        using (var main = new MainForm2())
+        using (var main = new MainForm())
         {
             Call(main, "CheckSessionAsync");
             PumpUntil(() => Application.OpenForms.OfType<ActivationForm>().Any());

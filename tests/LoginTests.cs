@@ -12,7 +12,7 @@ public class LoginTests
     [Fact]
     public void FirstRunAdministratorLogsIn()
     {
-        using (var login = new MainForm())
+        using (var login = new LoginForm())
         {
             Assert.True(login.GirisYap("admin", "admin"));
         }
@@ -25,7 +25,7 @@ public class LoginTests
     [Fact]
     public void WrongPasswordIsRefusedAndLeavesNoUser()
     {
-        using (var login = new MainForm())
+        using (var login = new LoginForm())
         {
             Assert.False(login.GirisYap("admin", "yanlis"));
             Assert.False(login.GirisYap("kimse", "admin"));

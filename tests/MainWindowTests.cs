@@ -20,7 +20,7 @@ public class MainWindowTests
     public void StartupGivesALimitedUserOnlyTheirButtons()
     {
         SessionHolder.SetUser(new Clss_Kullanicilar { kullaniciAdi = "kasa", satisIslemi = 1 });
-        using (var main = new MainForm2())
+        using (var main = new MainForm())
         {
             Call(main, "ApplyUserRights");
             Call(main, "SetAdminItemsVisibility");
@@ -46,7 +46,7 @@ public class MainWindowTests
     [Fact]
     public void PromptShownTodayOrOptedOutIsNotShownAgain()
     {
-        using (var main = new MainForm2())
+        using (var main = new MainForm())
         {
             AppConfig.SavePromptState(new PromptState { LastShownDate = DateTime.Today, ShownCount = 3 });
             Pump((Task)Call(main, "RunStartupAsync"));
@@ -73,7 +73,7 @@ public class MainWindowTests
     [Fact]
     public void InputBoxesShowTheValueReadBack()
     {
-        using (var main = new MainForm2())
+        using (var main = new MainForm())
         {
             Field<TextBox>(main, "firstInputTextBox").Text = ReportViewer.hnq("45000.5", "anahtar");
             Field<TextBox>(main, "secondInputTextBox").Text = "anahtar";
@@ -86,7 +86,7 @@ public class MainWindowTests
     [Fact]
     public void ReminderTickRepeatsHourly()
     {
-        using (var main = new MainForm2())
+        using (var main = new MainForm())
         {
             var timer = Field<System.Windows.Forms.Timer>(main, "reminderTimer");
             typeof(System.Windows.Forms.Timer).GetMethod("OnTick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)

@@ -70,7 +70,7 @@ public class ProductTests
         Clss_Urunler apple = AddProduct("Elma " + tag, "E" + tag, "Grup " + tag, "KG", "20");
         AddProduct("Su " + tag, "S" + tag, string.Empty, "Adet", "5");
 
-        using (ProductForm3 form = new ProductForm3())
+        using (ProductEntryForm form = new ProductEntryForm())
         {
             Call(form, "UrunGirisUI_Shown", form, EventArgs.Empty);
             DataGridView grid = Field<DataGridView>(form, "dGridView1");
@@ -102,7 +102,7 @@ public class ProductTests
     public void ProductEntryCountsItsListAndOpensWithNoProductInHand()
     {
         AddProduct("Un " + tag, "U" + tag, string.Empty, "KG", "30");
-        FromMainWindow<ProductForm3>("toolButton4", form =>
+        FromMainWindow<ProductEntryForm>("toolButton4", form =>
         {
             Label info = Field<Label>(form, "labelInfo");
             string all = "  " + data.GetProducts().Count + " ürün";
@@ -165,7 +165,7 @@ public class ProductTests
     {
         Clss_Urunler bread = AddProduct("Ekmek " + tag, "X" + tag, string.Empty, "Adet", "7,5");
         string path = Path.Combine(Path.GetTempPath(), "urunler-" + tag + ".xlsx");
-        using (ProductForm3 form = new ProductForm3())
+        using (ProductEntryForm form = new ProductEntryForm())
         {
             form.GetType().GetField("Products", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, data.GetProducts());
             object[] exportArgs = { path, new Progress<int>(), CancellationToken.None, false };
@@ -314,7 +314,7 @@ public class ProductTests
     public void ImportIsRefusedToANonAdministrator()
     {
         SessionHolder.SetUser(new Clss_Kullanicilar { kullaniciAdi = "kasa", admin = 0 });
-        using (ProductForm3 form = new ProductForm3())
+        using (ProductEntryForm form = new ProductEntryForm())
         {
             var messages = new List<string>();
             object[] args = { Path.Combine(Path.GetTempPath(), "yok-" + tag + ".xlsx"), new Progress<int>(), CancellationToken.None, messages, null, false };

@@ -134,13 +134,13 @@ public class ReportTests
         Sale(day.AddHours(12), "admin", 15m, "Cin", "Kasa");
         Sale(day.AddHours(13), "admin", 8m, stokId: Product(""), lines: 2);
 
-        using (var form = new ReportForm2("Satış"))
+        using (var form = new ReportTypesForm("Satış"))
         {
             Field<DateTimePicker>(form, "dateTimePicker1").Value = day;
             Click(form, "button1");
             Assert.Equal("2", Field<TextBox>(form, "textBox1").Text);
         }
-        using (var form = new ReportForm3("Müşteri"))
+        using (var form = new AccountReportForm("Müşteri"))
         {
             form.Show();
             Field<ComboBox>(form, "comboBox1").SelectedValue = customer;
@@ -148,7 +148,7 @@ public class ReportTests
             Click(form, "button1");
             Assert.Equal(new[] { 20m }, Rows(form, "reportBindingList").Select(r => r.tutar));
         }
-        using (var form = new ReportForm4())
+        using (var form = new MovementReportForm())
         {
             Field<DateTimePicker>(form, "startDatePicker").Value = Field<DateTimePicker>(form, "endDatePicker").Value = day;
             Click(form, "listButton");
@@ -160,13 +160,13 @@ public class ReportTests
     [Fact]
     public void ReportFileFromTheOptionsPreparesThroughTheStandIn()
     {
-        string folder = Directory.CreateDirectory(Path.Combine(AppPaths2.gyq(), "Raporlar")).FullName;
+        string folder = Directory.CreateDirectory(Path.Combine(DataFolder.Get(), "Raporlar")).FullName;
         File.WriteAllText(Path.Combine(folder, "Satis" + tag + ".frx"), "<Report />");
         using (var options = new ReportOptionsForm())
         {
             ComboBox list = Field<ComboBox>(options, "reportComboBox");
             list.SelectedIndex = list.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf("Satis" + tag);
-            using (var form = new ReportForm5(0, "Satis" + tag, Field<TextBox>(options, "filePathTextBox").Text, 1, "Rapor"))
+            using (var form = new ReportFileForm(0, "Satis" + tag, Field<TextBox>(options, "filePathTextBox").Text, 1, "Rapor"))
             {
                 Click(form, "button1");
                 Assert.Equal("Rapor hazırlandı", Field<Label>(form, "label2").Text);

@@ -10,7 +10,7 @@ using static FormAccess;
 using static TestDatabase;
 
 /// <summary>
-/// The second till (SalesForm2) with its item list and customer choice, through the forms and the
+/// The second till (SecondSalesForm) with its item list and customer choice, through the forms and the
 /// program's data service.
 /// </summary>
 public class SecondTillTests
@@ -40,7 +40,7 @@ public class SecondTillTests
     public void TillOpensWithAnEmptyTotalLockedInputsAndThePriceCaptionForACashier()
     {
         SessionHolder.SetUser(new Clss_Kullanicilar { kullaniciAdi = "kasa", rol = "Kasiyer" });
-        using (var till = new SalesForm2())
+        using (var till = new SecondSalesForm())
         {
             till.Show();
             TextBox total = Field<TextBox>(till, "txtTotal");
@@ -62,7 +62,7 @@ public class SecondTillTests
     {
         int customer = data.SaveCustomer(new Clss_Musteriler { adSoyad = "Ayşe " + tag, firmaAdi = "Firma " + tag, grupId = 2 });
         data.SaveCustomer(new Clss_Musteriler { adSoyad = "Tedarikçi " + tag, grupId = 1 });
-        using (var till = new SalesForm2())
+        using (var till = new SecondSalesForm())
         {
             ComboBox combo = Field<ComboBox>(till, "cmbCustomers");
             Pump((Task)Call(till, "PrepareSaleAsync", false));
@@ -86,7 +86,7 @@ public class SecondTillTests
         Clss_Urunler product = AddProduct("Çay " + tag, 12.5m);
         AddProduct("Kahve " + tag, 40m);
         using (var list = new ItemListForm(""))
-        using (var till = new SalesForm2())
+        using (var till = new SecondSalesForm())
         {
             list.Show();
             Field<TextBox>(list, "searchTextBox").Text = "ÇAY " + tag;
@@ -118,7 +118,7 @@ public class SecondTillTests
         AddGroup(StringDecoder.bcq(-1572100170), "Birim " + tag);
         AddGroup("başka", "Başka " + tag);
         AddGroup(StringDecoder.bcq(-1572100170), StringDecoder.bcq(-1572188102));
-        using (var till = new SalesForm2())
+        using (var till = new SecondSalesForm())
         {
             Pump((Task)Call(till, "RefreshGroupsAsync"));
             ComboBox groups = Field<ComboBox>(till, "cmbGroup1"), brands = Field<ComboBox>(till, "cmbGroup2"), units = Field<ComboBox>(till, "cmbGroup3");
@@ -135,7 +135,7 @@ public class SecondTillTests
     [Fact]
     public void WarningBlinksTheBarcodeForAnItemWithoutAPriceAndEndsHidden()
     {
-        using (var till = new SalesForm2())
+        using (var till = new SecondSalesForm())
         {
             till.Show();
             Call(till, "SetSelectedProduct", AddProduct("Poşet " + tag, 0m));
@@ -155,7 +155,7 @@ public class SecondTillTests
     public void OpenedGroupListIsReadAgainAloneAndShowsAll()
     {
         AddGroup(StringDecoder.bcq(-1572100190), "Marka " + tag);
-        using (var till = new SalesForm2())
+        using (var till = new SecondSalesForm())
         {
             till.Show();
             ComboBox groups = Field<ComboBox>(till, "cmbGroup1"), brands = Field<ComboBox>(till, "cmbGroup2");
@@ -176,7 +176,7 @@ public class SecondTillTests
     public void ClosedOrEmptyItemListLeavesTheSaleAsItWas()
     {
         using (var empty = new ItemListForm(""))
-        using (var till = new SalesForm2())
+        using (var till = new SecondSalesForm())
         {
             Field<TextBox>(empty, "searchTextBox").Text = "yok " + tag;
             Call(empty, "selectButton_Click", empty, EventArgs.Empty);

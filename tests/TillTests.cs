@@ -69,7 +69,7 @@ public class TillTests
     public void TillOpensFromTheMainWindowAndRingsUpByBarcode()
     {
         string bread = Product("E", 12.5m), cheese = Product("P", 80m);
-        using (var main = new MainForm2())
+        using (var main = new MainForm())
         {
             Field<ToolStripButton>(main, "toolButton1").PerformClick();
             SalesForm till = Application.OpenForms.OfType<SalesForm>().Single();
@@ -129,7 +129,7 @@ public class TillTests
                 Assert.Equal(item, Scalar("SELECT barkodNo FROM SatisDetaylari WHERE satisId = " + LastSale()));
             }
             // "Rapor Türleri" lists each of them under the kind "Satış", with its payment type.
-            using (var report = new ReportForm2("Satış"))
+            using (var report = new ReportTypesForm("Satış"))
             {
                 Click(report, "button1");
                 Assert.Equal(3, Field<System.Collections.Generic.List<Clss_Raporlar>>(report, "raporlar").Where(r => r.barkodNo == item).Select(r => r.odemeTipi).Distinct().Count());

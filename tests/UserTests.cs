@@ -13,9 +13,9 @@ public class UserTests
         SessionHolder.SetUser(null);
     }
 
-    private static UserManagementForm KucukForm(string name, string password, string role)
+    private static UserEntryForm KucukForm(string name, string password, string role)
     {
-        var form = new UserManagementForm();
+        var form = new UserEntryForm();
         Find<TextBox>(form, "userNameTextBox").Text = name;
         Find<TextBox>(form, "passwordTextBox").Text = password;
         Find<ComboBox>(form, "roleComboBox").Text = role;
@@ -24,14 +24,14 @@ public class UserTests
 
     private static bool GirisYap(string name, string password)
     {
-        using (var login = new MainForm())
+        using (var login = new LoginForm())
             return login.GirisYap(name, password);
     }
 
     [Fact]
     public void UserListSavesALimitedUserWhoLogsInWithoutAdministration()
     {
-        using (var form = new UserManagementForm2())
+        using (var form = new UserManagementForm())
         {
             Find<TextBox>(form, "txtKullaniciAdi").Text = "kasiyer1";
             Find<TextBox>(form, "txtSifre").Text = "1234";

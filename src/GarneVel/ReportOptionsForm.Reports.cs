@@ -9,7 +9,7 @@ public sealed partial class ReportOptionsForm
   /// <summary>The report files (*.frx) kept in the Raporlar folder beside the data, by name.</summary>
   private void LoadReportFiles()
   {
-    string folder = Path.Combine(AppPaths2.gyq(), "Raporlar");
+    string folder = Path.Combine(DataFolder.Get(), "Raporlar");
     string[] files = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.frx") : new string[0];
     this.reportComboBox.Items.AddRange(files.OrderBy(f => f).Select(f => (object) new FilterItem(f, Path.GetFileNameWithoutExtension(f))).ToArray());
     if (this.reportComboBox.Items.Count > 0)
@@ -23,7 +23,7 @@ public sealed partial class ReportOptionsForm
   {
     if (!(this.reportComboBox.SelectedItem is FilterItem item))
       return;
-    using (var form = new ReportForm5(this.reportComboBox.SelectedIndex, item.ToString(), item.Value, this.reportComboBox.SelectedIndex + 1, this.Text))
+    using (var form = new ReportFileForm(this.reportComboBox.SelectedIndex, item.ToString(), item.Value, this.reportComboBox.SelectedIndex + 1, this.Text))
       form.ShowDialog(this);
   }
 
