@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -55,28 +53,4 @@ public static partial class ConnectionGuard
         }
         return false;
     }
-}
-
-public static partial class Translator
-{
-    private static readonly object syncRoot = new object();
-
-    private static Dictionary<string, string> translations = new Dictionary<string, string>(StringComparer.Ordinal);
-
-    private static Dictionary<string, string> reverseTranslations = new Dictionary<string, string>(StringComparer.Ordinal);
-
-    private static Dictionary<string, string> pendingTranslations = new Dictionary<string, string>(StringComparer.Ordinal);
-
-    /// <summary>
-    /// The starting language comes from a decoded constant before any language is selected.
-    /// </summary>
-    private static string currentLanguage = StringDecoder.bcq(-1572108027);
-
-    /// <summary>
-    /// A weak table lets closed controls be collected without being removed from this tracking
-    /// first.
-    /// </summary>
-    private static readonly ConditionalWeakTable<Control, object> translatedControls = new ConditionalWeakTable<Control, object>();
-
-    private static readonly ConditionalWeakTable<Control, object> hookedControls = new ConditionalWeakTable<Control, object>();
 }
