@@ -7,21 +7,21 @@ using GarneVel;
 public sealed partial class InvoiceForm : BaseForm
 {
     /// <summary>
-    /// Every edit to product name, note, date, customer, invoice number or total goes through ffm,
+    /// Every edit to product name, note, date, customer, invoice number or total goes through InvoiceField_TextChanged,
     /// so any change-tracking logic added there fires on all of them.
     /// </summary>
     public InvoiceForm()
     {
         InitializeComponent();
-        txtUrunAdi.TextChanged += new EventHandler(ffm);
-        txtNot.TextChanged += new EventHandler(ffm);
-        txtFaturaTarihi.TextChanged += new EventHandler(ffm);
+        txtUrunAdi.TextChanged += new EventHandler(InvoiceField_TextChanged);
+        txtNot.TextChanged += new EventHandler(InvoiceField_TextChanged);
+        txtFaturaTarihi.TextChanged += new EventHandler(InvoiceField_TextChanged);
         txtFaturaTarihi.EnabledChanged += new EventHandler(txtFaturaTarihi_EnabledChanged);
-        txtFaturaMusteriAdi.TextChanged += new EventHandler(ffm);
-        txtFaturaNo.TextChanged += new EventHandler(ffm);
-        toplamTutar.TextChanged += new EventHandler(ffm);
+        txtFaturaMusteriAdi.TextChanged += new EventHandler(InvoiceField_TextChanged);
+        txtFaturaNo.TextChanged += new EventHandler(InvoiceField_TextChanged);
+        toplamTutar.TextChanged += new EventHandler(InvoiceField_TextChanged);
         reportViewer.SetupFormToScreen(this, 1300, 771);
-        jr.fam(txtFaturaTarihi, Color.White, null);
+        TextBoxColors.Apply(txtFaturaTarihi, Color.White, null);
     }
 
     /// <summary>
@@ -36,8 +36,7 @@ public sealed partial class InvoiceForm : BaseForm
     protected override void Dispose(bool disposing)
     {
         // Only managed components are released here, and only when disposing is true.
-        bool flag = disposing && components != null;
-        if (flag)
+        if (disposing && components != null)
         {
             components.Dispose();
         }
@@ -48,7 +47,7 @@ public sealed partial class InvoiceForm : BaseForm
     /// Keeps the invoice's values in step with its boxes; an edit made after saving marks the
     /// invoice unsaved again. Edits made while an invoice is being loaded are not tracked.
     /// </summary>
-    private void ffm(object sender, EventArgs e)
+    private void InvoiceField_TextChanged(object sender, EventArgs e)
     {
         if (isLoading)
         {
@@ -66,6 +65,6 @@ public sealed partial class InvoiceForm : BaseForm
     /// <summary>The date box is white while it can be edited and grey while it is disabled.</summary>
     private void txtFaturaTarihi_EnabledChanged(object sender, EventArgs e)
     {
-        jr.fam(txtFaturaTarihi, txtFaturaTarihi.Enabled ? Color.White : SystemColors.Control, null);
+        TextBoxColors.Apply(txtFaturaTarihi, txtFaturaTarihi.Enabled ? Color.White : SystemColors.Control, null);
     }
 }

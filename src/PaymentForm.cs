@@ -35,7 +35,7 @@ public sealed partial class PaymentForm : BaseForm
     private TextBox textBox4;
     private Label label7;
     private IDataService veriServisi = SessionStore.GetDataService();
-    private ReportViewer crs = new ReportViewer(); 
+    private ReportViewer reportViewer = new ReportViewer(); 
     Clss_Raporlar mdr = new Clss_Raporlar();
     List<Clss_Raporlar> lstbirimList = new List<Clss_Raporlar>();
     string Tutar = string.Empty;
@@ -46,7 +46,7 @@ public sealed partial class PaymentForm : BaseForm
     public PaymentForm(int id, string ad, string Tutar, int tip)
     {
         InitializeComponent();
-        crs.SetupFormToScreen(this, 580, 708);
+        reportViewer.SetupFormToScreen(this, 580, 708);
 
         BukuApi(id);
         dlTipC(tip);

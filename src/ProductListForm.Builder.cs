@@ -16,9 +16,9 @@ public sealed partial class ProductListForm
         btnStokAktar = new Button();
         btnIptal = new Button();
         lblBilgi = new Label();
-        bunifDataGridView4 = new DataGridView();
+        transferGrid = new DataGridView();
         ((System.ComponentModel.ISupportInitialize)dgwStoklar).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)bunifDataGridView4).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)transferGrid).BeginInit();
         panel3.SuspendLayout();
         panel1.SuspendLayout();
         SuspendLayout();
@@ -69,20 +69,20 @@ public sealed partial class ProductListForm
         lblBilgi.Location = new Point(280, 25);
         lblBilgi.AutoSize = true;
 
-        bunifDataGridView4.Name = "bunifDataGridView4";
-        bunifDataGridView4.Location = new Point(10, 595);
-        bunifDataGridView4.Size = new Size(1265, 300);
-        bunifDataGridView4.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-        bunifDataGridView4.Columns.Add(new DataGridViewTextBoxColumn { Name = "Miktar", HeaderText = "Miktar" });
-        bunifDataGridView4.CellFormatting += bunifDataGridView4_CellFormatting;
-        bunifDataGridView4.CellValidating += bunifDataGridView4_CellValidating;
+        transferGrid.Name = "transferGrid";
+        transferGrid.Location = new Point(10, 595);
+        transferGrid.Size = new Size(1265, 300);
+        transferGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+        transferGrid.Columns.Add(new DataGridViewTextBoxColumn { Name = "Miktar", HeaderText = "Miktar" });
+        transferGrid.CellFormatting += transferGrid_CellFormatting;
+        transferGrid.CellValidating += transferGrid_CellValidating;
 
-        Controls.AddRange(new Control[] { panel3, lblStokListesi, dgwStoklar, panel1, bunifDataGridView4 });
+        Controls.AddRange(new Control[] { panel3, lblStokListesi, dgwStoklar, panel1, transferGrid });
         ClientSize = new Size(1284, 905);
         Text = "Stok Aktarımı";
         Load += ArrangeLayout;
         ((System.ComponentModel.ISupportInitialize)dgwStoklar).EndInit();
-        ((System.ComponentModel.ISupportInitialize)bunifDataGridView4).EndInit();
+        ((System.ComponentModel.ISupportInitialize)transferGrid).EndInit();
         panel3.ResumeLayout(false);
         panel1.ResumeLayout(false);
         ResumeLayout(false);

@@ -10,7 +10,7 @@ public sealed partial class ProductListForm : BaseForm
 
     private GroupBox panel1;
 
-    private DataGridView bunifDataGridView4;
+    private DataGridView transferGrid;
 
     private ComboBox cmbUrunGrubu;
 

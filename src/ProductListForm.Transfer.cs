@@ -19,8 +19,8 @@ public sealed partial class ProductListForm
     {
         GridHelper.ShowColumns(dgwStoklar, new[] { "stokKodu", "barkodNo", "urunAdi", "urunGrubu", "marka", "olcuBirimi", "mevcutStok" },
             new[] { "Stok kodu", "Barkod", "Ürün adı", "Grup", "Marka", "Birim", "Stok" });
-        GridHelper.ShowColumns(bunifDataGridView4, new[] { "barkodNo", "urunAdi", "Miktar" }, new[] { "Barkod", "Ürün adı", "Miktar" });
-        foreach (DataGridViewColumn column in bunifDataGridView4.Columns)
+        GridHelper.ShowColumns(transferGrid, new[] { "barkodNo", "urunAdi", "Miktar" }, new[] { "Barkod", "Ürün adı", "Miktar" });
+        foreach (DataGridViewColumn column in transferGrid.Columns)
             column.ReadOnly = column.Name != "Miktar";
     }
 
@@ -103,9 +103,9 @@ public sealed partial class ProductListForm
     }
 
     /// <summary>The quantity column shows the row's quantity.</summary>
-    private void bunifDataGridView4_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+    private void transferGrid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
     {
-        if (bunifDataGridView4.Columns[e.ColumnIndex].Name == "Miktar" && e.RowIndex >= 0 && e.RowIndex < transferList.Count
+        if (transferGrid.Columns[e.ColumnIndex].Name == "Miktar" && e.RowIndex >= 0 && e.RowIndex < transferList.Count
             && aktarimMiktarlari.TryGetValue(transferList[e.RowIndex], out decimal miktar))
         {
             e.Value = ReportViewer.FormatQuantity(miktar);
@@ -114,9 +114,9 @@ public sealed partial class ProductListForm
     }
 
     /// <summary>A typed quantity is kept only when that much is in stock.</summary>
-    private void bunifDataGridView4_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+    private void transferGrid_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
     {
-        if (bunifDataGridView4.Columns[e.ColumnIndex].Name != "Miktar" || !bunifDataGridView4.IsCurrentCellInEditMode || e.RowIndex >= transferList.Count)
+        if (transferGrid.Columns[e.ColumnIndex].Name != "Miktar" || !transferGrid.IsCurrentCellInEditMode || e.RowIndex >= transferList.Count)
             return;
         ProductItem kalem = transferList[e.RowIndex];
         Clss_Urunler urun = stokKartlari.FirstOrDefault(u => u.stokId.ToString() == kalem.stokId);

@@ -18,8 +18,8 @@ public sealed partial class ProductListForm : BaseForm
         dgwStoklar.DataSource = stockList;
         // With user row-adding off, every grid row always maps to a real list item.
         dgwStoklar.AllowUserToAddRows = false;
-        bunifDataGridView4.DataSource = transferList;
-        bunifDataGridView4.AllowUserToAddRows = false;
+        transferGrid.DataSource = transferList;
+        transferGrid.AllowUserToAddRows = false;
         reportViewer.SetupFormToScreen(this, 1300, 950);
     }
 
@@ -31,8 +31,7 @@ public sealed partial class ProductListForm : BaseForm
 
     protected override void Dispose(bool disposing)
     {
-        bool flag = disposing && components != null;
-        if (flag)
+        if (disposing && components != null)
         {
             components.Dispose();
         }

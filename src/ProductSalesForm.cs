@@ -104,18 +104,16 @@ public sealed partial class ProductSalesForm : BaseForm
     /// </summary>
     private async void ProductSalesForm_Load(object sender, EventArgs e)
     {
-        Control.ControlCollection controls = base.Controls;
         // Only top-level controls and buttons directly inside group boxes get the hover handlers;
         // deeper nesting is not walked.
-        foreach (Control item in controls)
+        foreach (Control item in Controls)
         {
             item.MouseEnter += reportViewer.Control_MouseEnter;
             item.MouseLeave += reportViewer.Control_MouseLeave;
             GroupBox groupBox = item as GroupBox;
             if (groupBox != null)
             {
-                Control.ControlCollection controls2 = groupBox.Controls;
-                foreach (object item2 in controls2)
+                foreach (object item2 in groupBox.Controls)
                 {
                     Button button = item2 as Button;
                     if (button != null)

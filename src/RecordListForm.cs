@@ -22,14 +22,14 @@ public sealed partial class RecordListForm : BaseForm
     readonly IDataService dataService = SessionStore.GetDataService();
     readonly BindingList<StockCountRow> countRows = new BindingList<StockCountRow>();
     int sayi = 0;
-    ReportViewer crs = new ReportViewer();
+    ReportViewer reportViewer = new ReportViewer();
     private IContainer components = null;
 
     public RecordListForm()
     {
         InitializeComponent();
         // Lays the form out at 1184 by 874 through the shared viewer.
-        crs.SetupFormToScreen(this, 1184, 874);
+        reportViewer.SetupFormToScreen(this, 1184, 874);
     }
 
 

@@ -92,8 +92,7 @@ public sealed partial class ReportViewer : IDisposable
     /// </summary>
     public void Dispose()
     {
-        bool alreadyDisposed = this.disposed;
-        if (!alreadyDisposed)
+        if (!this.disposed)
         {
             this.disposed = true;
             // Fonts and images handed to controls become unusable after this. Controls still

@@ -158,12 +158,12 @@ public sealed partial class StockCardForm : BaseForm
         if (!string.IsNullOrEmpty(CardProduct.marka))
             cmbBrand.Text = CardProduct.marka;
         else
-            cmbBrand.Text = Localization.emq(StringDecoder.bcq(-1572100204));
+            cmbBrand.Text = Localization.GetValue(StringDecoder.bcq(-1572100204));
 
         if (!string.IsNullOrEmpty(CardProduct.urunGrubu))
             cmbGroup.Text = CardProduct.urunGrubu;
         else
-            cmbGroup.Text = Localization.emq(StringDecoder.bcq(-1572100204));
+            cmbGroup.Text = Localization.GetValue(StringDecoder.bcq(-1572100204));
 
         picProduct.Image = productImage;
 

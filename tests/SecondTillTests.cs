@@ -127,7 +127,7 @@ public class SecondTillTests
             Assert.Equal(new[] { "Marka " + tag }, Items(brands).Where(i => i.EndsWith(tag)));
             Assert.Equal(new[] { "Birim " + tag }, Items(units).Where(i => i.EndsWith(tag)));
             Assert.DoesNotContain(new[] { groups, brands, units }.SelectMany(Items), i => i == "Başka " + tag);
-            Assert.Equal(Localization.emq(StringDecoder.bcq(-1572100204)), groups.Text);
+            Assert.Equal(Localization.GetValue(StringDecoder.bcq(-1572100204)), groups.Text);
             Assert.Equal(Translator.Translate(StringDecoder.bcq(-1572236933)), units.Text);
         }
     }

@@ -73,7 +73,7 @@ public class StockTests
         Clss_Urunler flour = Product("Un", 10m);
         using (ProductListForm form = Transfer(flour, 2))
         {
-            Assert.Equal("2", Field<DataGridView>(form, "bunifDataGridView4").Rows[0].Cells["Miktar"].FormattedValue);
+            Assert.Equal("2", Field<DataGridView>(form, "transferGrid").Rows[0].Cells["Miktar"].FormattedValue);
 
             Click(form, "btnStokAktar");
             PumpUntil(() => Field<BindingList<ProductItem>>(form, "transferList").Count == 0);

@@ -43,15 +43,11 @@ public sealed partial class BarcodeForm : BaseForm
   {
     this.InitializeComponent();
     this.SetTitle(title.ToUpper(ReportViewer.GetCulture()));
-    using (List<Clss_Barkodlar>.Enumerator enumerator = barcodes.GetEnumerator())
+    foreach (Clss_Barkodlar current in barcodes)
     {
-      while (enumerator.MoveNext())
-      {
-        Clss_Barkodlar current = enumerator.Current;
-        int index = this.barcodeGrid.Rows.Add((object) false, (object) current.beden, (object) current.renk, (object) current.barkodNo);
-        if (string.IsNullOrEmpty(current.beden) || string.IsNullOrEmpty(current.renk))
-          this.barcodeGrid.Rows[index].Visible = false;
-      }
+      int index = this.barcodeGrid.Rows.Add(false, current.beden, current.renk, current.barkodNo);
+      if (string.IsNullOrEmpty(current.beden) || string.IsNullOrEmpty(current.renk))
+        this.barcodeGrid.Rows[index].Visible = false;
     }
   }
 

@@ -85,7 +85,7 @@ public sealed partial class MovementReportForm : BaseForm
     this.movementGrid.AllowUserToAddRows = false;
     // The grid is bound to the BindingList, so adding to or removing from movementRows updates the grid
     // without rebinding.
-    this.movementGrid.DataSource = (object) this.movementRows;
+    this.movementGrid.DataSource = this.movementRows;
     this.LoadFilters();
     this.ListMovements();
     this.reportViewer.SetupFormToScreen(this, 1422.0, 800.0);

@@ -220,7 +220,7 @@ namespace GarneVel
             }
 
             ResetSaleFields();
-            jr.fam(txtTotal, Color.White, Color.Green);
+            TextBoxColors.Apply(txtTotal, Color.White, Color.Green);
             ResumeLayout(true);
         }
 
@@ -367,11 +367,11 @@ namespace GarneVel
             }
             else
             {
-                cmbGroup1.Text = Localization.emq(StringDecoder.bcq(-1572100204));
-                cmbGroup2.Text = Localization.emq(StringDecoder.bcq(-1572100204));
+                cmbGroup1.Text = Localization.GetValue(StringDecoder.bcq(-1572100204));
+                cmbGroup2.Text = Localization.GetValue(StringDecoder.bcq(-1572100204));
                 // The third combo box shows the translated default-group text only if that group
                 // was loaded. Otherwise it falls back to the same placeholder as the other two.
-                cmbGroup3.Text = hasDefaultGroup ? Translator.Translate(StringDecoder.bcq(-1572236933)) : Localization.emq(StringDecoder.bcq(-1572100204));
+                cmbGroup3.Text = hasDefaultGroup ? Translator.Translate(StringDecoder.bcq(-1572236933)) : Localization.GetValue(StringDecoder.bcq(-1572100204));
             }
         }
 
