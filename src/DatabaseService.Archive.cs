@@ -4,11 +4,6 @@ using System.IO;
 public sealed partial class DatabaseService
 {
     /// <summary>
-    /// The first load after the login: opens the database, creating what a new machine lacks.
-    /// </summary>
-    public void LoadOnStartup() => PrepareDatabase();
-
-    /// <summary>
     /// Keeps a copy of the whole database as it stands on the date, beside it in the data folder.
     /// </summary>
     public void ArchiveByDate(DateTime date)

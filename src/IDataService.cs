@@ -49,7 +49,6 @@ public interface IDataService
     string GetLicenseDay();
     /// <summary>The stored licence key; empty when none is stored.</summary>
     string GetLicenseKey();
-    void LoadOnStartup();
     /// <summary>Sends the sale booked last to the card terminal; false when nothing was sent.</summary>
     bool SendPaymentRequest();
     /// <summary>The card terminal's answer to the latest request: 0 none yet, 8 under way, 1 approved, 2 declined; with its message.</summary>

@@ -115,7 +115,7 @@ public sealed partial class MainForm : BaseForm
         try
         {
             IDataService client = SessionStore.GetDataService();
-            await Task.Run(() => client.LoadOnStartup());
+            await Task.Run(() => client.PrepareDatabase());
         }
         catch (Exception ex)
         {
@@ -325,7 +325,7 @@ public sealed partial class MainForm : BaseForm
             return;
         }
 
-        await StartupAsync();
+        await RunStartupAsync();
     }
 
     private async void CheckSessionAsync()
@@ -490,9 +490,7 @@ public sealed partial class MainForm : BaseForm
         adminDropDownButton.Visible = SessionHolder.IsAdmin();
     }
 
-    private Task StartupAsync() => RunStartupAsync();
-
-    private async void RunStartup() => await StartupAsync();
+    private async void RunStartup() => await RunStartupAsync();
 
     /// <summary>
     /// The sale and product entry buttons follow the user's rights.

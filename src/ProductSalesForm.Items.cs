@@ -31,8 +31,6 @@ public sealed partial class ProductSalesForm
         GridHelper.Refill(productItems, GetProductItemList());
     }
 
-    private Task LoadGroupCombosAsync() => LoadGroupsAsync();
-
     private List<GroupInfo> ReadGroups() => dataService.GetGroups();
 
     /// <summary>Each grid shows its rows under readable headers, after every rebind.</summary>

@@ -135,7 +135,7 @@ public sealed partial class ProductSalesForm : BaseForm
         ListProducts();
         ListProductItems();
         // Groups load last, after ListProducts and ListProductItems have already run against the cleared item list.
-        await LoadGroupCombosAsync();
+        await LoadGroupsAsync();
     }
 
     /// <summary>
