@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows.Forms;
-using Newtonsoft.Json;
 using GarneVel;
 
 public sealed partial class AccountReportForm : BaseForm

@@ -1,6 +1,5 @@
 using System.Text.Json;
 using GarneVel;
-using Newtonsoft.Json;
 
 public static class CacheState
 {

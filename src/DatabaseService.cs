@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
-using Microsoft.Data.SqlClient;
 
 public sealed partial class DatabaseService : IDataService
 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Microsoft.VisualBasic;
 
 /// <summary>
 /// One stock count line; fark is meant to hold the gap between programStok and sayilanStok, but

@@ -8,15 +8,9 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using ClosedXML.Excel;
-using FastReport.Utils;
-using OfficeOpenXml;
-using OfficeOpenXml.Style;
 using GarneVel;
 using static System.Net.WebRequestMethods;
-using ZXing;
 using Image = System.Drawing.Image;
-using Microsoft.Data.SqlClient;
-using Microsoft.Data.SqlClient;
 using System.Text.Json;
 using System.Linq;
 

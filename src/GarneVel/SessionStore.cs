@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using DocumentFormat.OpenXml.Spreadsheet;
-using Microsoft.VisualBasic;
 
 
 namespace GarneVel

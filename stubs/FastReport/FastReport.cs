@@ -28,7 +28,3 @@ namespace FastReport
         public bool Prepare() => !string.IsNullOrEmpty(ReportResourceString);
     }
 }
-
-namespace FastReport.Utils
-{
-}
