@@ -10,9 +10,9 @@ public static class ControlNames
 
     public static string GetInfoText() => AppPaths.Oku().BilgiMetni;
 
-    public static bool hlv() => AppPaths.Oku().BirinciSecenek;
+    public static bool IsFirstOptionChecked() => AppPaths.Oku().BirinciSecenek;
 
-    public static bool hlz() => AppPaths.Oku().IkinciSecenek;
+    public static bool IsSecondOptionChecked() => AppPaths.Oku().IkinciSecenek;
 
     public static bool IsIndicatorShown() => AppPaths.Oku().GostergeGoster;
 

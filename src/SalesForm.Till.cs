@@ -107,7 +107,7 @@ public sealed partial class SalesForm
     private bool HasCartItems() => basketItems.Count > 0;
 
     /// <summary>The number formats of the cart's columns.</summary>
-    private void bwy()
+    private void FormatCartColumns()
     {
         cartGrid.Columns["adet"].DefaultCellStyle.Format = "#,0.###";
         cartGrid.Columns["fiyat"].DefaultCellStyle.Format = "N2";
@@ -183,7 +183,7 @@ public sealed partial class SalesForm
     }
 
     /// <summary>Keeps the message panel in the middle of the cart.</summary>
-    private void bxz()
+    private void CenterMessagePanel()
     {
         messagePanel.Location = new System.Drawing.Point(cartGrid.Left + (cartGrid.Width - messagePanel.Width) / 2, cartGrid.Top + (cartGrid.Height - messagePanel.Height) / 2);
     }

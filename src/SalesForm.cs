@@ -92,7 +92,7 @@ public sealed partial class SalesForm : BaseForm
             indicatorLabel.Visible = false;
         }
 
-        bwy();
+        FormatCartColumns();
 
         ApplyTranslation();
 
@@ -203,7 +203,7 @@ public sealed partial class SalesForm : BaseForm
             return;
         }
 
-        BeginInvoke(new Action(bxz));
+        BeginInvoke(new Action(CenterMessagePanel));
     }
 
     /// <summary>
@@ -944,9 +944,9 @@ public sealed partial class SalesForm : BaseForm
     {
         ShowLoadingMessage();
 
-        firstOptionCheckBox.Checked = ControlNames.hlv();
+        firstOptionCheckBox.Checked = ControlNames.IsFirstOptionChecked();
 
-        secondOptionCheckBox.Checked = ControlNames.hlz();
+        secondOptionCheckBox.Checked = ControlNames.IsSecondOptionChecked();
 
         cartGrid.EnableHeadersVisualStyles = false;
 

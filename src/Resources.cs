@@ -5,13 +5,13 @@ using System.Resources;
 
 [GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
 [DebuggerNonUserCode]
-internal sealed class Resources2
+internal sealed class Resources
 {
     private static System.Resources.ResourceManager resourceMan;
 
     private static System.Globalization.CultureInfo resourceCulture;
 
-    internal Resources2()
+    internal Resources()
     {
     }
 }
