@@ -7,7 +7,7 @@ using static FormAccess;
 public class DialogTests
 {
     [Fact]
-    public void MessageDialog2YesSetsResult()
+    public void YesNoDialogYesSetsResult()
     {
         using (var dialog = new YesNoDialog())
         {
@@ -19,7 +19,7 @@ public class DialogTests
     }
 
     [Fact]
-    public void MessageForm2TypedAmountBecomesDeger()
+    public void ValueEntryFormTypedAmountBecomesDeger()
     {
         using (var form = new ValueEntryForm("Tutar", "Tutarı giriniz"))
         {
