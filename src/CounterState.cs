@@ -9,7 +9,7 @@ public static partial class CounterState
     /// </summary>
     public static double GetLastDate()
     {
-        string day = ReportViewer.hnr(SessionStore.GetDataService().GetLicenseDay(), StringDecoder.bcq(-1572167043));
+        string day = ReportViewer.hnr(SessionStore.acu().GetLicenseDay(), StringDecoder.bcq(-1572167043));
         return double.TryParse(day, out double value) ? value : 0;
     }
 

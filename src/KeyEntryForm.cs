@@ -38,7 +38,7 @@ public sealed partial class KeyEntryForm : BaseForm
     {
         if (string.IsNullOrWhiteSpace(txtanahtar.Text))
         {
-            MessageBox.Show(Translator.Translate(StringDecoder.Decode(-1572203321)), Translator.Translate(StringDecoder.Decode(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(Translator.TranslateMessage(StringDecoder.Decode(-1572203321)), Translator.TranslateMessage(StringDecoder.Decode(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
             txtanahtar.Focus();
             return;
         }
@@ -46,7 +46,7 @@ public sealed partial class KeyEntryForm : BaseForm
         // The key must parse as a GUID; any other text is rejected before anything is stored.
         if (!Guid.TryParse(txtanahtar.Text, out _))
         {
-            MessageBox.Show(Translator.Translate(StringDecoder.Decode(-1572203260)), Translator.Translate(StringDecoder.Decode(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(Translator.TranslateMessage(StringDecoder.Decode(-1572203260)), Translator.TranslateMessage(StringDecoder.Decode(-1572098562)), MessageBoxButtons.OK, MessageBoxIcon.Error);
             txtanahtar.Focus();
             return;
         }
@@ -54,7 +54,7 @@ public sealed partial class KeyEntryForm : BaseForm
         bool onaylandi = chkonay.Checked;
         if (onaylandi)
         {
-            DialogResult cevap = MessageBox.Show(Translator.Translate(StringDecoder.Decode(-1572203179)), Translator.Translate(StringDecoder.Decode(-1572203157)), MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+            DialogResult cevap = MessageBox.Show(Translator.Translate(StringDecoder.Decode(-1572203179)), Translator.TranslateMessage(StringDecoder.Decode(-1572203157)), MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
             // Any answer but Yes cancels without storing the key.
             if (cevap != DialogResult.Yes)
             {

@@ -247,7 +247,7 @@ public sealed partial class MainForm : BaseForm
 
         try
         {
-            bool focused = await Task.Run(IsUserBusyForCheck);
+            bool focused = await Task.Run(hlp);
             if (!focused)
             {
                 ckk();
@@ -550,7 +550,7 @@ public sealed partial class MainForm : BaseForm
     /// <summary>
     /// Whether the user is busy in another screen, so that the check waits.
     /// </summary>
-    private bool IsUserBusyForCheck() => IsUserBusy();
+    private bool hlp() => IsUserBusy();
 
     /// <summary>
     /// The hourly reminder brings the main window forward.

@@ -39,6 +39,8 @@ public static partial class Translator
         }
     }
 
+    public static string TranslateMessage(string text) => Translate(text);
+
     public static string Format(string format, object[] args) => string.Format(Translate(format), args);
 
     /// <summary>Shows the text, translated, on the control.</summary>

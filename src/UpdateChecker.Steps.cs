@@ -26,12 +26,12 @@ internal sealed partial class UpdateChecker
     public static DateTime hdv() => licenseDate == default(DateTime) ? default(DateTime) : licenseDate.AddYears(1);
 
     /// <summary>The key kept in the database; empty when none is kept.</summary>
-    public static string rn() => SessionStore.GetDataService().GetLicenseKey();
+    public static string rn() => SessionStore.acu().GetLicenseKey();
 
     /// <summary>Keeps the key in the database beside the stored licence day.</summary>
     public static void StoreKey(string key)
     {
-        IDataService service = SessionStore.GetDataService();
+        IDataService service = SessionStore.acu();
         service.ShowError(string.Empty, key, service.GetLicenseDay());
     }
 

@@ -91,7 +91,7 @@ internal sealed partial class UpdateChecker
                     // Example: a remote date of 2 January 1900 gives an OLE Automation day value
                     // of 3.0.
                     double remoteDay = remoteDate.Value.Date.ToOADate();
-                    SessionStore.GetDataService().ShowError(string.Empty, string.Empty, ReportViewer.hnq(remoteDay.ToString(), StringDecoder.bcq(-1572167043)));
+                    SessionStore.acu().ShowError(string.Empty, string.Empty, ReportViewer.hnq(remoteDay.ToString(), StringDecoder.bcq(-1572167043)));
                 }
 
                 if (document.RootElement.TryGetProperty(StringDecoder.bcq(-1572222635), out JsonElement activeElement) && activeElement.GetBoolean())
@@ -153,7 +153,7 @@ internal sealed partial class UpdateChecker
             {
                 isValid = false;
                 double yesterday = System.DateTime.Today.AddYears(-1).AddDays(-1).ToOADate();
-                IDataService service = SessionStore.GetDataService();
+                IDataService service = SessionStore.acu();
                 service.ShowError(string.Empty, string.Empty, ReportViewer.hnq(yesterday.ToString(), StringDecoder.bcq(-1572167043)));
             }
         }
@@ -200,7 +200,7 @@ internal sealed partial class UpdateChecker
         {
             log += System.Environment.NewLine + StringDecoder.bcq(-1572221206) + response.hxa();
             isValid = false;
-            IDataService service = SessionStore.GetDataService();
+            IDataService service = SessionStore.acu();
             double yesterday = System.DateTime.Today.AddYears(-1).AddDays(-1).ToOADate();
             service.ShowError(string.Empty, key, ReportViewer.hnq(yesterday.ToString(), StringDecoder.bcq(-1572167043)));
 
@@ -229,7 +229,7 @@ internal sealed partial class UpdateChecker
                 // file and log untouched.
                 DateTime issued = document.RootElement.GetProperty(StringDecoder.bcq(-1572221031)).GetDateTime();
                 double issuedDay = issued.Date.ToOADate();
-                SessionStore.GetDataService().ShowError(string.Empty, key, ReportViewer.hnq(issuedDay.ToString(), StringDecoder.bcq(-1572167043)));
+                SessionStore.acu().ShowError(string.Empty, key, ReportViewer.hnq(issuedDay.ToString(), StringDecoder.bcq(-1572167043)));
             }
         }
         catch
@@ -349,7 +349,7 @@ internal sealed partial class UpdateChecker
                 }
 
                 double issuedDay = issued.Date.ToOADate();
-                SessionStore.GetDataService().ShowError(string.Empty, string.Empty, ReportViewer.hnq(issuedDay.ToString(), StringDecoder.bcq(-1572167043)));
+                SessionStore.acu().ShowError(string.Empty, string.Empty, ReportViewer.hnq(issuedDay.ToString(), StringDecoder.bcq(-1572167043)));
             }
         }
         catch

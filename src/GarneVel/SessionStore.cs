@@ -26,5 +26,7 @@ namespace GarneVel
                 return _instance ?? (_instance = new DatabaseService());
             }
         }
+
+        public static IDataService acu() => GetDataService();
     }
 }
