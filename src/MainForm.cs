@@ -411,7 +411,7 @@ public sealed partial class MainForm : BaseForm
             }
 
             // The admin menu is enabled when UsesServerDatabase() is false or when IsAdmin() is true.
-            adminDropDownButton.Enabled = !SessionStore.UsesServerDatabase() || SessionStore.IsAdmin();
+            adminDropDownButton.Enabled = !SessionStore.UsesServerDatabase() || SessionHolder.IsAdmin();
             ShowUserInTitle(true);
             SetAdminMenuVisibility();
             Scheduler.Start();

@@ -19,7 +19,6 @@ public class LoginTests
         Clss_Kullanicilar user = SessionHolder.GetUser();
         Assert.Equal("admin", user.kullaniciAdi);
         Assert.True(SessionHolder.IsAdmin());
-        Assert.True(SessionStore.IsAdmin());
     }
 
     [Fact]

@@ -7,8 +7,5 @@ namespace GarneVel
         /// so it cannot.
         /// </summary>
         public static bool UsesServerDatabase() => false;
-
-        /// <summary>Whether the session user is an administrator.</summary>
-        public static bool IsAdmin() => SessionHolder.IsAdmin();
     }
 }
