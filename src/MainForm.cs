@@ -88,7 +88,7 @@ public sealed partial class MainForm : BaseForm
         InitializeComponent();
 
         int w = 1689, h = 950;
-        if (!string.Equals(UpdateChecker2.elr(), StringDecoder.bcq(-1572107996), StringComparison.OrdinalIgnoreCase))
+        if (!string.Equals(UpdateChecker2.GetCurrentRole(), StringDecoder.bcq(-1572107996), StringComparison.OrdinalIgnoreCase))
         {
             menuItem7.Visible = false;
             menuItem11.Visible = false;

@@ -55,7 +55,7 @@ public sealed partial class SalesForm : BaseForm
 
         int panelWidth, panelHeight;
 
-        if (!string.Equals(UpdateChecker2.elr(), StringDecoder.bcq(-1572107996), StringComparison.OrdinalIgnoreCase))
+        if (!string.Equals(UpdateChecker2.GetCurrentRole(), StringDecoder.bcq(-1572107996), StringComparison.OrdinalIgnoreCase))
         {
             optionalButton.Visible = false;
 

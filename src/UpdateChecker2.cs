@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 public static partial class UpdateChecker2
 {
     /// <summary>The logged-in user's role; empty before the login.</summary>
-    public static string elr() => SessionHolder.GetUser()?.rol ?? string.Empty;
+    public static string GetCurrentRole() => SessionHolder.GetUser()?.rol ?? string.Empty;
 
     /// <summary>
     /// Asks the licence server for the current licence of the key; a refusal is thrown with what

@@ -145,7 +145,7 @@ namespace GarneVel
 
             // Anyone whose role is not exactly "Yönetici" (case ignored) sees the price field
             // relabelled, so the check must run after InitializeComponent has created txtPrice.
-            if (!string.Equals(UpdateChecker2.elr(), "Yönetici", StringComparison.OrdinalIgnoreCase))
+            if (!string.Equals(UpdateChecker2.GetCurrentRole(), "Yönetici", StringComparison.OrdinalIgnoreCase))
             {
                 txtPrice.Text = "Fiyat Değiştir";
             }
